@@ -1,0 +1,110 @@
+using System;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using AndroidX.Fragment.App;
+using ralvetor.Droid.Adapters;
+using ralvetor.Droid.Classes;
+using ralvetor.ViewModels;
+using AndroidX.RecyclerView.Widget;
+
+namespace ralvetor.Droid
+{
+    public class Fragment_Locations_Saved : AndroidX.Fragment.App.Fragment
+    {
+        private static Fragment_Locations_Saved _instance;
+        private RecyclerView _recyclerView;
+
+        public RecyclerView.LayoutManager _layoutManager;
+        public RecyclerView.Adapter _adapter;
+
+        public View _view;
+
+        public Fragment_Locations_Saved()
+        {
+            _instance = this;
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
+            Bundle savedInstanceState)
+        {
+            try
+            {
+                _view = inflater.Inflate(Resource.Layout.layout_locationssaved, container, false);
+
+                _recyclerView = _view.FindViewById<RecyclerView>(Resource.Id.layout_locationssaved_recyclerView);
+                
+                _recyclerView.NestedScrollingEnabled = false;
+                // Allows up to 10 recycled views of view type 0 in the pool.
+                _recyclerView.GetRecycledViewPool().SetMaxRecycledViews(0, 10);
+                _layoutManager = new LinearLayoutManager(Activity_Locations.Instance());
+                _recyclerView.SetLayoutManager(_layoutManager);
+
+                // Only the first call builds an adapter. After that, SetAdapter returns early, and
+                // only ResetAdapter replaces it.
+                SetAdapter();
+
+                OptimiseLayoutForDevice();
+            }
+            catch (System.Exception ex) { }
+            return _view;
+        }
+
+        /// <summary>
+        /// Always rebuilds the adapter from the current saved locations, for example after the
+        /// weather for the current location has been reloaded.
+        /// </summary>
+        public void ResetAdapter()
+        {        
+            try
+            {
+                _adapter = new RecyclerAdapter_Locations(ViewModel_Droid.Locator().Locations, _recyclerView, Activity_Locations.Instance());
+                _recyclerView.SetAdapter(_adapter);
+
+            }
+            catch (System.Exception ex) { }
+        }
+
+        /// <summary>
+        /// Does nothing once an adapter exists.
+        /// </summary>
+        public void SetAdapter()
+        {
+            if (_adapter != null) { return; }
+
+            try
+            {
+                _adapter = new RecyclerAdapter_Locations(ViewModel_Droid.Locator().Locations, _recyclerView, Activity_Locations.Instance());
+                _recyclerView.SetAdapter(_adapter);
+
+            }
+            catch (System.Exception ex) { }
+        }
+
+        /// <summary>
+        /// On low-dpi screens, the list's top padding is halved.
+        /// </summary>
+        private void OptimiseLayoutForDevice()
+        {
+            try
+            {
+                if (Helper_Layout.IsLowDpi())
+                {
+                    View v = _recyclerView as View;
+                    v.SetPadding(v.PaddingLeft, v.PaddingTop / 2, v.PaddingRight, v.PaddingBottom);
+                }
+            }
+            catch (System.Exception ex) { }
+        }
+
+        public static Fragment_Locations_Saved Instance()
+        {
+            return _instance;
+        }
+    }
+}
