@@ -1241,7 +1241,7 @@ namespace ralvetor.Droid {
 			}
 		}
 		
-		public class Xml {
+		public partial class Xml {
 			
 			// aapt resource value: 0x7F130000
 			public const int network_security_config = 2131951616;

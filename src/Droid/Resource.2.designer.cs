@@ -15,7 +15,7 @@ namespace ralvetor.Droid
 		{
 		}
 
-		public class Animation
+		public partial class Animation
 		{
 
 			public const int abc_fade_in = 2130771968;
@@ -164,7 +164,7 @@ namespace ralvetor.Droid
 			}
 		}
 		
-		public class Array
+		public partial class Array
 		{
 
 			public const int pref_backgroundUpdateFrequency_entries = 2130903040;

@@ -47,7 +47,7 @@ namespace ralvetor.Droid
 			}
 		}
 		
-		public class Color
+		public partial class Color
 		{
 			
 			// aapt resource value: 0x7f060000

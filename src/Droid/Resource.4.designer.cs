@@ -3,7 +3,6 @@
 namespace ralvetor.Droid {
 	
 	
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
 	public partial class Resource {
 		public class Dimension {
     public const int abc_action_bar_content_inset_material = 2131165184;

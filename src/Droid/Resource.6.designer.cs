@@ -13,7 +13,7 @@ namespace ralvetor.Droid
 			}
 		}
 		
-		public class Font {
+		public partial class Font {
 			
 			public const int FiraSansCondensed_BlackItalic = 2131296265;
 			

@@ -5,7 +5,6 @@ namespace ralvetor.Droid
 	/// <summary>
 	///  AUTO-GENERATED Resource design-time class.
 	/// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
     public partial class Resource
     {
         public partial class Id
@@ -101,7 +100,7 @@ namespace ralvetor.Droid
             }
         }
         
-        public class Layout
+        public partial class Layout
         {
             
             public const int abc_action_bar_title_item = 2131558400;
@@ -508,7 +507,7 @@ namespace ralvetor.Droid
             }
         }
         
-        public class Menu
+        public partial class Menu
         {
             
             public const int alert_types = 2131623936;
@@ -551,7 +550,7 @@ namespace ralvetor.Droid
             }
         }
         
-        public class Raw
+        public partial class Raw
         {
             
             public const int maps_style_dark = 2131689472;

@@ -5,7 +5,7 @@ namespace ralvetor.Droid
     public partial class Resource
     {
 
-        public class String
+        public partial class String
         {
 
             public const int abc_action_bar_home_description = 2131755010;
