@@ -38,7 +38,7 @@ while ((line = Console.ReadLine()) != null)
 
 static string Run(string command, string rest, string arg)
 {
-    var root = Host.CurrentActivity?.Window?.DecorView;
+    var root = Host.Root;
     switch (command)
     {
         case "start":
@@ -72,5 +72,5 @@ static string Settle()
 {
     Host.RunUntilIdle();
     var activity = Host.CurrentActivity;
-    return activity == null ? "(no activity)" : "[" + activity.GetType().Name + "]\n" + Host.Screen(activity.Window?.DecorView);
+    return activity == null ? "(no activity)" : "[" + activity.GetType().Name + "]\n" + Host.Screen(Host.Root);
 }

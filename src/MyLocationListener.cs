@@ -1,6 +1,5 @@
 using Android.Locations;
 using Android.OS;
-using ralvetor.Managers;
 using ralvetor.ViewModels;
 
 internal class MyLocationListener : Java.Lang.Object, ILocationListener

@@ -331,8 +331,8 @@ namespace ralvetor.Classes
                 return false;
 
             summary = summary.ToLower();
-            if (summary.Contains(str_Weather.drizzle()) || summary.Contains(str_Weather.rain()) || summary.Contains(str_Weather.hail()) ||
-                summary.Contains(str_Weather.sleet()) || summary.Contains(str_Weather.snow()))
+            if (summary.Contains(str_Weather.drizzle()) || summary.Contains(str_Weather.rain("")) || summary.Contains(str_Weather.hail("")) ||
+                summary.Contains(str_Weather.sleet("")) || summary.Contains(str_Weather.snow("")))
                 return true;
 
             return false;

@@ -11,7 +11,7 @@ using Android.Widget;
 using ralvetor.Droid.Classes;
 using ralvetor.Droid.Models;
 using Plugin.CurrentActivity;
-using ralveTor;
+using ralvetor;
 using Xamarin.Essentials;
 
 namespace ralvetor.Droid
@@ -52,7 +52,7 @@ namespace ralvetor.Droid
                 // the inflated views.
                 Helper_Layout.SetTheme(_instance);
                 base.OnCreate(savedInstanceState);
-                SetContentView(ralveTor.Droid.Resource.Layout.ly_activity_about);
+                SetContentView(ralvetor.Droid.Resource.Layout.ly_activity_about);
 
                 SetWidgetBinding();
                 SetEventHandlers();
@@ -69,37 +69,37 @@ namespace ralvetor.Droid
 
         private void SetWidgetBinding()
         {
-            _changelist = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_changeList);
+            _changelist = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_changeList);
             // LinkMovementMethod makes link spans in the text respond to taps. Without it the
             // links render but do nothing.
             _changelist.MovementMethod = LinkMovementMethod.Instance;
 
-            _credits = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_credits);
+            _credits = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_credits);
             _credits.MovementMethod = LinkMovementMethod.Instance;
 
-            _developer = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_developer);
+            _developer = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_developer);
             _developer.MovementMethod = LinkMovementMethod.Instance;
 
-            _location = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_location);
+            _location = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_location);
             _location.MovementMethod = LinkMovementMethod.Instance;
 
-            _madeWith = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_madeWith);
+            _madeWith = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_madeWith);
             _madeWith.MovementMethod = LinkMovementMethod.Instance;
 
-            _twitter = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_twitter);
+            _twitter = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_twitter);
             _twitter.MovementMethod = LinkMovementMethod.Instance;
 
-            _typography = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_typography);
+            _typography = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_typography);
             _typography.MovementMethod = LinkMovementMethod.Instance;
 
-            _title = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_title);
+            _title = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_title);
             // The title shows the upper-cased form of whatever text the layout supplies.
             _title.Text = _title.Text.ToUpper();
 
-            _specialThanks = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_thanks);
+            _specialThanks = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_thanks);
             _specialThanks.MovementMethod = LinkMovementMethod.Instance;
 
-            _translation = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_translation);
+            _translation = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_translation);
             _translation.MovementMethod = LinkMovementMethod.Instance;
 
             Helper_Text.SetFont_PairValue(_changelist);
@@ -114,20 +114,20 @@ namespace ralvetor.Droid
 
             // The dedication and thanks views are styled here by id. _dedicatedTo is bound further
             // down, and only SetEventHandlers depends on it.
-            Helper_Text.SetFont_PairValue(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_dedicatedTo));
-            Helper_Text.SetFont_PairValue(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_thanks));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_changeList_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_credits_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_developer_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_location_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_madeWith_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_thanks_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_twitter_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_typography_header));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_version));
-            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_translation_header));
+            Helper_Text.SetFont_PairValue(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_dedicatedTo));
+            Helper_Text.SetFont_PairValue(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_thanks));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_changeList_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_credits_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_developer_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_location_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_madeWith_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_thanks_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_twitter_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_typography_header));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_version));
+            Helper_Text.SetFont_PairLabel(FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_translation_header));
 
-            _dedicatedTo = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_dedicatedTo);
+            _dedicatedTo = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_dedicatedTo);
         }
 
         private void SetEventHandlers()
@@ -157,7 +157,7 @@ namespace ralvetor.Droid
                 // that more content fits.
                 if (Helper_Layout.IsLowDpi())
                 {
-                    var _ctnHeader = (View)FindViewById<LinearLayout>(ralveTor.Droid.Resource.Id.ctn_title_appName);
+                    var _ctnHeader = (View)FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_title_appName);
                     // The cast assumes the header sits inside a RelativeLayout. Any failure here
                     // is swallowed and the layout stays unchanged.
                     var layParams = (RelativeLayout.LayoutParams)_ctnHeader.LayoutParameters;
@@ -166,7 +166,7 @@ namespace ralvetor.Droid
                     // The parameters are reassigned so that the view applies the changed margins.
                     _ctnHeader.LayoutParameters = layParams;
 
-                    var _ctnScrollView = FindViewById<LinearLayout>(ralveTor.Droid.Resource.Id.ctn_content);
+                    var _ctnScrollView = FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_content);
                     // Left padding is divided by 1.75 and right padding by 2. For example, 35 and
                     // 20 become 20 and 10, while top and bottom stay as they are.
                     _ctnScrollView.SetPadding(Convert.ToInt16(_ctnScrollView.PaddingLeft / 1.75), _ctnScrollView.PaddingTop, _ctnScrollView.PaddingRight / 2, _ctnScrollView.PaddingBottom);

@@ -28,7 +28,7 @@ namespace ralvetor.Droid
 
                 Helper_Layout.SetTheme(_instance);
                 base.OnCreate(savedInstanceState);
-                SetContentView(ralveTor.Droid.Resource.Layout.ly_activity_contact);
+                SetContentView(ralvetor.Droid.Resource.Layout.ly_activity_contact);
 
                 SetWidgetBinding();
                 SetEventHandlers();
@@ -44,10 +44,10 @@ namespace ralvetor.Droid
 
         private void SetWidgetBinding()
         {
-            _title = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_title);
+            _title = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_title);
             _title.Text = _title.Text.ToUpper();
 
-            _intro = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_intro);
+            _intro = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_intro);
             // This enables tapping of links inside the intro text.
             _intro.MovementMethod = LinkMovementMethod.Instance;
 
@@ -67,13 +67,13 @@ namespace ralvetor.Droid
                 // reduced.
                 if (Helper_Layout.IsLowDpi())
                 {
-                    var _ctnHeader = (View)FindViewById<LinearLayout>(ralveTor.Droid.Resource.Id.ctn_title_appName);
+                    var _ctnHeader = (View)FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_title_appName);
                     var layParams = (RelativeLayout.LayoutParams)_ctnHeader.LayoutParameters;
                     layParams.LeftMargin = layParams.LeftMargin / 2;
                     layParams.TopMargin = layParams.TopMargin / 2;
                     _ctnHeader.LayoutParameters = layParams;
 
-                    var _ctnText = FindViewById<TextView>(ralveTor.Droid.Resource.Id.tv_intro);
+                    var _ctnText = FindViewById<TextView>(ralvetor.Droid.Resource.Id.tv_intro);
                     // Left padding is divided by 1.75 and right padding by 2. For example, 35 and
                     // 20 become 20 and 10.
                     _ctnText.SetPadding(Convert.ToInt16(_ctnText.PaddingLeft / 1.75), _ctnText.PaddingTop, _ctnText.PaddingRight / 2, _ctnText.PaddingBottom);

@@ -99,7 +99,7 @@ namespace ralvetor.Droid
                     this._initialisedViewModel = true;
 
 
-					await ralvetor.ViewModels.ViewModel_Droid.Instance().init(refreshDaily: true);
+					await ralvetor.ViewModels.ViewModel_Droid.Instance().init(true);
                     ralvetor.ViewModels.ViewModel.Card().setDay(day, true);
 				}
                 else
@@ -253,7 +253,7 @@ namespace ralvetor.Droid
             {
                 try
                 {
-                    Activity_Main.Instance().init(refreshHourly: true);
+                    Activity_Main.Instance().init(true);
                     Activity_Main.Instance().ShowWeather();
                     Finish();
                 }

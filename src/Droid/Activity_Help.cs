@@ -25,7 +25,7 @@ namespace ralvetor.Droid
             // base.OnCreate follows SetTheme so that the theme takes effect. Unlike the other
             // screens, there is no error handling here.
             base.OnCreate(savedInstanceState);
-            SetContentView(ralveTor.Droid.Resource.Layout.ly_activity_help);
+            SetContentView(ralvetor.Droid.Resource.Layout.ly_activity_help);
 
             SetWidgetBinding();
             SetEventHandlers();

@@ -13,7 +13,7 @@ using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using AndroidX.Fragment.App;
 using AndroidX.ViewPager.Widget;
-using ralvetor.droid.Widgets;
+using ralvetor.Droid.Widgets;
 using Google.Android.Material.BottomNavigation;
 using System.Threading.Tasks;
 using ralvetor.Droid;
@@ -355,7 +355,7 @@ namespace ralvetor.Droid
                     })
                     .SetCancelable(true)
                     .Show()
-                    .GetButton((int)DialogButtonType.Positive).SetTextColor(Helper_Colour_Droid.GetText("subtle").convert());
+                    .GetButton((int)DialogButtonType.Positive).SetTextColor(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("subtle")));
                 }                
             }
         }

@@ -414,7 +414,7 @@ namespace ralvetor.Droid
                         if (panelState != _overlay_state)
                         {
                             if (Settings.isTabsVisible() && _fab.Visibility == ViewStates.Visible)
-                                Helper_Animation.fadeOut_alt(this, _fab, fast: true);
+                                Helper_Animation.fadeOut_alt(this, _fab, hideUponCompletion: true);
 
                             Helper_Animation.fadeInNotFast_alt(this, _overlay_anchored);
                             _overlay_expanded.Visibility = ViewStates.Gone;
@@ -427,7 +427,7 @@ namespace ralvetor.Droid
                         if (panelState != _overlay_state)
                         {
                             if (Settings.isTabsVisible() && _fab.Visibility == ViewStates.Visible)
-                                Helper_Animation.fadeOut_alt(this, _fab, fast: true);
+                                Helper_Animation.fadeOut_alt(this, _fab, hideUponCompletion: true);
 
                             Helper_Animation.fadeInNotFast_alt(this, _overlay_expanded);
                             _overlay_anchored.Visibility = ViewStates.Gone;
@@ -1738,7 +1738,7 @@ namespace ralvetor.Droid
                             Activity_Main.Instance().StartActivity(newIntent, bundle);
                             break;
                         case Resource.Id.btn_titlebarMenu_tips:
-                            newIntent = new Intent(Activity_Main.Instance(), typeof(Activity_Tips));
+                            newIntent = new Intent(Activity_Main.Instance(), typeof(Activity_Support));
                             Activity_Main.Instance().StartActivity(newIntent, bundle);
                             break;
                         case Resource.Id.btn_titlebar_menu_rate:

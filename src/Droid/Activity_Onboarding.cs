@@ -12,7 +12,6 @@ using System;
 using System.Threading.Tasks;
 using SQLite;
 using ralvetor.Models;
-using ralvetor.Services.Geo;
 using ralvetor.Droid.Models;
 
 namespace ralvetor.Droid {

@@ -404,7 +404,7 @@ namespace ralvetor.Droid
              _support_tip.Click += (a, b) => {
                  try
                  {
-                     Intent i = new Intent(this, typeof(Activity_Tips));
+                     Intent i = new Intent(this, typeof(Activity_Support));
                      StartActivity(i);
                  }
                  catch(System.Exception ex) { 
@@ -581,7 +581,7 @@ namespace ralvetor.Droid
         {
             try
             {
-                Intent i = new Intent(this, typeof(Activity_Tips));
+                Intent i = new Intent(this, typeof(Activity_Support));
                 StartActivity(i);
             }
             catch (System.Exception)

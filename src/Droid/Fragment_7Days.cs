@@ -485,7 +485,7 @@ namespace ralvetor.Droid
         /// A runnable that flashes the scroll view, then scrolls the main activity down to the
         /// daily list.
         /// </summary>
-        private class RunnableAnonymousInnerClassHelper : Java.Lang.Object, IRunnable
+        private class RunnableAnonymousInnerClassHelper : Java.Lang.Object, Java.Lang.IRunnable
         {
             private readonly Context _outerInstance;
 

@@ -10,7 +10,7 @@ using AndroidX.AppCompat.Widget;
 using AndroidX.CardView.Widget;
 using AndroidX.RecyclerView.Widget;
 using ralvetor.Droid.Adapters;
-using ralvetor.Droid.Adapters.RecyclerAdapter_Notifications_Items;
+using static ralvetor.Droid.Adapters.RecyclerAdapter_Notifications_Items;
 using ralvetor.Droid.Classes;
 using ralvetor.Droid.Models;
 using ralvetor.Droid.Services;
@@ -198,7 +198,7 @@ namespace ralvetor.Droid
             {
                 // The menu item ids decide the stored alert type in PopupMenuListener_Alerts.
                 var popupMenu = new PopupMenu(Activity_Settings.Instance(), _alerts_type);
-                popupMenu.Gravity = GravityFlags.Start;
+                popupMenu.Gravity = (int)GravityFlags.Start;
                 popupMenu.Inflate(Resource.Menu.menu_alertType); //load menu from xml
                 popupMenu.SetOnMenuItemClickListener(new PopupMenuListener_Alerts(_alerts_type));
                 Helper_Layout.ChangePopupTypeface(popupMenu);
@@ -208,7 +208,7 @@ namespace ralvetor.Droid
             _alerts_precipProbability.Click += async (a, b) =>
             {
                 var _popup = new PopupMenu(Activity_Settings.Instance(), _alerts_precipProbability);
-                _popup.Gravity = GravityFlags.Start;
+                _popup.Gravity = (int)GravityFlags.Start;
                 // Each item id equals its percentage. PopupMenuListener_Alerts_PrecipProbability
                 // switches on ItemId, so ids and cases must match. Example: id 40 stores 40.
                 _popup.Menu.Add(0, 25, 0, "25% " + Activity_Settings.Instance().GetString(Resource.String.chance_of_rain));
@@ -232,7 +232,7 @@ namespace ralvetor.Droid
             _alerts_precipIntensity.Click += async (a, b) =>
             {
                 var _popup = new PopupMenu(Activity_Settings.Instance(), _alerts_precipIntensity);
-                _popup.Gravity = GravityFlags.Start;
+                _popup.Gravity = (int)GravityFlags.Start;
                 // Ids 1 to 4 are the stored intensity levels. Any id without its own case is
                 // stored as 1, light.
                 _popup.Menu.Add(0, 1, 0, Activity_Settings.Instance().GetString(Resource.String.precip_intensity_light));
@@ -368,7 +368,7 @@ namespace ralvetor.Droid
                     return;
 
                 var popupMenu = new PopupMenu(Activity_Settings.Instance(), _temp_type);
-                popupMenu.Gravity = GravityFlags.Start;
+                popupMenu.Gravity = (int)GravityFlags.Start;
                 popupMenu.Inflate(Resource.Menu.menu_tempType);
                 popupMenu.SetOnMenuItemClickListener(new PopupMenuListener_Temp(_temp_type));
                 Helper_Layout.ChangePopupTypeface(popupMenu, true);
@@ -382,7 +382,7 @@ namespace ralvetor.Droid
                     return;
 
                 var popupMenu = new PopupMenu(Activity_Settings.Instance(), _temp_lockscreen);
-                popupMenu.Gravity = GravityFlags.Start;
+                popupMenu.Gravity = (int)GravityFlags.Start;
                 popupMenu.Inflate(Resource.Menu.menu_tempLockScreen);
                 popupMenu.SetOnMenuItemClickListener(new PopupMenuListener_TempLockscreen(_temp_lockscreen));
                 Helper_Layout.ChangePopupTypeface(popupMenu, true);

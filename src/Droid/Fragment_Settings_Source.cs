@@ -6,7 +6,6 @@ using AndroidX.Fragment.App;
 using Android.Views;
 using Android.Widget;
 
-using ralvetor.Constants;
 using ralvetor.Droid.Classes;
 using ralvetor.Droid.Models;
 using ralvetor.ViewModels;

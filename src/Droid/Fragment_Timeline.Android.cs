@@ -58,7 +58,7 @@ namespace ralvetor.Droid
                 var refresher = _view.FindViewById<AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout>(Resource.Id.refresher);
                 refresher.Refresh += async (a, b) =>
                 {
-                    await ViewModels.ViewModel_Droid.Instance().refresh(force: true, alert: true);
+                    await ralvetor.ViewModels.ViewModel_Droid.Instance().refresh(true, true);
                     // The spinner stays visible until the awaited forced refresh has finished.
                     refresher.Refreshing = false;
                 };

@@ -13,10 +13,7 @@ using Android.Util;
 
 using ralvetor.Droid.Models;
 using ralvetor.Droid.Classes;
-using ralvetor.Support.Classes;
-using ralvetor.Support.Models;
 using ralvetor.Models;
-using ralvetor.Models.Base;
 
 namespace ralvetor.Droid
 {

@@ -14,9 +14,6 @@ using Android.Util;
 using ralvetor.Models;
 using ralvetor.Droid.Models;
 using ralvetor.Droid.Classes;
-using ralvetor.Support.Classes;
-using ralvetor.Support.Models;
-using ralvetor.Models.Base;
 
 namespace ralvetor.Droid
 {

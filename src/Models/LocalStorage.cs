@@ -102,7 +102,7 @@ namespace ralvetor.Models
         }
         public static float DefaultLocationOffset()
         {
-            return (float) _instance._values["defaultLocation_offset"];
+            return Convert.ToSingle(_instance._values["defaultLocation_offset"]);
         }
         public static DateTime lastAppLaunch()
         {

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight;
 using Newtonsoft.Json;
 using ralvetor.Classes;
-using ralvetor.Serializers;
 using ralvetor.ViewModels;
 
 namespace ralvetor.Models

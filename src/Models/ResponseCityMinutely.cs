@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using GalaSoft.MvvmLight;
-using ralvetor.Serializers;
 using ralvetor.Classes;
 using ralvetor.ViewModels;
 

@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight;
 using Newtonsoft.Json;
 using ralvetor.Classes;
-using ralvetor.Serializers;
 using ralvetor.ViewModels;
 
 namespace ralvetor.Models

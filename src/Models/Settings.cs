@@ -137,6 +137,15 @@ namespace ralvetor.Models {
 		
 		/* Get All Settings ----------
 		--------------------- */
+		/// <summary>
+		/// Addresses of the forecast and place-search services; the real services unless set.
+		/// </summary>
+		public static string apiForecast(){
+			return _instance._prefs.TryGetValue("apiForecast", out object api) ? (string) api : "https://api.darksky.net/forecast/";
+		}
+		public static string apiGeocode(){
+			return _instance._prefs.TryGetValue("apiGeocode", out object api) ? (string) api : "https://api.geocode.earth/v1/";
+		}
 		public static string backgroundUpdateFrequency(){
 			return (string) _instance._prefs["backgroundUpdateFrequency"];
 		}

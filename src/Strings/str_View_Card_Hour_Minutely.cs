@@ -154,9 +154,9 @@ namespace ralvetor.Strings
                     {
                         // Spanish passes `upto` through removeFullstop before the sentence adds
                         // its own closing ".".
-                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " empieza pronto, posiblemente estabilizándose hacia " + upto.removeFullstop() + ".";
+                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " empieza pronto, posiblemente estabilizándose hacia " + Convertor_String.removeFullstop(upto) + ".";
                     }
-                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " dentro de " + (Math.Round((double)minute / 5) * 5).ToString() + " minutos, posiblemente estabilizándose hacia " + upto.removeFullstop() + ".";
+                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " dentro de " + (Math.Round((double)minute / 5) * 5).ToString() + " minutos, posiblemente estabilizándose hacia " + Convertor_String.removeFullstop(upto) + ".";
                 case "it":
                     if (minute < 5)
                     {
@@ -236,9 +236,9 @@ namespace ralvetor.Strings
                     {
                         // Spanish strips the full stop from the hourly Time string through
                         // removeFullstop before the sentence's own "." is appended.
-                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " comienza pronto. Debería ser intermitente, posiblemente estabilizándose hacia las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " comienza pronto. Debería ser intermitente, posiblemente estabilizándose hacia las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                     }
-                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " dentro de " + (Math.Round((double)minute / 5) * 5).ToString() + " minutos. Debería ser intermitente, posiblemente estabilizándose hacia las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " dentro de " + (Math.Round((double)minute / 5) * 5).ToString() + " minutos. Debería ser intermitente, posiblemente estabilizándose hacia las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                 case "it":
                     if (minute < 5)
                     {
@@ -307,9 +307,9 @@ namespace ralvetor.Strings
                 case "es":
                     if (minute < 5)
                     {
-                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " comenzará pronto. Debería ser intermitente, posiblemente estabilizándose después de las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " comenzará pronto. Debería ser intermitente, posiblemente estabilizándose después de las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                     }
-                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " dentro de " + (Math.Round((double)minute / 5) * 5).ToString() + " minutos. minutos. Debería ser intermitente, posiblemente estabilizándose después de las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " dentro de " + (Math.Round((double)minute / 5) * 5).ToString() + " minutos. minutos. Debería ser intermitente, posiblemente estabilizándose después de las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                 case "it":
                     if (minute < 5)
                     {
@@ -721,7 +721,7 @@ namespace ralvetor.Strings
                 case "zh":
                     return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + ", 可能在 " + ViewModel.Http().Response.Hourly.Data[index_next].Time + " 分后停止.";
                 case "es":
-                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + ", posiblemete estabilizándose después de las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + ", posiblemete estabilizándose después de las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                 case "it":
                     return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + ", forse assestandosi dopo le " + ViewModel.Http().Response.Hourly.Data[index_next].Time + ".";
                 case "hi":
@@ -891,9 +891,9 @@ namespace ralvetor.Strings
                     {
                         // Spanish strips the full stop from the hourly Time through
                         // removeFullstop, but not from the restart time.
-                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " deteniéndose pronto, reiniciándose sobre las " + Convertor_Time.toString(restart.TimeActual.Hour, Helper_Time.nearestRoundedMinute(restart.TimeActual, TimeSpan.FromMinutes(5))) + " hasta las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                        return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " deteniéndose pronto, reiniciándose sobre las " + Convertor_Time.toString(restart.TimeActual.Hour, Helper_Time.nearestRoundedMinute(restart.TimeActual, TimeSpan.FromMinutes(5))) + " hasta las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                     }
-                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " deteniéndose dentro de " + (Math.Round((double)minuteStops / 5) * 5).ToString() + " minutos, reiniciándose sobre las " + Convertor_Time.toString(restart.TimeActual.Hour, Helper_Time.nearestRoundedMinute(restart.TimeActual, TimeSpan.FromMinutes(5))) + " hasta las " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " deteniéndose dentro de " + (Math.Round((double)minuteStops / 5) * 5).ToString() + " minutos, reiniciándose sobre las " + Convertor_Time.toString(restart.TimeActual.Hour, Helper_Time.nearestRoundedMinute(restart.TimeActual, TimeSpan.FromMinutes(5))) + " hasta las " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                 case "it":
                     if (minuteStops < 5)
                     {
@@ -1001,7 +1001,7 @@ namespace ralvetor.Strings
                 case "zh":
                     return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + "将断续持续至 " + ViewModel.Http().Response.Hourly.Data[index_next].Time + ".";
                 case "es":
-                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " intermitentemente hasta " + ViewModel.Http().Response.Hourly.Data[index_next].Time.removeFullstop() + ".";
+                    return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " intermitentemente hasta " + Convertor_String.removeFullstop(ViewModel.Http().Response.Hourly.Data[index_next].Time) + ".";
                 case "it":
                     return str_Weather.get(ViewModel.Http().Response.Minutely.Icon, ViewModel.Http().Response.Minutely.PrecipIntensity, false) + " a tratti fino alle " + ViewModel.Http().Response.Hourly.Data[index_next].Time + ".";
                 case "hi":

@@ -1,5 +1,4 @@
 using ralvetor.Classes;
-using ralvetor.Helpers;
 using ralvetor.Models;
 using System;
 using System.Linq;

@@ -9,7 +9,7 @@ namespace ralvetor.Strings
     /// and stops. Every method picks its wording from Settings.language(), and any code not listed
     /// gets the English default branch.
     /// </summary>
-    class str_View_Card_Range_Hour
+    partial class str_View_Card_Range_Hour
     {
         /// <summary>
         /// Builds the "precipitation continues until ..." sentence when the stop hour is on the

@@ -5,7 +5,7 @@ using ralvetor.ViewModels;
 
 namespace ralvetor.Strings
 {
-    class str_View_Card_Range_Hour
+    partial class str_View_Card_Range_Hour
     {
         /// <summary>
         /// Builds the sentence shown when precipitation stops and then returns. The caller supplies
@@ -417,10 +417,10 @@ namespace ralvetor.Strings
                     // This is plain string equality against the values returned by much_warmer()
                     // and slightly_warmer(). Any other result from howMuchWarmer, including
                     // differently cased text, falls through to the generic "cieplej" sentence.
-                    if (htw == str_Temp.much_warmer())
+                    if (htw == str_Temp.much_warmer(false))
                         return weather + ", dużo cieplej w południe i wzrośnie do " + temp + " o " + time + ".";
                     else
-                        if (htw == str_Temp.slightly_warmer())
+                        if (htw == str_Temp.slightly_warmer(false))
                             return weather + ", nieco cieplej w południe i wzrośnie do " + temp + " o " + time + ".";
                         else
                             return weather + ", cieplej w południe i wzrośnie do " + temp + " o " + time + ".";

@@ -4,7 +4,7 @@ using ralvetor.Strings;
 using ralvetor.ViewModels;
 
 namespace ralvetor.Strings {
-    internal class str_View_Card_Range_Hour {
+    internal partial class str_View_Card_Range_Hour {
 
         /// <summary>
         /// Builds the sentence for weather that keeps temperatures steady and only later drops to

@@ -1,5 +1,4 @@
 using ralvetor.Models;
-using ralvetor.Models.Api.Common;
 
 namespace ralvetor.Strings
 {

@@ -51,7 +51,7 @@ namespace ralvetor.ViewModels
         {
             try
             {
-                List<object> hd = View_Card_Range_Hour.GetIconOccurrences();
+                List<object> hd = View_Card_Range_Hour.GetIconOccurrences(ViewModel.Http().Response.Hourly._indexStartFrom);
 
                 // 5x the same icon than the most frequent is overkill
                 // if 1 icon have the most occurences, will be used here
@@ -247,8 +247,8 @@ namespace ralvetor.ViewModels
                         (
                             secondary,
                             primary,
-                            View_Card_Range_Hour.GetHourWithTempHigh(),
-                            View_Card_Range_Hour.GetHourWithTempLow(),
+                            View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
+                            View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                             _secondary,
                             timeOfMax
                         );
@@ -259,8 +259,8 @@ namespace ralvetor.ViewModels
                         (
                             primary,
                             secondary,
-                            View_Card_Range_Hour.GetHourWithTempHigh(),
-                            View_Card_Range_Hour.GetHourWithTempLow(),
+                            View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
+                            View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                             _secondary,
                             timeOfMax
                         );
@@ -273,8 +273,8 @@ namespace ralvetor.ViewModels
                         primary,
                         secondary,
                         secondaryAmount,
-                        View_Card_Range_Hour.GetHourWithTempHigh(),
-                        View_Card_Range_Hour.GetHourWithTempLow(),
+                        View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
+                        View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                         _secondary,
                         cutoffMorning,
                         cutoffNight,
@@ -286,8 +286,8 @@ namespace ralvetor.ViewModels
                     _string = str_View_Header.summary
                     (
                         primary,
-                        View_Card_Range_Hour.GetHourWithTempHigh(),
-                        View_Card_Range_Hour.GetHourWithTempLow(),
+                        View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
+                        View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                         cutoffMorning,
                         _secondary,
                         timeOfMax

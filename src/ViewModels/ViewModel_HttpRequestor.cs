@@ -56,9 +56,9 @@ namespace ralvetor.ViewModels
 
         #region AerisWeather
 
-        protected ResponseCity_AerisWeather _response_aerisWeather;
+        protected Aeris.Welcome _response_aerisWeather;
 
-        public ResponseCity_AerisWeather Response_AerisWeather
+        public Aeris.Welcome Response_AerisWeather
         {
             get
             {
@@ -785,7 +785,7 @@ namespace ralvetor.ViewModels
                         // The coordinates are formatted with the invariant culture so that a
                         // decimal comma never ends up in the URL. The units are SI and flags are
                         // excluded.
-                        string url = "https://api.darksky.net/forecast/" + APIKEY + "/" + ViewModel.Locator()._latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + ViewModel.Locator()._longitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "?units=si&exclude=flags" + extend;
+                        string url = Settings.apiForecast() + APIKEY + "/" + ViewModel.Locator()._latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + ViewModel.Locator()._longitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "?units=si&exclude=flags" + extend;
 
                         // Only these languages are passed on; any other setting gets the service's
                         // default language.

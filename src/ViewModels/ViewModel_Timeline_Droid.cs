@@ -47,13 +47,13 @@ namespace ralvetor.ViewModels
                 if (Models.LocalStorage.CurrentVersion() != Activity_Main.Instance().GetString(Resource.String.app_version_date))
                 {
                     // Update
-                    Items.Add(new View_Card_Update(forceRefresh: true));
+                    Items.Add(new View_Card_Update(true));
                     Items.Add(new View_Link());
 
                     // The push card appears only for this build, for Plus users, and for English.
                     if (Activity_Main.Instance().GetString(Resource.String.app_version_date) == "2023.07.22" && Droid.Models.User_Droid.isPlus() && Models.Settings.language() == "en")
                     {
-                        Items.Add(new View_Card_Push(forceRefresh: true));
+                        Items.Add(new View_Card_Push(true));
                         Items.Add(new View_Link_Medium());
                     }
 

@@ -15,7 +15,6 @@ using AndroidX.ConstraintLayout.Widget;
 using ralvetor.Droid;
 using ralvetor.Droid.Classes;
 using ralvetor.Models;
-using ralvetor.Resources;
 using ralvetor.ViewModels;
 using Com.Syncfusion.Charts;
 

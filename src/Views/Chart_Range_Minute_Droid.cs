@@ -20,7 +20,7 @@ using ralvetor.Classes;
 using ralvetor.Models;
 using ralvetor.ViewModels;
 using ralvetor.Droid.Classes;
-using ralvetor.Droid.Activities;
+using ralvetor.Droid;
 
 namespace ralvetor.Views
 {

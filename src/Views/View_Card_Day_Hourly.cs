@@ -1,4 +1,3 @@
-using ralvetor.Assets;
 using ralvetor.Models;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using ralvetor.Business;
 using ralvetor.Classes;
 using ralvetor.Models;
 using ralvetor.Strings;

@@ -1,4 +1,3 @@
-using ralvetor.Business;
 using ralvetor.ViewModels;
 #if __IOS__
 using UIKit;

@@ -93,12 +93,12 @@ namespace ralvetor.Droid.Adapters
                     // set title and subtitle
                     if (v._data == ViewModel.Http().Response.Daily.Today)
                     {
-                        v._title.Text = Strings.str_View_Card.today().ToUpper();
+                        v._title.Text = ralvetor.Strings.str_View_Card.today().ToUpper();
                         v._subtitle.Text = v._data.DayInMonth;
                     }
                     else if (v._data == ViewModel.Http().Response.Daily.Tomorrow && ralvetor.Classes.Helper_Time.numDaysToWeekend() != 1)
                     {
-                        v._title.Text = Strings.str_View_Card.tomorrow().ToUpper();
+                        v._title.Text = ralvetor.Strings.str_View_Card.tomorrow().ToUpper();
                         v._subtitle.Text = v._data.DayInMonth;
                     }
                     else
@@ -222,7 +222,7 @@ namespace ralvetor.Droid.Adapters
         public Droid.Classes.Feed<View_Base> Cards => _cards;
 
         // get data point
-        void SetDataPoint(Card c, TextView d , TextView d2 , ResponseCityDailyData r)
+        void SetDataPoint(Helper_RecyclerAdapter.Card c, TextView d , TextView d2 , ResponseCityDailyData r)
         {
             switch (_view) {
                 case "cloud_cover":
@@ -306,7 +306,7 @@ namespace ralvetor.Droid.Adapters
                 // uses 42, and short text shown alone uses 72. In other cases the layout size is
                 // kept.
                 d.SetTextSize(Android.Util.ComplexUnitType.Dip, 38);
-                if (Models.Settings.font() == "roboto")
+                if (ralvetor.Models.Settings.font() == "roboto")
                     d.SetPadding(0, Helper_Screen.GetPixels(2), 0, 0);
             }
             else if(d.Text.Length > 4)

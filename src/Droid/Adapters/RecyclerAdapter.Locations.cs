@@ -11,7 +11,6 @@ using Fragment = AndroidX.Fragment.App.Fragment;
 using FragmentManager = AndroidX.Fragment.App.FragmentManager;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
-using ralvetor.Droid.Classes.Helper;
 using ralvetor.Models;
 
 namespace ralvetor.Droid.Adapters
@@ -29,7 +28,7 @@ namespace ralvetor.Droid.Adapters
         /// Set by each constructor, so it always points at the most recently created adapter.
         /// </summary>
         public static RecyclerAdapter_Locations _instance;
-        List<Models.Location> _locations;
+        List<ralvetor.Models.Location> _locations;
         /// <summary>
         /// Static so the popup listener, a nested class with no adapter reference, can read which
         /// row the menu was opened for.
@@ -42,7 +41,7 @@ namespace ralvetor.Droid.Adapters
         List<RecyclerView.ViewHolder> _views = new List<RecyclerView.ViewHolder>();
 
         // constructor
-        public RecyclerAdapter_Locations(List<Models.Location> locations, RecyclerView recyclerView, Context context)
+        public RecyclerAdapter_Locations(List<ralvetor.Models.Location> locations, RecyclerView recyclerView, Context context)
         {
             _instance = this;
             _context = context;
@@ -357,7 +356,7 @@ namespace ralvetor.Droid.Adapters
                         case Resource.Id.menuLocationsSetAsCurrent:
 
                             // get saved location
-                            Models.Location v = ViewModel_Droid.Locator().Locations[0];
+                            ralvetor.Models.Location v = ViewModel_Droid.Locator().Locations[0];
                             // Clears the default flag on the current-position entry and saves it
                             // again.
                             v.Default = false;

@@ -6,7 +6,7 @@ using Android.Graphics;
 using Android.Content;
 
 using ralvetor.Views;
-using ralvetor.Droid.Classes.Helper_RecyclerAdapter;
+using static ralvetor.Droid.Classes.Helper_RecyclerAdapter;
 using ralvetor.Droid.Classes;
 using ralvetor.ViewModels;
 using ralvetor.Models;

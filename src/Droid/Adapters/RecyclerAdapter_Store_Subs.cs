@@ -6,9 +6,8 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 
-using ralvetor.Business;
 using ralvetor.Droid.Classes;
-using ralvetor.Droid.Classes.Helper_RecyclerAdapter;
+using static ralvetor.Droid.Classes.Helper_RecyclerAdapter;
 using ralvetor.Droid.Models;
 using ralvetor.Models;
 using ralvetor.ViewModels;

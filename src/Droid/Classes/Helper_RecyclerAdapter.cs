@@ -470,6 +470,19 @@ namespace ralvetor.Droid.Classes
                         , _details.PaddingRight / 2, _details.PaddingBottom);
                 }
             }
+
+            /// <summary>
+            /// Applies the card fonts to the texts just bound.
+            /// </summary>
+            public void LoadText()
+            {
+                Helper_Text.SetFont_Title3(_title);
+                Helper_Text.SetFont_Title3(_subtitle);
+                Helper_Text.SetFont_Body(_summary);
+                Helper_Text.SetFont_Body(_details);
+                Helper_Text.SetFont_Temp_MorePadding(_temp);
+                Helper_Text.SetFont_TempBottom(_tempLow);
+            }
         }
 
         /// <summary>
@@ -771,7 +784,7 @@ namespace ralvetor.Droid.Classes
                 // rebinding does not add more handlers.
                 _leaveTip.Click += (a, b) =>
                 {
-                    Android.Content.Intent intent = new Android.Content.Intent(Activity_Main.Instance(), typeof(Activity_Tips));
+                    Android.Content.Intent intent = new Android.Content.Intent(Activity_Main.Instance(), typeof(Activity_Support));
                     Activity_Main.Instance().StartActivity(intent);
                 };
             }

@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Provider;
 using static Android.Provider.Telephony;
 using AndroidX.Browser.CustomTabs;
-using ralvetor.Domain.Interfaces;
 using Java.Nio.Channels;
 using System;
 using System.Collections.Generic;

@@ -1933,18 +1933,18 @@ namespace ralvetor.Droid.Classes
                     // Right after midnight DAY
                     if (Helper_Time.isAfterSunset(viewModel._http.Response.Hourly.Data[viewModel._http.Response.Hourly._indexStartFrom].TimeHour))
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunrise());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunrise());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom + 1].Sunrise);
                     }
                     else if (Helper_Time.isAfterSunrise(viewModel._http.Response.Hourly.Data[viewModel._http.Response.Hourly._indexStartFrom].TimeHour))
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunset());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunset());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom].SunsetFormatted);
                     }
                     // RIGHT AFTER SUNRISE
                     else
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunrise());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunrise());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom].SunriseFormatted);
                     }
                 }
@@ -1953,9 +1953,9 @@ namespace ralvetor.Droid.Classes
                 // The location name is compared case-insensitively with the localised
                 // current-location string, so that label is always shown in its localised form. An
                 // empty city leaves the previous text in place.
-                if (viewModel._locator._defaultLocation.City.ToLower() == Strings.str_Location.currentLocation().ToLower())
+                if (viewModel._locator._defaultLocation.City.ToLower() == ralvetor.Strings.str_Location.currentLocation().ToLower())
                 {
-                    widgetView.SetTextViewText(Resource.Id.widget_bar_location, Strings.str_Location.currentLocation());
+                    widgetView.SetTextViewText(Resource.Id.widget_bar_location, ralvetor.Strings.str_Location.currentLocation());
                 }
                 else if (viewModel._locator._defaultLocation.City != "")
                 {
@@ -2051,26 +2051,26 @@ namespace ralvetor.Droid.Classes
                     // Right after midnight DAY
                     if (Helper_Time.isAfterSunset(viewModel._http.Response.Hourly.Data[viewModel._http.Response.Hourly._indexStartFrom].TimeHour))
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunrise());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunrise());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom + 1].Sunrise);
                     }
                     else if (Helper_Time.isAfterSunrise(viewModel._http.Response.Hourly.Data[viewModel._http.Response.Hourly._indexStartFrom].TimeHour))
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunset());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunset());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom].SunsetFormatted);
                     }
                     // RIGHT AFTER SUNRISE
                     else
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunrise());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunrise());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom].SunriseFormatted);
                     }
                 }
 
 
-                if (viewModel._locator._defaultLocation.City.ToLower() == Strings.str_Location.currentLocation().ToLower())
+                if (viewModel._locator._defaultLocation.City.ToLower() == ralvetor.Strings.str_Location.currentLocation().ToLower())
                 {
-                    widgetView.SetTextViewText(Resource.Id.widget_bar_location, Strings.str_Location.currentLocation());
+                    widgetView.SetTextViewText(Resource.Id.widget_bar_location, ralvetor.Strings.str_Location.currentLocation());
                 }
                 else if (viewModel._locator._defaultLocation.City != "")
                 {
@@ -2122,22 +2122,22 @@ namespace ralvetor.Droid.Classes
                     string titleTimeOfDay = "";
                     if (indexTempTimeOfDay == 0)
                     {
-                        titleTimeOfDay = Strings.str_Time.overnight2();
+                        titleTimeOfDay = ralvetor.Strings.str_Time.overnight2();
                     }
                     else if (indexTempTimeOfDay >= 7)
                     {
-                        titleTimeOfDay = Strings.str_Time.tonight();
+                        titleTimeOfDay = ralvetor.Strings.str_Time.tonight();
                     }
                     else
                     {
-                        titleTimeOfDay = Strings.str_Time.today();
+                        titleTimeOfDay = ralvetor.Strings.str_Time.today();
                     }
                     widgetView.SetImageViewBitmap(Resource.Id.widget_bar_hourly_summary_title, Helper_Widget.CreateTextBitmap(Helper_Widget.Font.title, 16, "", titleTimeOfDay));
 
                 }
                 else if (widgetType.StartsWith("upcoming"))
                 {
-                    widgetView.SetImageViewBitmap(Resource.Id.widget_bar_hourly_summary_title, Helper_Widget.CreateTextBitmap(Helper_Widget.Font.title, 16, "", Strings.str_Time.upcoming()));
+                    widgetView.SetImageViewBitmap(Resource.Id.widget_bar_hourly_summary_title, Helper_Widget.CreateTextBitmap(Helper_Widget.Font.title, 16, "", ralvetor.Strings.str_Time.upcoming()));
                 }
 
 
@@ -2366,7 +2366,7 @@ namespace ralvetor.Droid.Classes
                             {
                                 widgetView.SetInt(Resource.Id.widget_bar_temp_five, "setBackgroundColor", (int)Convertor_Colour_Droid.parseBg(Settings.isWidgetTranslucencyOn(), viewModel._http.Response.Hourly.Data[indexCurHours].IconDuo, true));
                             }
-                            widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", Strings.str_View_Card.later(), true));
+                            widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", ralvetor.Strings.str_View_Card.later(), true));
                             widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_temp_five, CreateTextBitmap(Helper_Widget.Font.condensed_medium, 16, "", viewCardSummary2day.Temperature));
                             widgetView.SetTextViewText(Resource.Id.widget_bar_temp_info_five, viewCardSummary2day.summaryMulti(true));
                             temp = GetSupplementaryData(viewCardSummary2day);
@@ -2404,7 +2404,7 @@ namespace ralvetor.Droid.Classes
                         {
                             widgetView.SetInt(Resource.Id.widget_bar_temp_three, "setBackgroundColor", (int)Convertor_Colour_Droid.parseBg(Settings.isWidgetTranslucencyOn(), viewModel._http.Response.Hourly.Data[indexCurHours].IconDuo, true));
                         }
-                        widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_three, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", Strings.str_View_Card.later(), true));
+                        widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_three, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", ralvetor.Strings.str_View_Card.later(), true));
                         widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_temp_three, CreateTextBitmap(Helper_Widget.Font.condensed_medium, 16, "", viewCardSummary.Temperature));
                         widgetView.SetTextViewText(Resource.Id.widget_bar_temp_info_three, viewCardSummary.summaryMulti(true));
                         temp = GetSupplementaryData(viewModel._http.Response.Hourly.Data[indexCurHours]);
@@ -2524,17 +2524,17 @@ namespace ralvetor.Droid.Classes
                                         viewCardSummary2day = new View_Card_Range_Day(2, (ViewModel_Droid.InstanceBg()._http.Response.Daily.Data.Length - 1));
                                         if (Helper_Time.isWeekendDay1())
                                         {
-                                            widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", Strings.str_View_Card.nextweek_short(), true));
+                                            widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", ralvetor.Strings.str_View_Card.nextweek_short(), true));
                                         }
                                         else
                                         {
-                                            widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", Strings.str_View_Card.restofweek_short(), true));
+                                            widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", ralvetor.Strings.str_View_Card.restofweek_short(), true));
                                         }
                                     }
                                     else
                                     {
                                         viewCardSummary2day = new View_Card_Range_Day_Weekend(Helper_Time.numDaysToWeekend(), Helper_Time.numDaysToWeekend() + 1);
-                                        widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", Strings.str_View_Card.weekend_short(), true));
+                                        widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_time_five, CreateTextBitmap(Helper_Widget.Font.condensed_title, 14, "", ralvetor.Strings.str_View_Card.weekend_short(), true));
                                     }
                                     widgetView.SetViewVisibility(Resource.Id.widget_bar_temp_date_five, ViewStates.Gone);
                                     if (Settings.isWidgetTransparencyOn())
@@ -2804,25 +2804,25 @@ namespace ralvetor.Droid.Classes
                     // Right after midnight DAY
                     if (Helper_Time.isAfterSunset(viewModel._http.Response.Hourly.Data[viewModel._http.Response.Hourly._indexStartFrom].TimeHour))
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunrise());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunrise());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom + 1].Sunrise);
                     }
                     else if (Helper_Time.isAfterSunrise(viewModel._http.Response.Hourly.Data[viewModel._http.Response.Hourly._indexStartFrom].TimeHour))
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunset());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunset());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom].SunsetFormatted);
                     }
                     // RIGHT AFTER SUNRISE
                     else
                     {
-                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, Strings.str_Weather.sunrise());
+                        widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunrise_text, ralvetor.Strings.str_Weather.sunrise());
                         widgetView.SetTextViewText(Resource.Id.widget_bar_location_sunset_text, viewModel._http.Response.Daily.Data[viewModel._http.Response.Daily._indexStartFrom].SunriseFormatted);
                     }
                 }
 
-                if (viewModel._locator._defaultLocation.City.ToLower() == Strings.str_Location.currentLocation().ToLower())
+                if (viewModel._locator._defaultLocation.City.ToLower() == ralvetor.Strings.str_Location.currentLocation().ToLower())
                 {
-                    widgetView.SetTextViewText(Resource.Id.widget_bar_location, Strings.str_Location.currentLocation());
+                    widgetView.SetTextViewText(Resource.Id.widget_bar_location, ralvetor.Strings.str_Location.currentLocation());
                 }
                 else if (viewModel._locator._defaultLocation.City != "")
                 {
@@ -2866,7 +2866,7 @@ namespace ralvetor.Droid.Classes
                 bool isLowDpi = Helper_Layout.IsLowDpi(true);
 
                 // Title
-                widgetView.SetImageViewBitmap(Resource.Id.widget_bar_upcoming_title, CreateTextBitmap(Helper_Widget.Font.title, 16, "", Strings.str_Time.upcoming()));
+                widgetView.SetImageViewBitmap(Resource.Id.widget_bar_upcoming_title, CreateTextBitmap(Helper_Widget.Font.title, 16, "", ralvetor.Strings.str_Time.upcoming()));
 
 
 
@@ -3165,7 +3165,7 @@ namespace ralvetor.Droid.Classes
 
             // Set Location
             // Default: Current Location
-            if ((viewModel._locator._defaultLocation.City != "") && (viewModel._locator._defaultLocation.City != Strings.str_Location.currentLocation()))
+            if ((viewModel._locator._defaultLocation.City != "") && (viewModel._locator._defaultLocation.City != ralvetor.Strings.str_Location.currentLocation()))
             {
                 string text = viewModel._locator._defaultLocation.City.ToUpper();
 
@@ -3326,7 +3326,7 @@ namespace ralvetor.Droid.Classes
                     {
                         return "";
                     }
-                    return Strings.str_ResponseCity.uv(data.UVIndexRaw);
+                    return ralvetor.Strings.str_ResponseCity.uv(data.UVIndexRaw);
                 case "visibility":
                     if (data.isVisibilityNull())
                     {
@@ -3451,7 +3451,7 @@ namespace ralvetor.Droid.Classes
                     {
                         return "";
                     }
-                    return Strings.str_ResponseCity.uv(data.UVIndexRaw);
+                    return ralvetor.Strings.str_ResponseCity.uv(data.UVIndexRaw);
                 case "visibility":
                     if (data.isVisibilityNull())
                     {
@@ -3683,7 +3683,7 @@ namespace ralvetor.Droid.Classes
                     {
                         return "";
                     }
-                    return Strings.str_ResponseCity.uv(data.UVIndexRaw);
+                    return ralvetor.Strings.str_ResponseCity.uv(data.UVIndexRaw);
                 case "visibility":
                     if (data.isVisibilityNull())
                     {

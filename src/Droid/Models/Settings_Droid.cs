@@ -62,6 +62,7 @@ namespace ralvetor.Droid.Models
             var language = Java.Util.Locale.Default.Language.ToLower();
             this._prefs["language"] = language;
             if (language != "en" && language != "de" && language != "fr" && language != "es" && language != "it" && language != "pl" && language != "zh" && language != "nl") { this._prefs["language"] = "en"; }
+            foreach (string api in new string[] { "apiForecast", "apiGeocode" }) { if (this._localStorage.Contains(api)) { this._prefs[api] = this._localStorage.GetString(api, null); } }
             if (!this._localStorage.Contains("defaultLocation")) { Add("defaultLocation", 1); }
             else { this._prefs["defaultLocation"] = this._localStorage.GetInt("defaultLocation", 1); }
             if (!this._localStorage.Contains("distance")) { 

@@ -3,7 +3,6 @@ using Android.Preferences;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using ralvetor.Resources;
 
 namespace ralvetor.Droid.Preferences
 {

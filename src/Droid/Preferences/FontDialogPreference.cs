@@ -7,7 +7,6 @@ using Android.Util;
 using Android.Widget;
 
 using ralvetor.Droid.Classes;
-using ralvetor.Droid.Controls;
 using ralvetor.Models;
 
 namespace ralvetor.Droid.Preferences

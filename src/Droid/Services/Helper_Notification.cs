@@ -51,18 +51,18 @@ namespace ralvetor.Droid.Services
 
                 // The background comes from the hour's icon even for empty cells, so the strip
                 // stays coloured for every hour, not just the labelled ones.
-                cell.SetInt(Resource.Id.layoutWrapper, "setBackgroundColor", (Int32)Convertor_Colour_Droid.parseBg(ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
+                cell.SetInt(Resource.Id.layoutWrapper, "setBackgroundColor", (Int32)Convertor_Colour_Droid.parseBg(ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
 
                 if (!isEmpty)
                 {
-                    cell.SetTextColor(Resource.Id.content2, Convertor_Colour_Droid.parseFg(ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
-                    cell.SetTextColor(Resource.Id.content3, Convertor_Colour_Droid.parseFg(ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
-                    cell.SetTextViewText(Resource.Id.content2, ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Time + " ");
-                    cell.SetTextViewText(Resource.Id.content3, ViewModels.ViewModel.Http().Response.Hourly.Data[hour].DTemperature);
+                    cell.SetTextColor(Resource.Id.content2, Convertor_Colour_Droid.parseFg(ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
+                    cell.SetTextColor(Resource.Id.content3, Convertor_Colour_Droid.parseFg(ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
+                    cell.SetTextViewText(Resource.Id.content2, ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Time + " ");
+                    cell.SetTextViewText(Resource.Id.content3, ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour].DTemperature);
 
                     if (Settings.isWidgetSupplementaryDataOn())
                     {
-                        String supplementaryData = Helper_Widget.GetSupplementaryData(ViewModels.ViewModel.Http().Response.Hourly.Data[hour], false, true);
+                        String supplementaryData = Helper_Widget.GetSupplementaryData(ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour], false, true);
                         cell.SetTextViewText(Resource.Id.content4, supplementaryData);
 
                         // Supplementary text longer than 4 characters is shrunk to 10. Unit 2 is
@@ -282,7 +282,7 @@ namespace ralvetor.Droid.Services
             try
             {
                 RemoteViews cell = new RemoteViews(Android.App.Application.Context.PackageName, Resource.Layout.widget_temp_Cell_Separator);
-                cell.SetInt(Resource.Id.layoutWrapper, "setBackgroundColor", (Int32)Convertor_Colour_Droid.parseBg(ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
+                cell.SetInt(Resource.Id.layoutWrapper, "setBackgroundColor", (Int32)Convertor_Colour_Droid.parseBg(ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Data[hour].Icon, true, true));
                 cells.Add(cell);
                 views.AddView(Resource.Id.layoutB, cell);
             }
@@ -423,7 +423,7 @@ namespace ralvetor.Droid.Services
 
                 // Post runs only after Notify, so whatever it supplies reflects a notification
                 // that was actually posted.
-                Notification builtNotification = notification.Build();
+                Android.App.Notification builtNotification = notification.Build();
                 NotificationManager notificationManager = (NotificationManager)context.GetSystemService(Context.NotificationService);
                 notificationManager.Notify(notificationId, builtNotification);
 
@@ -472,7 +472,7 @@ namespace ralvetor.Droid.Services
                 int requestId = notificationId + 60; //unique notificationId is needed for each notification to come with its own payload data
                PendingIntent pendingIntent = PendingIntent.GetActivity(context, requestId, intent, PendingIntentFlags.Immutable | PendingIntentFlags.OneShot);
 
-               Notification notification = new NotificationCompat.Builder(context, channelId)
+               Android.App.Notification notification = new NotificationCompat.Builder(context, channelId)
                    .SetContentIntent(pendingIntent)
                    .SetContent(new RemoteViews(Android.App.Application.Context.PackageName, Resource.Layout.notification_simple))
                    .SetSmallIcon(icon)
@@ -588,7 +588,7 @@ namespace ralvetor.Droid.Services
                 }
 
                 // As in Push, data posting and the widget refresh come after Notify.
-                Notification builtNotification      = notification.Build();
+                Android.App.Notification builtNotification      = notification.Build();
                 NotificationManager notificationManager = (NotificationManager)context.GetSystemService(Context.NotificationService);
                 notificationManager.Notify(notificationId, builtNotification);
 

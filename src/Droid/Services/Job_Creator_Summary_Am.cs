@@ -4,7 +4,6 @@ using Android.Content;
 using ralvetor.Classes;
 using ralvetor.Droid.Models;
 using ralvetor.Droid.Services;
-using ralvetor.Interfaces;
 using ralvetor.ViewModels;
 using System;
 using System.Threading.Tasks;

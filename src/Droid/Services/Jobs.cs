@@ -7,6 +7,7 @@ using Android.Util;
 using AndroidX.Core.App;
 using ralvetor.Droid.Classes;
 using ralvetor.Models;
+using ralvetor.Classes;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
 using ralvetor.ViewModels;
@@ -191,7 +192,7 @@ namespace ralvetor.Droid.Services
 
                             if (message.isStringsSetup() && Helper_Notification.Push(null, typeof(Activity_Main), bundle, notificationId, channelId, message.GetTitle(), message.GetSummary(), Resource.Drawable.icon_status))
                             {
-                                LocalStorage_Droid.Instance().Update("notificationLastSummaryPm", Convertor_Time.nowInvariantCultureStr());
+                                Models.LocalStorage_Droid.Instance().Update("notificationLastSummaryPm", Convertor_Time.nowInvariantCultureStr());
                             }
                         }
                     }

@@ -1,6 +1,5 @@
 using Android.Content;
 using ralvetor.Droid.ViewModels;
-using ralvetor.Interfaces;
 using ralvetor.ViewModels;
 using System;
 using System.Threading.Tasks;

@@ -1,7 +1,6 @@
 using Android.Content;
 using ralvetor.Classes;
 using ralvetor.Models;
-using ralvetor.Resources;
 using ralvetor.ViewModels;
 using System;
 using System.Net.Http;

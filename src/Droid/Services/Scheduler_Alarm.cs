@@ -64,7 +64,7 @@ namespace ralvetor.Droid.Services
         public void SetupAmAlarm()
         {
             //OnBoot, do the database check in case background service has not started yet
-            Models.Settings.notificationAmSendAt();
+            ralvetor.Models.Settings.notificationAmSendAt();
 
             Intent intent = new Intent(Android.App.Application.Context, typeof(Broadcast_Summary_Am));
             Calendar calendar = Calendar.GetInstance(Android.Icu.Util.TimeZone.Default);
@@ -88,7 +88,7 @@ namespace ralvetor.Droid.Services
         public void SetupPmAlarm()
         {
             //OnBoot, do the database check in case background service has not started yet
-            Models.Settings.notificationPmSendAt();
+            ralvetor.Models.Settings.notificationPmSendAt();
 
             Intent intent = new Intent(Android.App.Application.Context, typeof(Broadcast_Summary_Pm));
             Calendar calendar = Calendar.GetInstance(Android.Icu.Util.TimeZone.Default);

@@ -4,6 +4,7 @@ using System.Text;
 
 namespace ralvetor.Droid.Strings
 {
+	using Classes = ralvetor.Classes;
 	/// <summary>
 	/// Turns stored settings codes into capitalised display labels; any unknown or null code falls
 	/// to the default label.

@@ -64,6 +64,11 @@ namespace ralvetor.Droid.ViewModels
 			} catch (Exception e) { _last = LocalStorage_Droid.NotificationLastPrecip(); }
         }
 
+        public string[] Strings()
+        {
+            return new string[] { Title(), Body() };
+        }
+
         #region PUSH
 
         /// <summary>

@@ -94,6 +94,6 @@ namespace ralvetor.Models.WeatherProviders
         /// Per-day entries, in the order the reply gives them.
         /// </summary>
         [JsonProperty("forecast")]
-        public ForecastAstronomy_CustomWeather[] Forecast { get; set; }
+        public Forecast[] Forecast { get; set; }
     }
 }

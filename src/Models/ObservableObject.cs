@@ -1,0 +1,4 @@
+namespace ralvetor.Models
+{
+    public class ObservableObject : GalaSoft.MvvmLight.ObservableObject { }
+}

@@ -1,0 +1,6 @@
+namespace ralvetor.Models.WeatherProviders
+{
+    public class ResponseCity_AppleWeather
+    {
+    }
+}
