@@ -143,6 +143,7 @@ namespace ralvetor.ViewModels
                     if (item is View_Card_Hour hour)
                     {
                         hour.setTitles();
+                        hour.VValue = hour.Data.DTemperature;
                         hour.setView(_view);
                     }
                     else if (item is View_Card_Range_Day_Weekend weekend)
@@ -156,6 +157,7 @@ namespace ralvetor.ViewModels
                     else if (item is View_Card_Day day)
                     {
                         day.setTitles();
+                        day.VValue = day.Card_Range_Hour?.VValue;
                     }
                     else if (item is View_Card card)
                     {

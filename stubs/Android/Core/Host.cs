@@ -150,6 +150,15 @@ namespace AndroidStandIn
 
         public static Activity CurrentActivity => Stack.LastOrDefault();
 
+        // A fresh device on a new data folder: no activities, dialogs, grants, services, widgets or opened intents.
+        public static void Reset(string dataDir)
+        {
+            Stack.Clear(); Dialogs.Clear(); Granted.Clear(); Opened.Clear();
+            lock (Services) Services.Clear();
+            Android.Appwidget.AppWidgetManager._instance = null;
+            DataDir = dataDir;
+        }
+
         // What the user sees on top: the last shown dialog's views, else the current activity's.
         public static Android.Views.View Root => Dialogs.LastOrDefault()?.ContentView ?? CurrentActivity?.ContentView;
 

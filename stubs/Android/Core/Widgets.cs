@@ -52,7 +52,7 @@ namespace Android.Appwidget
         public const string ActionAppwidgetUpdate = "android.appwidget.action.APPWIDGET_UPDATE";
         public const string ExtraAppwidgetIds = "appWidgetIds";
 
-        static AppWidgetManager _instance;
+        internal static AppWidgetManager _instance;
         internal readonly Dictionary<int, string> Placed = new Dictionary<int, string>();
         internal readonly Dictionary<string, Android.Widget.RemoteViews> LastViews = new Dictionary<string, Android.Widget.RemoteViews>();
         internal int NextId = 1;

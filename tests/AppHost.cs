@@ -1,0 +1,52 @@
+using System.Diagnostics;
+using System.Net.Http;
+using System.Net.Sockets;
+using AndroidStandIn;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ralvetor.Tests
+{
+	/// <summary>
+	/// The local stand-in server, started once for the test run, and a fresh install of the app on a new data
+	/// folder pointed at it.
+	/// </summary>
+	public static class AppHost
+	{
+		static readonly Lazy<string> _server = new Lazy<string>(StartServer);
+
+		public static string ServerUrl => _server.Value;
+
+		public static void FreshInstall()
+		{
+			Host.Reset(Directory.CreateTempSubdirectory("ralvetor").FullName);
+			Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit()
+				.PutString("apiForecast", ServerUrl + "/forecast/").PutString("apiGeocode", ServerUrl + "/v1/").Apply();
+		}
+
+		public static string Screen()
+		{
+			Host.RunUntilIdle();
+			return Host.Screen(Host.Root);
+		}
+
+		static string StartServer()
+		{
+			var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			string dll = Path.Combine(AppContext.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("stubs", "Server", "bin")), "Server.dll");
+			var server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port) { RedirectStandardOutput = true, RedirectStandardError = true });
+			AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
+			string url = "http://127.0.0.1:" + port;
+			using var http = new HttpClient();
+			for (int i = 0; i < 100; i++)
+			{
+				try { http.GetStringAsync(url + "/v1/search?text=a").Wait(); return url; }
+				catch (AggregateException) { Thread.Sleep(100); }
+			}
+			throw new InvalidOperationException("The local server did not start");
+		}
+	}
+}
