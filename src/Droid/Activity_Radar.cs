@@ -113,6 +113,7 @@ namespace ralvetor.Droid
 				_map.SetMapStyle(MapStyleOptions.LoadRawResourceStyle(this, Resource.Raw.mapstyle));
 			}
 			Reset();
+			AddMarker();
 		}
 
 		public static Activity_Radar Instance() { return _instance; }
@@ -160,6 +161,7 @@ namespace ralvetor.Droid
 				}
 				UpdateTitle();
 				Reset();
+				AddMarker();
 			}
 			catch (Exception e)
 			{
@@ -180,7 +182,7 @@ namespace ralvetor.Droid
 		}
 
 		/// <summary>
-		/// Applies every stored radar setting and marks the selected place.
+		/// Applies every stored radar setting.
 		/// </summary>
 		public void Reset()
 		{
@@ -188,6 +190,11 @@ namespace ralvetor.Droid
 			if (_map == null) return;
 			SetMapType();
 			SetZoom();
+		}
+
+		private void AddMarker()
+		{
+			if (_map == null) return;
 			MarkerOptions marker = new MarkerOptions();
 			marker.SetPosition(new LatLng(ViewModel.Locator()._latitude, ViewModel.Locator()._longitude));
 			marker.SetIcon(BitmapDescriptorFactory.DefaultMarker(BitmapDescriptorFactory.HueRed));

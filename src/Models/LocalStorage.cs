@@ -102,7 +102,7 @@ namespace ralvetor.Models
         }
         public static float DefaultLocationOffset()
         {
-            return Convert.ToSingle(_instance._values["defaultLocation_offset"]);
+            return Convert.ToSingle(_instance._values["defaultLocation_offset"], CultureInfo.InvariantCulture);
         }
         public static DateTime lastAppLaunch()
         {

@@ -1,4 +1,4 @@
-// Stand-in for the Android platform: host-side view helpers (what the user sees and does on screen).
+// Stand-in for the Android platform: host-side view access (what the user sees and does on screen).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,14 +45,14 @@ namespace AndroidStandIn
             {
                 sb.AppendLine("popup menu:");
                 foreach (var item in ((MenuBuilder)ShownMenu.Menu).Items.Where(i => i.IsVisible))
-                    sb.AppendLine("  - " + item.Title + (IdName(item.ItemId) is string n ? " #" + n : " #" + item.ItemId) + (item.IsEnabled ? "" : " [disabled]"));
+                    sb.AppendLine("  - " + item.Title + (IdName(item.ItemId) is string n ? " #" + n : item.ItemId != 0 ? " #" + item.ItemId : "") + (item.IsEnabled ? "" : " [disabled]"));
             }
             return sb.ToString();
         }
 
         static void Dump(StringBuilder sb, View v, int depth, string prefix)
         {
-            if (v.Visibility != ViewStates.Visible) return;
+            if (v.Visibility != ViewStates.Visible || v is AndroidX.ConstraintLayout.Widget.Group) return;
             var line = new StringBuilder(prefix);
             if (IdName(v.Id) is string id) line.Append(" #").Append(id);
             if (v is TextView t && t.Text != "") line.Append(" \"").Append(t.Text.Replace("\n", "\\n")).Append('"');

@@ -183,6 +183,12 @@ namespace AndroidX.RecyclerView.Widget
             return p < 0 ? null : recyclerView?.GetChildAt(p);
         }
         public abstract int FindTargetSnapPosition(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY);
+        // The next item in the fling's direction along the list.
+        internal static int Next(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY)
+        {
+            if (layoutManager is not LinearLayoutManager lm) return RecyclerView.NoPosition;
+            return lm.FindFirstVisibleItemPosition() + Math.Sign(lm.Orientation == LinearLayoutManager.Horizontal ? velocityX : velocityY);
+        }
         public override bool OnFling(int velocityX, int velocityY)
         {
             int p = FindTargetSnapPosition(recyclerView.GetLayoutManager(), velocityX, velocityY);
@@ -194,15 +200,13 @@ namespace AndroidX.RecyclerView.Widget
 
     public class LinearSnapHelper : SnapHelper
     {
-        public override int FindTargetSnapPosition(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY)
-        {
-            if (layoutManager is not LinearLayoutManager lm) return RecyclerView.NoPosition;
-            int v = lm.Orientation == LinearLayoutManager.Horizontal ? velocityX : velocityY;
-            return lm.FindFirstVisibleItemPosition() + Math.Sign(v);
-        }
+        public override int FindTargetSnapPosition(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY) => Next(layoutManager, velocityX, velocityY);
     }
 
-    public class PagerSnapHelper : LinearSnapHelper { }
+    public class PagerSnapHelper : SnapHelper
+    {
+        public override int FindTargetSnapPosition(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY) => Next(layoutManager, velocityX, velocityY);
+    }
 
     public class ConcatAdapter { }
     public class ListAdapter { }
