@@ -20,6 +20,7 @@ namespace ralvetor.Tests
 		public static void FreshInstall()
 		{
 			Host.Reset(Directory.CreateTempSubdirectory("ralvetor").FullName);
+			Plugin.InAppBilling.BillingTestHooks.Reset();
 			Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit()
 				.PutString("apiForecast", ServerUrl + "/forecast/").PutString("apiGeocode", ServerUrl + "/v1/").Apply();
 		}

@@ -1214,6 +1214,7 @@ namespace ralvetor.Droid
 
                 _distance = FindPreference("distance");
                 _pressure = FindPreference("pressure");
+                _speed = FindPreference("speed");
                 _temperature = FindPreference("temperature");
                 _temperatureDisplay = FindPreference("temperatureDisplay");
                 _volume = FindPreference("volume");

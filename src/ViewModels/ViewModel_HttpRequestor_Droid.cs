@@ -26,6 +26,7 @@ namespace ralvetor.ViewModels
             _usedCachedData = true;
             bool success = await base.Pull(background, false, forceHttpPull);
             _lastPull = success && !_usedCachedData;
+            if (_lastPull) new ViewModel_Daily_Droid();
             return success;
         }
 

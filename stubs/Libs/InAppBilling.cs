@@ -64,11 +64,12 @@ namespace Plugin.InAppBilling
     public static class BillingTestHooks
     {
         public static void Own(string productId, DateTime transactionDateUtc) => InAppBillingImplementation.Own(productId, transactionDateUtc);
+        public static void Reset() { lock (InAppBillingImplementation._owned) InAppBillingImplementation._owned.Clear(); }
     }
 
     sealed class InAppBillingImplementation : IInAppBilling
     {
-        static readonly List<InAppBillingPurchase> _owned = new List<InAppBillingPurchase>();
+        internal static readonly List<InAppBillingPurchase> _owned = new List<InAppBillingPurchase>();
 
         internal static void Own(string productId, DateTime transactionDateUtc)
         {

@@ -156,7 +156,7 @@ namespace ralvetor.Droid.Adapters
                 {
                     Card_Day h = (Card_Day)holder;
                     View_Card_Day c = (View_Card_Day)card;
-                    SetCard(h, c.Title, c.Subtitle, c.Summary, c.VValue, c.IconDuo);
+                    SetCard(h, c.Title, c.Subtitle, c.Summary, c.VValue, c.Data.IconDuo);
                     h._details.Text = c.Details;
                     h.setViewModel(c.Card_Range_Hour);
                     ShowChart(h, c == timeline._card_tomorrow ? timeline._chart_tomorrow : timeline._chart_dayAfterTomorrow);
@@ -178,7 +178,7 @@ namespace ralvetor.Droid.Adapters
                 {
                     Card_Hour h = (Card_Hour)holder;
                     View_Card_Hour c = (View_Card_Hour)card;
-                    SetCard(h, c.Title, c.Subtitle, c.Summary, c.VValue, c.IconDuo);
+                    SetCard(h, c.Title, c.Subtitle, c.Summary, c.VValue, c.Icon);
                     h._details.Text = c.Details;
                     if (c is View_Card_Hour_Minutely && timeline._chart_minutely != null)
                     {

@@ -21,8 +21,14 @@ namespace ralvetor.Droid.Preferences
         protected string _type;
         protected int _arrayValues;
 
+        protected int _arrayEntries;
+
         public CustomDialogPreference(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+            // Used directly in xml, the key is the setting and the entries arrays give the radios.
+            _type = Key;
+            _arrayEntries = attrs.GetAttributeResourceValue("http://schemas.android.com/apk/res/android", "entries", 0);
+            _arrayValues = attrs.GetAttributeResourceValue("http://schemas.android.com/apk/res/android", "entryValues", 0);
         }
 
         public CustomDialogPreference(Context context) : base(context)
@@ -37,6 +43,20 @@ namespace ralvetor.Droid.Preferences
 
         protected override View OnCreateDialogView()
         {
+            if (_arrayEntries != 0)
+            {
+                _radios.Clear();
+                var group = new RadioGroup(Context);
+                foreach (string entry in Context.Resources.GetStringArray(_arrayEntries))
+                {
+                    var radio = new RadioButton(Context) { Text = entry };
+                    group.AddView(radio);
+                    _radios.Add(radio);
+                }
+                _view = group;
+                SetupWidgetBinding();
+                SetupEventHandlers();
+            }
             return _view;
         }
 

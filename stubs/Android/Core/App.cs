@@ -64,6 +64,7 @@ namespace Android.App
         public void RequestPermissions(string[] permissions, int requestCode)
         {
             foreach (var p in permissions) Host.Granted.Add(p);
+            System.IO.File.WriteAllLines(Host.GrantedFile, Host.Granted);
             Host.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()));
         }
 

@@ -23,7 +23,13 @@ namespace AndroidStandIn
         public static string DataDir
         {
             get => _dataDir ?? (DataDir = Path.Combine(AppContext.BaseDirectory, "data"));
-            set { _dataDir = Path.GetFullPath(value); Directory.CreateDirectory(_dataDir); Directory.SetCurrentDirectory(_dataDir); }
+            set
+            {
+                _dataDir = Path.GetFullPath(value); Directory.CreateDirectory(_dataDir); Directory.SetCurrentDirectory(_dataDir);
+                // Runtime permissions granted on this device outlive the process, as on Android.
+                Granted.Clear();
+                if (File.Exists(GrantedFile)) Granted.UnionWith(File.ReadAllLines(GrantedFile));
+            }
         }
 
         public static string ResourcesDir { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
@@ -143,6 +149,7 @@ namespace AndroidStandIn
 
         static readonly List<Activity> Stack = new List<Activity>();
         internal static readonly HashSet<string> Granted = new HashSet<string>();
+        internal static string GrantedFile => Path.Combine(DataDir, "granted_permissions");
         internal static readonly List<Dialog> Dialogs = new List<Dialog>();
 
         // Intents meant for other apps (browser, mail, store, settings, clock, calendar), as sent.

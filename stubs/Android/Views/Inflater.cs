@@ -20,6 +20,7 @@ namespace Android.Util
         string GetAttributeName(int index);
         string GetAttributeValue(int index);
         string GetAttributeValue(string namespaceURI, string name);
+        int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue);
     }
 }
 
@@ -34,6 +35,8 @@ namespace AndroidStandIn
         public string GetAttributeValue(int index) => attrs[index].Value;
         public string GetAttributeValue(string namespaceURI, string name) =>
             attrs.FirstOrDefault(a => a.Name.LocalName == name && (namespaceURI == null || a.Name.NamespaceName == namespaceURI))?.Value;
+        public int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue) =>
+            Inflater.IdOf(GetAttributeValue(namespaceURI, attribute)) is int id && id != 0 ? id : defaultValue;
     }
 
     internal static class Inflater
