@@ -62,6 +62,7 @@ namespace ralvetor.Droid
 
                 SetEventHandlers();
                 SetViewPager();
+                UpdateOverlayViews();
                 SetAd();
 
                 OptimiseLayoutForDevice();

@@ -29,7 +29,7 @@ namespace ralvetor.Droid.Models
 			}
 			_values["currentLocationCoordinatesSet"] = _localStorage.GetBoolean("currentLocationCoordinatesSet", false);
 			float offset;
-			_values["defaultLocation_offset"] = float.TryParse(_localStorage.GetString("defaultLocation_offset", "0"), NumberStyles.Float, CultureInfo.InvariantCulture, out offset) ? offset : 0f;
+			_values["defaultLocation_offset"] = float.TryParse(_localStorage.GetString("defaultLocation_offset", "-99"), NumberStyles.Float, CultureInfo.InvariantCulture, out offset) ? offset : -99f;
 		}
 
 		/// <summary>

@@ -157,12 +157,13 @@ namespace AndroidStandIn
 
         public static Activity CurrentActivity => Stack.LastOrDefault();
 
-        // A fresh device on a new data folder: no activities, dialogs, grants, services, widgets or opened intents.
+        // A fresh device on a new data folder: no activities, dialogs, grants, services, widgets, position or opened intents.
         public static void Reset(string dataDir)
         {
             Stack.Clear(); Dialogs.Clear(); Granted.Clear(); Opened.Clear();
             lock (Services) Services.Clear();
             Android.Appwidget.AppWidgetManager._instance = null;
+            ((Plugin.Geolocator.GeolocatorImplementation)Plugin.Geolocator.CrossGeolocator.Current).Fix = null;
             DataDir = dataDir;
         }
 
