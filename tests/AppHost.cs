@@ -21,6 +21,8 @@ namespace ralvetor.Tests
 		{
 			Host.Reset(Directory.CreateTempSubdirectory("ralvetor").FullName);
 			Plugin.InAppBilling.BillingTestHooks.Reset();
+			// A fresh install is a fresh process: onboarding's static completion flag starts unset.
+			typeof(ralvetor.Droid.Activity_Onboarding).GetField("_completed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
 			Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit()
 				.PutString("apiForecast", ServerUrl + "/forecast/").PutString("apiGeocode", ServerUrl + "/v1/").Apply();
 		}

@@ -528,7 +528,7 @@ namespace ralvetor.Droid
                 return;
             }
 
-            if (ActivityCompat.ShouldShowRequestPermissionRationale(Activity_Locations.Instance(), permission))
+            if (ActivityCompat.ShouldShowRequestPermissionRationale(Instance(), permission))
             {
                 Instance().RequestPermissions(new string[] { Android.Manifest.Permission.AccessCoarseLocation,
                     Android.Manifest.Permission.AccessFineLocation }, 0);

@@ -157,9 +157,15 @@ namespace AndroidStandIn
 
         public static Activity CurrentActivity => Stack.LastOrDefault();
 
-        // A fresh device on a new data folder: no activities, dialogs, grants, services, widgets, position or opened intents.
+        // A fresh device on a new data folder: the app's activities closed, no dialogs, grants, services, widgets, position or opened intents.
         public static void Reset(string dataDir)
         {
+            foreach (var a in Enumerable.Reverse(Stack.ToList()))
+            {
+                try { if (a.Resumed) a.Pause(); if (a.Created) a.Stop(); a.Destroy(); }
+                catch (Exception ex) { Console.Error.WriteLine("E/AndroidRuntime: " + ex); }
+            }
+            RunUntilIdle();
             Stack.Clear(); Dialogs.Clear(); Granted.Clear(); Opened.Clear();
             lock (Services) Services.Clear();
             Android.Appwidget.AppWidgetManager._instance = null;
@@ -228,7 +234,7 @@ namespace AndroidStandIn
         // The back key: the current activity's OnBackPressed (whose default finishes it), or closes a shown dialog.
         public static void Back()
         {
-            Post(() => { if (Dialogs.Count > 0) Dialogs.Last().Dismiss(); else CurrentActivity?.OnBackPressed(); });
+            Post(() => { if (ShownMenu != null) ShownMenu.Dismiss(); else if (Dialogs.Count > 0) Dialogs.Last().Dismiss(); else CurrentActivity?.OnBackPressed(); });
             RunUntilIdle();
         }
 

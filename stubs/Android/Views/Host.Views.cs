@@ -61,6 +61,7 @@ namespace AndroidStandIn
             if (v is ProgressBar p) line.Append(" progress=").Append(p.Progress);
             if (v is ImageView i && i.ImageResource != 0) line.Append(" image=").Append(ResourceName(i.ImageResource)?.name ?? i.ImageResource.ToString());
             if (v.BackgroundResource != 0) line.Append(" background=").Append(ResourceName(v.BackgroundResource)?.name);
+            if (v.Alpha < 1) line.Append(" alpha=").Append(v.Alpha.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (v is Com.Syncfusion.Charts.SfChart chart) line.Append(' ').Append(chart);
             if (!v.Enabled) line.Append(" [disabled]");
             bool list = v is RecyclerView || v is ListView || v is ViewPager;

@@ -73,6 +73,8 @@ namespace AndroidX.RecyclerView.Widget
         }
         public void SmoothScrollToPosition(int p)
         {
+            // Already there: nothing moves, so no scroll events.
+            if (p == position) return;
             if (layout != null) layout.SmoothScrollToPosition(this, new State(), p); else ScrollToPosition(p);
         }
         public virtual bool Fling(int velocityX, int velocityY)
