@@ -194,9 +194,9 @@ namespace ralvetor.Droid {
 
             // Reads the saved setting rather than the argument, so the radar label follows what is
             // stored even when the caller passed a substitute value.
+            if (Activity_Radar.Instance() == null) return;
+
             if (ralvetor.Models.Settings.radarPlaybackInterval() == 24) {
-                // Activity_Radar.Instance() is dereferenced without a null check here, unlike in
-                // the listeners.
                 Activity_Radar.Instance().FindViewById<TextView>(Resource.Id.radar_playback_time_single).Text = "+2 " + GetString(Resource.String.unit_h);
             } else if (Activity_Radar.Instance()._source == "op") {
                 Activity_Radar.Instance().FindViewById<TextView>(Resource.Id.radar_playback_time_single).Text = "+6 " + GetString(Resource.String.unit_min);
@@ -318,7 +318,7 @@ namespace ralvetor.Droid {
                         // pro
                         var intent = new Intent(Activity_Settings.Instance(), typeof(Activity_Store));
                         Activity_Store._sindex = 1;
-                        Activity_Radar.Instance().StartActivity(intent);
+                        Activity_Settings.Instance().StartActivity(intent);
                         return true;
                     }
 
