@@ -1929,6 +1929,10 @@ namespace ralvetor.Droid {
 			public const int widget_plus_unlock = 2131755785;
 			public const int widget_trends_title = 2131755786;
 			public const int widgets = 2131755787;
+			public const int about_changelist = 2131755788;
+			public const int contact_intro = 2131755789;
+			public const int store_faq = 2131755790;
+			public const int store_subscription_management = 2131755791;
 		}
 		public partial class Style {
 			public const int AppTheme_Black = 2131821254;

@@ -213,6 +213,19 @@ namespace Android.App
         // What the user's "OK" does: hands the chosen time to the listener.
         internal void Set(int hour, int minute) { Dismiss(); _listener.OnTimeSet(null, hour, minute); }
 
+        // Shows the time it holds in a field the user can retype ("7:05"), and an OK button.
+        public override void Show()
+        {
+            var time = new Android.Widget.EditText(Context) { Text = Hour.ToString("00") + ":" + Minute.ToString("00") };
+            var ok = new Android.Widget.Button(Context) { Text = "OK" };
+            ok.Click += (s, e) => { var t = time.Text.Split(':'); Set(int.Parse(t[0]), int.Parse(t[1])); };
+            var content = new Android.Widget.LinearLayout(Context) { Orientation = Android.Widget.Orientation.Vertical };
+            content.AddView(time);
+            content.AddView(ok);
+            ContentView = content;
+            base.Show();
+        }
+
         public interface IOnTimeSetListener : Android.Runtime.IJavaObject
         {
             void OnTimeSet(Android.Widget.TimePicker view, int hourOfDay, int minute);

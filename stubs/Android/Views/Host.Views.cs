@@ -106,6 +106,12 @@ namespace AndroidStandIn
             var found = Find(root, idOrText);
             if (!Shown(found, root)) return false;
             if (found is AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout pull) { pull.PullDown(); return true; }
+            if (found is TextView t && t.MovementMethod is Android.Text.Method.LinkMovementMethod && t.Links.Count > 0)
+            {
+                var link = t.Links.FirstOrDefault(l => l.Label.Contains(idOrText, StringComparison.OrdinalIgnoreCase));
+                t.Context.StartActivity(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(link.Url ?? t.Links[0].Url)));
+                return true;
+            }
             for (var v = found; v != null; v = v.Parent as View)
             {
                 if ((v is CompoundButton || v.HasOnClickListeners) && !v.Enabled) return false;

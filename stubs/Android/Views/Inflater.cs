@@ -150,7 +150,7 @@ namespace AndroidStandIn
             if (ColorOf(bg) is Color c) v.SetBackgroundColor(c); else if (IdOf(bg) is int bgId && bgId != 0) v.SetBackgroundResource(bgId);
             if (v is TextView t)
             {
-                if (Attr(e, "text") is string text) t.Text = Text(text);
+                if (Attr(e, "text") is string text) t.Text = System.Text.RegularExpressions.Regex.Replace(Text(text), "<a href=\"([^\"]*)\">(.*?)</a>", m => { t.Links.Add((m.Groups[2].Value, m.Groups[1].Value)); return m.Groups[2].Value; });
                 if (Attr(e, "hint") is string hint) t.Hint = Text(hint);
                 if (ColorOf(Attr(e, "textColor")) is Color tc) t.SetTextColor(tc);
                 if (Attr(e, "textSize") is string size) t.SetTextSize(ComplexUnitType.Sp, Dimension(size));

@@ -45,6 +45,8 @@ namespace Android.Widget
         public string Hint { get; set; }
         public GravityFlags Gravity { get; set; }
         public IMovementMethod MovementMethod { get; set; }
+        // The <a href> spans of a resource text (label, url); LinkMovementMethod makes them open on a tap.
+        internal readonly List<(string Label, string Url)> Links = new List<(string, string)>();
         public PaintFlags PaintFlags { get; set; }
         public float TextSize { get; set; } = 14;
         internal Color TextColor { get; private set; } = Color.Black;
