@@ -10,13 +10,10 @@ namespace ralvetor.Tests
 {
 	public class StoreTests
 	{
-		// A fresh install in a new process: no tier and no store selection kept from an earlier test.
+		// A fresh install, and the local storage the app reads.
 		static LocalStorage_Droid FreshInstall()
 		{
 			AppHost.FreshInstall();
-			foreach (string tier in new[] { "_plus", "_pro", "_proLT" })
-				typeof(User).GetField(tier, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
-			Activity_Store._sindex = -1;
 			return new LocalStorage_Droid();
 		}
 

@@ -9,13 +9,10 @@ namespace ralvetor.Tests
 {
 	public class WidgetTests
 	{
-		// A fresh install with these settings in a new process: no tier kept from an earlier test, and the app's
-		// background view model as the process builds it.
+		// A fresh install with these settings, and the app's background view model as a new process builds it.
 		static void FreshInstall(Action<Android.Content.ISharedPreferencesEditor> prefs = null)
 		{
 			AppHost.FreshInstall();
-			foreach (string tier in new[] { "_plus", "_pro", "_proLT" })
-				typeof(User).GetField(tier, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
 			var editor = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit();
 			prefs?.Invoke(editor);
 			editor.Apply();
