@@ -51,7 +51,7 @@ namespace ralvetor.Droid.Adapters
                 // The hour is looked up in the currently selected day by AdapterPosition, not by
                 // the position argument. Lookup failures end in the empty catch, which leaves
                 // _loaded set with the card only partly filled.
-                card._data = ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Day[ralvetor.ViewModels.ViewModel.Card()._day._index][holder.AdapterPosition];
+                card._data = ralvetor.ViewModels.ViewModel.Http().Response.Hourly.Day[ralvetor.ViewModels.ViewModel.Card()._day?._index ?? 0][holder.AdapterPosition];
                 card._title.Text = card._data.Time;
                 card._subtitle.Text = card._data.Day;
                 card._summary.Text = card._data.Summary_RefTemp;

@@ -50,6 +50,7 @@ namespace AndroidX.RecyclerView.Widget
                 holders.Add(h);
                 AddView(h.ItemView);
             }
+            if (pendingScroll is int p) { pendingScroll = null; ScrollToPosition(p); }
         }
         internal ViewHolder HolderOf(View child) => holders.Find(h => h.ItemView == child);
 
@@ -61,8 +62,11 @@ namespace AndroidX.RecyclerView.Widget
         public void AddOnScrollListener(OnScrollListener listener) { scrollListeners.Add(listener); }
         public void SetOnScrollListener(OnScrollListener listener) { scrollListeners.Clear(); if (listener != null) scrollListeners.Add(listener); }
 
+        // Before the rows are laid out only the last requested position is kept; the layout pass scrolls there.
+        int? pendingScroll;
         public void ScrollToPosition(int p)
         {
+            if (pending) { pendingScroll = p; return; }
             int count = adapter?.ItemCount ?? 0;
             p = Math.Max(0, Math.Min(p, count - 1));
             int d = p - position;
