@@ -2,20 +2,16 @@
 // Android stand-in, printing what a user would see. Every result comes from the app's own code.
 using AndroidStandIn;
 
-string data = "data", api = null;
+string data = "data", api = "http://127.0.0.1:5080";
 for (int i = 0; i + 1 < args.Length; i += 2)
 {
     if (args[i] == "--data") data = args[i + 1];
     else if (args[i] == "--api") api = args[i + 1].TrimEnd('/');
 }
-Host.DataDir = Path.GetFullPath(data);
-Directory.CreateDirectory(Host.DataDir);
-Directory.SetCurrentDirectory(Host.DataDir);
-if (api != null)
-{
-    Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit()
-        .PutString("apiForecast", api + "/forecast/").PutString("apiGeocode", api + "/v1/").Apply();
-}
+Host.DataDir = data;
+// The app's settings that point it at the local stand-in servers.
+Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit()
+    .PutString("apiForecast", api + "/forecast/").PutString("apiGeocode", api + "/v1/").Apply();
 
 string line;
 while ((line = Console.ReadLine()) != null)

@@ -16,11 +16,19 @@ namespace ralvetor.Tests
 
 		static Android.Content.ISharedPreferences Prefs => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
 
-		// A fresh install in the given locale with Paris picked: the main screen.
-		static void StartInParis(string locale = "en-GB")
+		// A fresh install in a new process (no tier kept from an earlier test) and the given locale.
+		static void FreshInstall(string locale = "en-GB")
 		{
 			CultureInfo.CurrentCulture = new CultureInfo(locale);
 			AppHost.FreshInstall();
+			foreach (string tier in new[] { "_plus", "_pro", "_proLT" })
+				typeof(User).GetField(tier, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+		}
+
+		// A fresh install with Paris picked: the main screen.
+		static void StartInParis()
+		{
+			FreshInstall();
 			Host.Start("Activity_Main");
 			Host.Click(Host.Root, "search");
 			Host.Type(Host.Root, "layout_locationssearch_input", "Paris");
@@ -56,8 +64,7 @@ namespace ralvetor.Tests
 		[InlineData("de-DE", "celsius", "km", "m/s", "cms", "24")]
 		public void DefaultsFollowTheLocaleAndUpdatesOutliveARestart(string locale, string temperature, string distance, string speed, string volume, string clock)
 		{
-			CultureInfo.CurrentCulture = new CultureInfo(locale);
-			AppHost.FreshInstall();
+			FreshInstall(locale);
 			var settings = new Settings_Droid();
 			Assert.Equal(new[] { temperature, distance, speed, speed, volume, clock },
 				new[] { Settings.temperature(), Settings.distance(), Settings.speed(), Settings.windSpeed(), Settings.volume(), Settings.time() });
@@ -72,7 +79,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void UpdateStoresTimePairsAsTextTheGettersSplit()
 		{
-			AppHost.FreshInstall();
+			FreshInstall();
 			var settings = new Settings_Droid();
 			settings.Update("notificationAmSendAt", new int[] { 7, 5, 9 });
 			settings.Update("weekend", new int[] { 5, 0 });

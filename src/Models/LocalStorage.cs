@@ -102,7 +102,7 @@ namespace ralvetor.Models
         }
         public static float DefaultLocationOffset()
         {
-            return Convert.ToSingle(_instance._values["defaultLocation_offset"], CultureInfo.InvariantCulture);
+            return (float) _instance._values["defaultLocation_offset"];
         }
         public static DateTime lastAppLaunch()
         {

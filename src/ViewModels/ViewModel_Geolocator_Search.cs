@@ -14,13 +14,10 @@ namespace ralvetor.ViewModels
     /// </summary>
     public class ViewModel_Geolocator_Search
     {
-        private ViewModel_Geolocator _locator;
-
         public List<Models.Location> Locations { get; private set; } = new List<Models.Location>();
 
         public ViewModel_Geolocator_Search(ViewModel_Geolocator locator)
         {
-            _locator = locator;
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace ralvetor.ViewModels
                 Cache(JsonConvert.SerializeObject(Response, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore }));
 
                 LocalStorage_Droid.Instance().Update("lastHttpRequest", Convertor_Time.nowInvariantCultureStr());
-                LocalStorage_Droid.Instance().Update("defaultLocation_offset", ((float)ResponseCity.Offset).ToString(CultureInfo.InvariantCulture));
+                LocalStorage_Droid.Instance().Update("defaultLocation_offset", (float)ResponseCity.Offset);
 
                 ResponseCityDailyData today = Response.Daily.Data[Response.Daily._indexStartFrom];
                 LocalStorage_Droid.Instance().Update("sunrise", today.SunriseTime.ToString(CultureInfo.InvariantCulture));

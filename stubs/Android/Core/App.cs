@@ -75,8 +75,6 @@ namespace Android.App
     {
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
-        public virtual IBinder OnBind(Intent intent) => null;
-        public void StopSelf() { }
     }
 
     // Platform fragments (Activity_Settings, PreferenceFragment, MapFragment).
@@ -335,7 +333,6 @@ namespace Android.App
     {
         public IntentFilterAttribute(string[] actions) { Actions = actions; }
         public string[] Actions { get; }
-        public string[] Categories { get; set; }
         public int Priority { get; set; }
     }
 

@@ -12,7 +12,6 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, ClearTask = 0x8000 }
 
-    public enum FileCreationMode { Private = 0 }
 
     public enum IntentUriType { None = 0, Scheme = 1, AndroidAppScheme = 2 }
 
@@ -40,7 +39,6 @@ namespace Android.Content
         public virtual void SendBroadcast(Intent intent) => Host.SendBroadcast(intent);
         public virtual void StartActivity(Intent intent) => Host.StartActivity(intent, this);
         public virtual void StartActivity(Intent intent, Bundle options) => Host.StartActivity(intent, this);
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferencesFile.Open(name);
     }
 
     public class ContextWrapper : Context

@@ -16,7 +16,6 @@ namespace Android.Animation
     public abstract class AnimatorListenerAdapter : Java.Lang.Object
     {
         public virtual void OnAnimationEnd(Animator animation) { }
-        public virtual void OnAnimationStart(Animator animation) { }
     }
 
     public class ValueAnimator : Animator

@@ -16,9 +16,6 @@ namespace Android.Util
 {
     public interface IAttributeSet
     {
-        int AttributeCount { get; }
-        string GetAttributeName(int index);
-        string GetAttributeValue(int index);
         string GetAttributeValue(string namespaceURI, string name);
         int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue);
     }
@@ -30,9 +27,6 @@ namespace AndroidStandIn
     {
         readonly XAttribute[] attrs;
         public AttributeSet(XElement e) { attrs = e.Attributes().Where(a => !a.IsNamespaceDeclaration).ToArray(); }
-        public int AttributeCount => attrs.Length;
-        public string GetAttributeName(int index) => attrs[index].Name.LocalName;
-        public string GetAttributeValue(int index) => attrs[index].Value;
         public string GetAttributeValue(string namespaceURI, string name) =>
             attrs.FirstOrDefault(a => a.Name.LocalName == name && (namespaceURI == null || a.Name.NamespaceName == namespaceURI))?.Value;
         public int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue) =>

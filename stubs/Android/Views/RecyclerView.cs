@@ -117,7 +117,6 @@ namespace AndroidX.RecyclerView.Widget
             protected ViewHolder(View itemView) { ItemView = itemView ?? throw new ArgumentNullException(nameof(itemView)); }
             public View ItemView { get; }
             public int AdapterPosition => position;
-            public int LayoutPosition => position;
         }
 
         public abstract class LayoutManager : Java.Lang.Object
@@ -157,9 +156,8 @@ namespace AndroidX.RecyclerView.Widget
     {
         public const int Horizontal = 0, Vertical = 1;
         public LinearLayoutManager(Context context) : this(context, Vertical, false) { }
-        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; ReverseLayout = reverseLayout; }
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; }
         public int Orientation { get; set; }
-        public bool ReverseLayout { get; set; }
         int Count => recyclerView?.GetAdapter()?.ItemCount ?? 0;
         public virtual int FindFirstVisibleItemPosition() => Count == 0 ? RecyclerView.NoPosition : recyclerView.position;
         public int FindFirstCompletelyVisibleItemPosition() => FindFirstVisibleItemPosition();

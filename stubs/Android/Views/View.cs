@@ -146,7 +146,6 @@ namespace Android.Views
             child.Parent = this;
         }
         public virtual void RemoveView(View child) { if (children.Remove(child)) child.Parent = null; }
-        public virtual void RemoveViewAt(int index) => RemoveView(children[index]);
         public virtual void RemoveAllViews() { foreach (var c in children) c.Parent = null; children.Clear(); }
         public override View FindViewById(int id)
         {
@@ -192,7 +191,6 @@ namespace Android.Views
             listeners.Add(listener);
             AndroidStandIn.Host.Post(() => { if (listeners.Contains(listener)) listener.OnGlobalLayout(); });
         }
-        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => listeners.Remove(listener);
         public interface IOnGlobalLayoutListener { void OnGlobalLayout(); }
     }
 

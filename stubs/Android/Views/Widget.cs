@@ -167,11 +167,6 @@ namespace Android.Widget
         }
     }
 
-    public class Space : View
-    {
-        public Space(Context context) : base(context) { }
-        public Space(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
 
     public class TimePicker : FrameLayout
     {
