@@ -29,6 +29,17 @@ namespace ralvetor.Tests
 				.PutString("apiForecast", ServerUrl + "/forecast/").PutString("apiGeocode", ServerUrl + "/v1/").Apply();
 		}
 
+		// A fresh install whose onboarding picked Paris by search: the main screen.
+		public static void InstallWithParis()
+		{
+			FreshInstall();
+			Host.Start("Activity_Main");
+			Host.Click(Host.Root, "search");
+			Host.Type(Host.Root, "layout_locationssearch_input", "Paris");
+			Host.Click(Host.Root, "city");
+			Screen();
+		}
+
 		public static string Screen()
 		{
 			Host.RunUntilIdle();

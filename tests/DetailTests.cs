@@ -10,15 +10,6 @@ namespace ralvetor.Tests
 {
 	public class DetailTests
 	{
-		static void InstallWithParis()
-		{
-			AppHost.FreshInstall();
-			Host.Start("Activity_Main");
-			Host.Click(Host.Root, "search");
-			Host.Type(Host.Root, "layout_locationssearch_input", "Paris");
-			Host.Click(Host.Root, "city");
-		}
-
 		static bool Shown(string id) => Host.Find(Host.Root, id).Visibility == ViewStates.Visible;
 
 		// Taps the day at this row of the 7-days list (-1: the last) and returns its row index.
@@ -35,7 +26,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void DayDetailOpensOnTheTappedDayAndStepsThroughTheDays()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			OpenDayFromWeekList(2);
 			Assert.IsType<Activity_Days>(Host.CurrentActivity);
 			var days = Activity_Days.Instance();
@@ -60,7 +51,7 @@ namespace ralvetor.Tests
 		[InlineData(-1, true, false)]
 		public void DayArrowsHideOnTheFirstAndLastCard(int row, bool left, bool right)
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			row = OpenDayFromWeekList(row);
 			Assert.Equal(row, Activity_Days.Instance()._adapter.GetItemPosition());
 			Assert.Equal((left, right), (Shown("Activity_Days_GoLeft"), Shown("Activity_Days_GoRight")));
@@ -69,7 +60,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void TheTimelineHeaderOpensTodayAndALinkRowItsDay()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			Assert.True(Host.Click(Host.Root, "greetings"));
 			Assert.Equal(0, Activity_Days.Instance()._adapter.GetItemPosition());
 			Host.Back();
@@ -81,7 +72,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void TheDayExtraOnAColdStartOpensDayDetailWithClose()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			Host.Reset(Host.DataDir);
 			Host.Start("Activity_Main", new Dictionary<string, string> { ["day"] = "1" });
 			AppHost.Screen();
@@ -96,7 +87,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void HourDetailOpensOnTheHeldHourAndStepsOneHour()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			Host.Click(Host.Root, "btn_tabChart");
 			var rows = (RecyclerView)Host.Find(Host.Root, "rView");
 			string hour = rows.GetChildAt(1).FindViewById<TextView>(ralvetor.Droid.Resource.Id.title).Text;
@@ -119,7 +110,7 @@ namespace ralvetor.Tests
 		[InlineData("11 pm", 23, true, false)]
 		public void HoldingAnHourOfADayOpensThatHourWithArrowsHiddenAtTheEnds(string hour, int position, bool left, bool right)
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			OpenDayFromWeekList(2);
 			Assert.True(Host.Hold(Host.Root, hour));
 			Assert.Equal(position, Activity_Hours.Instance()._adapter.GetItemPosition());

@@ -8,20 +8,10 @@ namespace ralvetor.Tests
 {
 	public class LocationsTests
 	{
-		// A fresh install whose onboarding picked Paris by search.
-		static void InstallWithParis()
-		{
-			AppHost.FreshInstall();
-			Host.Start("Activity_Main");
-			Host.Click(Host.Root, "search");
-			Host.Type(Host.Root, "layout_locationssearch_input", "Paris");
-			Host.Click(Host.Root, "city");
-		}
-
 		[Fact]
 		public void SearchAndPickSavesThePlaceAndSelectsIt()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			Host.Start("Activity_Locations");
 			Assert.True(Host.Click(Host.Root, "action_newLocation"));
 			Assert.True(Host.Type(Host.Root, "layout_locationssearch_input", "Berlin"));
@@ -35,7 +25,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void TheDefaultMovesFromTheGpsRowAndDeletingItUnsetsIt()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			var db = ViewModel_Droid.Locator()._dbHelper;
 			Assert.Equal(new[] { false, true }, db.selectAll().Select(l => l.Default));
 			db.insert(new Location { City = "Berlin", Country = "Germany", Latitude = "52.52", Longitude = "13.405" });
@@ -54,7 +44,7 @@ namespace ralvetor.Tests
 		[InlineData("BERLIN ", "menuLocationsSetAsDefault menuLocationsDelete")]
 		public void TheRowMenuHidesWhatDoesNotApply(string row, string shown)
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			ViewModel_Droid.Locator()._dbHelper.insert(new Location { City = "Berlin", Country = "Germany", Latitude = "52.52", Longitude = "13.405" });
 			ViewModel_Droid.Locator().refresh();
 			Host.Start("Activity_Locations");

@@ -9,15 +9,6 @@ namespace ralvetor.Tests
 {
 	public class MainScreenTests
 	{
-		static void InstallWithParis()
-		{
-			AppHost.FreshInstall();
-			Host.Start("Activity_Main");
-			Host.Click(Host.Root, "search");
-			Host.Type(Host.Root, "layout_locationssearch_input", "Paris");
-			Host.Click(Host.Root, "city");
-		}
-
 		// The app started again on the same data folder, with these preferences written first.
 		static string Restart(Dictionary<string, string> extras, params (string key, string value)[] prefs)
 		{
@@ -32,7 +23,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void TheTabsShowTheForecastAndWindSwitchesRowsAndChart()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			Assert.True(Host.Click(Host.Root, "btn_tabChart"));
 			Assert.Contains("#datapoint \"", AppHost.Screen());
 			Assert.True(Host.Click(Host.Root, "vp_4_wind"));
@@ -53,7 +44,7 @@ namespace ralvetor.Tests
 		[InlineData("hourly", "warning", 1, 1, "#timeline_list")]
 		public void TheTabComesFromTheDefaultScreenUnlessANotificationOpensIt(string defaultScreen, string extra, int value, int tab, string shown)
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			string screen = Restart(new Dictionary<string, string> { [extra] = value.ToString() }, ("defaultScreen", defaultScreen));
 			Assert.Equal(tab, ((Activity_Main)Host.CurrentActivity)._tabIndex);
 			Assert.Contains(shown, screen);
@@ -71,7 +62,7 @@ namespace ralvetor.Tests
 		[InlineData(200, "clear-day,False,0", null, false)]
 		public void ABackgroundPullReusesTheCacheOnlyInsideItsWindow(int minsAgo, string today, string frequency, bool reusedByDay)
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			var storage = ViewModel_Droid.LocalStorage();
 			storage.Update("lastHttpRequest", Convertor_Time.nowInvariantCulture().AddMinutes(-minsAgo).ToString(CultureInfo.InvariantCulture));
 			string[] t = today?.Split(',');
@@ -88,7 +79,7 @@ namespace ralvetor.Tests
 		[InlineData(true, "#timeline_list")]
 		public void AFailedPullShowsTheCachedForecastElseTheErrorWithRefresh(bool cached, string shown)
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			if (!cached) File.Delete(Path.Combine(Host.DataDir, "response.json"));
 			string screen = Restart(null, ("apiForecast", "http://127.0.0.1:1/forecast/"));
 			Assert.Contains(shown, screen);
@@ -103,7 +94,7 @@ namespace ralvetor.Tests
 		[Fact]
 		public void TitleBarAndMenuOpenTheirScreensAndHandLinksOutside()
 		{
-			InstallWithParis();
+			AppHost.InstallWithParis();
 			foreach (var (item, screen) in new[] { ("btn_titlebarMenu_about", "Activity_About"), ("btn_titlebarMenu_search", "Activity_Locations"), ("btn_titlebarMenu_tips", "Activity_Support") })
 			{
 				Assert.True(Host.Click(Host.Root, "icon_more"));

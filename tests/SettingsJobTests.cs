@@ -16,25 +16,18 @@ namespace ralvetor.Tests
 
 		static Android.Content.ISharedPreferences Prefs => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
 
-		// A fresh install in a new process (no tier kept from an earlier test) and the given locale.
+		// A fresh install in the given locale.
 		static void FreshInstall(string locale = "en-GB")
 		{
 			CultureInfo.CurrentCulture = new CultureInfo(locale);
 			AppHost.FreshInstall();
-			foreach (string tier in new[] { "_plus", "_pro", "_proLT" })
-				typeof(User).GetField(tier, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
 		}
 
 		// A fresh install with Paris picked: the main screen.
 		static void StartInParis()
 		{
-			FreshInstall();
-			Host.Start("Activity_Main");
-			Host.Click(Host.Root, "search");
-			Host.Type(Host.Root, "layout_locationssearch_input", "Paris");
-			AppHost.Screen();
-			Host.Click(Host.Root, "city");
-			AppHost.Screen();
+			CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+			AppHost.InstallWithParis();
 		}
 
 		static int NowTemperature() => int.Parse(Regex.Match(AppHost.Screen(), "#temp \"(-?\\d+)°").Groups[1].Value);
