@@ -118,6 +118,21 @@ namespace AndroidStandIn
 
         static readonly UiContext Ui = new UiContext();
 
+        // Counts the HTTP requests in flight, from the events System.Net.Http sends when one starts and ends.
+        sealed class HttpWatch : IObserver<System.Diagnostics.DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            internal static int InFlight;
+            static HttpWatch() => System.Diagnostics.DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
+            public void OnNext(System.Diagnostics.DiagnosticListener listener) { if (listener.Name == "HttpHandlerDiagnosticListener") listener.Subscribe(this); }
+            public void OnNext(KeyValuePair<string, object> e)
+            {
+                if (e.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref InFlight);
+                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop") Interlocked.Decrement(ref InFlight);
+            }
+            public void OnCompleted() { }
+            public void OnError(Exception error) { }
+        }
+
         public static void Post(Action action) => Ui.Post(_ => action(), null);
 
         // Runs the UI loop on the calling thread until nothing is queued; while async work started on it
@@ -133,8 +148,11 @@ namespace AndroidStandIn
                 while (true)
                 {
                     var now = DateTime.UtcNow;
-                    var wait = Volatile.Read(ref Ui.Operations) > 0 ? new[] { last + IdleTimeout - now, end - now }.Min() : TimeSpan.FromMilliseconds(100);
-                    if (!Ui.Queue.TryTake(out var item, wait < TimeSpan.Zero ? TimeSpan.Zero : wait)) return;
+                    // Busy: an async void operation, an HTTP request or queued thread-pool work is still on its way.
+                    bool busy = Volatile.Read(ref Ui.Operations) > 0 || Volatile.Read(ref HttpWatch.InFlight) > 0 || ThreadPool.PendingWorkItemCount > 0;
+                    (SendOrPostCallback, object) item;
+                    if (busy && now < last + IdleTimeout && now < end) { if (!Ui.Queue.TryTake(out item, 20)) continue; }
+                    else if (!Ui.Queue.TryTake(out item, 100)) return;
                     try { item.Item1(item.Item2); }
                     catch (Exception ex) { Console.Error.WriteLine("E/AndroidRuntime: " + ex); }
                     last = DateTime.UtcNow;
@@ -157,7 +175,7 @@ namespace AndroidStandIn
 
         public static Activity CurrentActivity => Stack.LastOrDefault();
 
-        // A fresh device on a new data folder: the app's activities closed, no dialogs, grants, services, widgets, position or opened intents.
+        // A fresh device on a new data folder: the app's activities closed, no dialogs, menus, grants, services, widgets, position or opened intents.
         public static void Reset(string dataDir)
         {
             foreach (var a in Enumerable.Reverse(Stack.ToList()))
@@ -166,7 +184,7 @@ namespace AndroidStandIn
                 catch (Exception ex) { Console.Error.WriteLine("E/AndroidRuntime: " + ex); }
             }
             RunUntilIdle();
-            Stack.Clear(); Dialogs.Clear(); Granted.Clear(); Opened.Clear();
+            Stack.Clear(); Dialogs.Clear(); ShownMenu = null; Granted.Clear(); Opened.Clear();
             lock (Services) Services.Clear();
             Android.Appwidget.AppWidgetManager._instance = null;
             ((Plugin.Geolocator.GeolocatorImplementation)Plugin.Geolocator.CrossGeolocator.Current).Fix = null;
