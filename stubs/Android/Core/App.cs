@@ -24,7 +24,7 @@ namespace Android.App
         FragmentManager _fragmentManager;
         Window _window;
         internal View ContentView;
-        internal bool Created, Resumed, Destroyed;
+        internal bool Created, Resumed;
 
         public Intent Intent { get; set; } = new Intent();
         public bool IsFinishing { get; internal set; }
@@ -51,7 +51,7 @@ namespace Android.App
         internal void Resume() { OnResume(); Resumed = true; }
         internal void Pause() { Resumed = false; OnPause(); }
         internal void Stop() => OnStop();
-        internal void Destroy() { Destroyed = true; OnDestroy(); }
+        internal void Destroy() { OnDestroy(); }
 
         public void SetContentView(int layoutResID) => SetContentView(LayoutInflater.From(this).Inflate(layoutResID, null));
         public void SetContentView(View view) => ContentView = view;

@@ -166,8 +166,7 @@ namespace Android.Views
 {
     public class ContextThemeWrapper : Android.Content.ContextWrapper
     {
-        internal int ThemeResId;
-        public virtual void SetTheme(int resid) => ThemeResId = resid;
+        public virtual void SetTheme(int resid) { }
     }
 
     public class Display : Java.Lang.Object
@@ -189,9 +188,8 @@ namespace Android.Views
     {
         readonly Android.App.Activity _activity;
         internal Window(Android.App.Activity activity) { _activity = activity; }
-        internal Android.Graphics.Color StatusBarColor, NavigationBarColor;
         public View DecorView => _activity.ContentView;
-        public void SetStatusBarColor(Android.Graphics.Color color) => StatusBarColor = color;
-        public void SetNavigationBarColor(Android.Graphics.Color color) => NavigationBarColor = color;
+        public void SetStatusBarColor(Android.Graphics.Color color) { }
+        public void SetNavigationBarColor(Android.Graphics.Color color) { }
     }
 }

@@ -52,16 +52,13 @@ namespace Android.Widget
         internal Color TextColor { get; private set; } = Color.Black;
         public Typeface Typeface { get; private set; }
         internal TypefaceStyle TypefaceStyle { get; private set; }
-        public int MaxWidth { get; private set; }
-        public float LineSpacingExtra { get; private set; }
-        public float LineSpacingMultiplier { get; private set; } = 1;
 
         public void SetTextColor(Color color) { TextColor = color; }
         public void SetTextSize(ComplexUnitType unit, float size) { TextSize = size; }
         public void SetTypeface(Typeface tf) { Typeface = tf; }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { Typeface = tf; TypefaceStyle = style; }
-        public void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
-        public void SetMaxWidth(int maxPixels) { MaxWidth = maxPixels; }
+        public void SetLineSpacing(float add, float mult) { }
+        public void SetMaxWidth(int maxPixels) { }
         public void AddTextChangedListener(ITextWatcher watcher) { watchers.Add(watcher); }
     }
 
