@@ -68,11 +68,15 @@ namespace ralvetor.Tests
 			FreshInstall(e => e.PutBoolean("notificationAlert", true).PutBoolean("notificationAm", true).PutBoolean("notificationPm", true));
 			Start(48.85, 2.35, Plus);
 			Assert.Equal(new[] { 1, 22, 33 }, JobIds());
+			var widget = Host.PlaceWidget("Widget_Today");
 			Host.Back();
+			// After a reboot no job is pending and no activity of the app exists.
 			var scheduler = (JobScheduler)Application.Context.GetSystemService(Context.JobSchedulerService);
 			foreach (var job in scheduler.AllPendingJobs) scheduler.Cancel(job.Id);
+			typeof(ralvetor.Droid.Activity_Main).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
 			Host.Broadcast("android.intent.action.BOOT_COMPLETED");
 			Assert.Equal(new[] { 1, 22, 33 }, JobIds());
+			Assert.NotSame(widget, Android.Appwidget.AppWidgetManager.GetInstance(Application.Context).LastViews["ralvetor.Droid.Widget_Today"]);
 		}
 
 		[Theory]

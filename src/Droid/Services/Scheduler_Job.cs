@@ -39,7 +39,7 @@ namespace ralvetor.Droid.Services
         {
             _instance = this;
             _scheduler = (JobScheduler)context.GetSystemService(Context.JobSchedulerService);
-            Helper_Job.IsJobServiceOn(Activity_Main.Instance());
+            Helper_Job.IsJobServiceOn(context);
             init(forceReload);
         }
 
