@@ -102,6 +102,13 @@ namespace ralvetor.Tests
 			Assert.True(Shown("Activity_Hours_GoLeft"));
 			Assert.True(Host.Click(Host.Root, "Global_Close"));
 			Assert.IsType<Activity_Main>(Host.CurrentActivity);
+			// Tomorrow's 2 am opens on tomorrow's hours.
+			rows = (RecyclerView)Host.Find(Host.Root, "rView");
+			int Row(int from, string title) => Enumerable.Range(from, rows.ChildCount - from).First(i => rows.GetChildAt(i).FindViewById<TextView>(ralvetor.Droid.Resource.Id.title)?.Text == title);
+			Assert.True(Host.Hold(rows.GetChildAt(Row(Row(1, "12 am"), "2 am")), "title"));
+			Assert.Equal(2, Activity_Hours.Instance()._adapter.GetItemPosition());
+			Assert.Equal("2 am", ((TextView)Activity_Hours.Instance()._recyclerView.GetChildAt(2).FindViewById(ralvetor.Droid.Resource.Id.title)).Text);
+			Assert.True(Shown("Activity_Hours_GoLeft") && Shown("Activity_Hours_GoRight"));
 		}
 
 		[Theory]

@@ -23,6 +23,8 @@ namespace ralvetor.ViewModels
         public void setHour(View_Card_Hour hour)
         {
             _hour = hour;
+            // The hour screen shows the day that holds the hour.
+            if (_day == null || _day._index != hour.Data._dindex) setDay(hour.Data._dindex, true);
         }
     }
 }
