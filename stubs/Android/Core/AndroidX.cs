@@ -13,7 +13,6 @@ namespace AndroidX.Fragment.App
 {
     public class Fragment : Java.Lang.Object
     {
-        internal int ContainerId;
         public FragmentActivity Activity { get; internal set; }
         public Context Context => Activity;
         public View View { get; internal set; }
@@ -32,8 +31,8 @@ namespace AndroidX.Fragment.App
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
 
-        // Creates the fragment's view for its activity and puts it into the container (also used for pager pages).
-        internal View Attach(FragmentActivity activity, ViewGroup container)
+        // Creates the fragment's view for its activity and puts it into the container (a pager page).
+        internal void Attach(FragmentActivity activity, ViewGroup container)
         {
             Activity = activity;
             OnCreate(null);
@@ -42,15 +41,6 @@ namespace AndroidX.Fragment.App
             OnActivityCreated(null);
             OnStart();
             OnResume();
-            return View;
-        }
-
-        internal void Detach(ViewGroup container)
-        {
-            OnPause(); OnStop(); OnDestroyView();
-            if (View != null) container?.RemoveView(View);
-            OnDestroy();
-            Activity = null;
         }
     }
 
@@ -67,30 +57,8 @@ namespace AndroidX.Fragment.App
         internal FragmentActivity Activity => _activity;
         internal readonly List<Fragment> Added = new List<Fragment>();
         internal FragmentManager(FragmentActivity activity) { _activity = activity; }
-        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-
-        internal void Add(int containerId, Fragment fragment, bool replace)
-        {
-            var container = _activity.FindViewById<ViewGroup>(containerId);
-            if (replace) foreach (var old in Added.Where(f => f.ContainerId == containerId).ToList()) { Added.Remove(old); old.Detach(container); }
-            fragment.ContainerId = containerId;
-            Added.Add(fragment);
-            fragment.Attach(_activity, container);
-        }
-
     }
 
-    public class FragmentTransaction : Java.Lang.Object
-    {
-        readonly FragmentManager _manager;
-        readonly List<Action> _ops = new List<Action>();
-        internal FragmentTransaction(FragmentManager manager) { _manager = manager; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) { _ops.Add(() => _manager.Add(containerViewId, fragment, false)); return this; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => Add(containerViewId, fragment);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) { _ops.Add(() => _manager.Add(containerViewId, fragment, true)); return this; }
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => Replace(containerViewId, fragment);
-        public int Commit() { var ops = _ops.ToList(); Host.Post(() => ops.ForEach(o => o())); return 0; }
-    }
     // Pages of a ViewPager made of fragments: each page is the fragment's view, attached into the pager.
     public abstract class FragmentPagerAdapter : AndroidX.ViewPager.Widget.PagerAdapter
     {
