@@ -346,7 +346,7 @@ namespace ralvetor.Classes
 					break;
 
 				//Freezing Drizzle
-				case "drizzlef":
+				case "fdrizzle":
 					icon = "drizzle";
 					break;
 				case "fdrizzlen":
