@@ -354,7 +354,7 @@ namespace ralvetor.Classes
                 return true;
             else if (precip == "rain_heavy" && compareTo != "rain-thunder" && compareTo != "drizzle-thunder" && compareTo != "hail" && compareTo != "sleet")
                 return true;
-            else if (precip == "rain" && compareTo != "rain-thunder" && compareTo != "drizzle-thunder" && compareTo != "hail" && compareTo != "sleet" && compareTo == "rain_heavy")
+            else if (precip == "rain" && compareTo != "rain-thunder" && compareTo != "drizzle-thunder" && compareTo != "hail" && compareTo != "sleet" && compareTo != "rain_heavy")
                 return true;
             else return false;
         }
