@@ -32,6 +32,7 @@ namespace ralvetor.Droid
         private static AndroidX.Fragment.App.Fragment _fragment;
         private static Activity_Locations _instance;
         private static bool _isActive;
+        private static bool _locationPermissionRequested;
         
         public BottomNavigationView _tabbar;
         private Fragment_Locations_Saved _fragment_savedLocations;
@@ -333,11 +334,12 @@ namespace ralvetor.Droid
             }
             else
             {
-                // A request is only made when the system says a rationale should be shown.
-                // Otherwise the dialog sends the user to this app's settings page, where the
-                // permission can be changed by hand.
-                if (ActivityCompat.ShouldShowRequestPermissionRationale(Instance(), Android.Manifest.Permission.AccessFineLocation))
+                // A request is made when none has been made yet in this process, or when the
+                // system says a rationale should be shown. Otherwise the dialog sends the user to
+                // this app's settings page, where the permission can be changed by hand.
+                if (!_locationPermissionRequested || ActivityCompat.ShouldShowRequestPermissionRationale(Instance(), Android.Manifest.Permission.AccessFineLocation))
                 {
+                    _locationPermissionRequested = true;
                     // Request code 0 must match the check in OnRequestPermissionsResult. Coarse
                     // location is listed first, so it is the result that check reads.
                     Instance().RequestPermissions(new[] { Android.Manifest.Permission.AccessCoarseLocation, Android.Manifest.Permission.AccessFineLocation }, 0);
