@@ -142,6 +142,16 @@ namespace ralvetor.Droid {
                     if (grantResults[0] == Permission.Granted || grantResults[1] == Permission.Granted) {
 
                         CheckWeather();
+                    } else if (!ActivityCompat.ShouldShowRequestPermissionRationale(this, Manifest.Permission.AccessFineLocation)) {
+                        var d = new AlertDialog.Builder(this)
+                            .SetTitle(GetString(Resource.String.text_permission_denied_title))
+                            .SetMessage(GetString(Resource.String.text_permission_denied_message))
+                            .SetPositiveButton(GetString(Resource.String.text_permission_denied_button), (senderAlert, args) => {
+                                StartActivity(new Intent(Android.Provider.Settings.ActionApplicationDetailsSettings, Android.Net.Uri.Parse("package:" + Android.App.Application.Context.PackageName)));
+                            })
+                            .SetCancelable(true).Show();
+
+                        ((TextView)d.GetButton((int)DialogButtonType.Positive)).SetTextColor(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("subtle")));
                     }
                 }
 
