@@ -55,8 +55,8 @@ namespace ralvetor.Droid.Adapters
                 else
                     view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.List_card_day_singleLine, null);
 
-                // As in the hourly list, the holder's data is fixed when the view is first
-                // inflated and is not refreshed when the view is recycled.
+                // The holder's data is taken from the card index of the position being shown,
+                // both here and when the view is recycled.
                 card = new Helper_RecyclerAdapter.LCard_Day_SingleLine(view, ((View_Card_Day)_cards[position])._index);
                 view.Tag = card;
             }
@@ -64,6 +64,8 @@ namespace ralvetor.Droid.Adapters
             else //re-use view
             {
                 card = (Helper_RecyclerAdapter.LCard_Day_SingleLine)view.Tag;
+                card._index = ((View_Card_Day)_cards[position])._index;
+                card._data = ViewModel.Http().Response.Daily.Data[card._index];
             }
 
             var cardData = (View_Card_Day)_cards[position];
