@@ -47,17 +47,17 @@ namespace ralvetor.Droid.Adapters
             if (view == null) //no view to re-use, create new
             {
                 view = _layoutInflater.Inflate(Resource.Layout.List_card_hour_singleLine, null);
-                // The holder is built once per inflated view with the index of the card at this
-                // position; a recycled view keeps the holder, and so the data, of whatever
-                // position first created it.
+                // The holder is built with the index of the card at this position; a recycled
+                // view keeps its holder and takes the index of its new position below.
                 card = new Helper_RecyclerAdapter.LCard_Hour_SingleLine(view, ((View_Card_Hour)_cards[position])._index);
                 view.Tag = card;
             }
 
             else //re-use view
             {
-                // A recycled view must carry its holder in Tag, which only the branch above sets.
                 card = (Helper_RecyclerAdapter.LCard_Hour_SingleLine)view.Tag;
+                card._index = ((View_Card_Hour)_cards[position])._index;
+                card._data = ViewModel.Http().Response.Hourly.Data[card._index];
             }
 
             var cardData = (View_Card_Hour)_cards[position];
