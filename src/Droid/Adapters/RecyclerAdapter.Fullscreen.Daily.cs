@@ -74,14 +74,16 @@ namespace ralvetor.Droid.Adapters
         public override async void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             // get row from view
-            if (!((Helper_RecyclerAdapter.RecyclerView_Item)holder)._loaded)
+            if (!((Helper_RecyclerAdapter.RecyclerView_Item)holder)._loaded || ((Card_Day_Fullscreen)holder)._data != ViewModel.Http().Response.Daily.Data[position])
             {
-                // A holder is filled only once. A recycled holder that is already loaded keeps its
-                // old content, so cards rely on one holder per position.
+                // A holder is filled when first bound, and again when it is recycled for a
+                // different day.
                 Card_Day_Fullscreen v = holder as Card_Day_Fullscreen;
 
                 // flag as loaded
                 v._loaded = true;
+                // A recycled card gets the hour list of its new day in Post.
+                v._adapter = null;
 
                 // get data from view model
                 v._data = ViewModel.Http().Response.Daily.Data[holder.AdapterPosition];
@@ -133,6 +135,9 @@ namespace ralvetor.Droid.Adapters
                         end = start + 23;
                     }
 
+                    v._chart.Visibility = ViewStates.Visible;
+                    v._recyclerView.Visibility = ViewStates.Visible;
+
                     // The chart is hidden unless the hourly data reaches the last hour of this
                     // day.
                     if (ViewModel.Http().Response.Hourly.Data.Length - 1 < end)
@@ -166,8 +171,7 @@ namespace ralvetor.Droid.Adapters
         // post process rows
         public async override void Post()
         {
-            // Only Java exceptions are caught here. A .NET exception, such as null from
-            // GetCurrentCard, is not caught by this handler.
+            // Any exception, such as null from GetCurrentCard, is caught here.
             try
             {
                 // get current card
@@ -195,7 +199,7 @@ namespace ralvetor.Droid.Adapters
                     c._recyclerView.SetAdapter(c._adapter);
                 }
             }
-            catch (Java.Lang.Exception) { }
+            catch (Exception) { }
         }
 
         // get row count
