@@ -103,15 +103,20 @@ namespace ralvetor.Droid.Adapters
                 position = holder.AdapterPosition;
 
                 // add click event to linear layout
+                v._linearLayout.Click -= Row_Click;
                 v._linearLayout.Click += Row_Click;
-                // Handlers are added on every bind and never removed, so a recycled row can fire
-                // Row_Click or Row_Hold more than once per tap.
+                // Handlers are removed before being added on each bind, so a recycled row fires
+                // Row_Click or Row_Hold once per tap.
+                v._linearLayout.LongClick -= Row_Hold;
                 v._linearLayout.LongClick += Row_Hold;
 
                 // The more button only gets a handler on the locations screen, where it is made
                 // visible.
                 if (Activity_Locations.isActive())
+                {
+                    v._more.Click -= Row_More;
                     v._more.Click += Row_More;
+                }
 
                 // set city, country name
                 v._city.Text = _locations[position].City.ToUpper() + " ";
@@ -119,7 +124,7 @@ namespace ralvetor.Droid.Adapters
 
                 // While a search is active, rows are search results, so the default icon and menu
                 // are hidden and the area is shown when it differs from the city.
-                if (!Activity_Main.isActive() && Activity_Locations.Instance().isSearchActive())
+                if (!Activity_Main.isActive() && Activity_Locations.Instance() != null && Activity_Locations.Instance().isSearchActive())
                 {
                     v._isDefault.Visibility = ViewStates.Gone;
                     v._more.Visibility = ViewStates.Gone;
@@ -130,6 +135,8 @@ namespace ralvetor.Droid.Adapters
                         v._area.Visibility = ViewStates.Visible;
                         v._area.Text = _locations[position].Area.ToUpper() + " ";
                     }
+                    else
+                        v._area.Visibility = ViewStates.Gone;
                 }
                 else
                 {
@@ -305,7 +312,7 @@ namespace ralvetor.Droid.Adapters
             try
             {
                 // no menu while searching
-                if (!Activity_Main.isActive() && Activity_Locations.Instance().isSearchActive())
+                if (!Activity_Main.isActive() && Activity_Locations.Instance() != null && Activity_Locations.Instance().isSearchActive())
                     return;
 
                 // get selected position
