@@ -23,8 +23,8 @@ namespace ralvetor.Droid.Adapters
 
         private Feed<View_Base> _cards;
         /// <summary>
-        /// Number of non-hour rows created so far. Subtracting it from the holder count gives the
-        /// index of the next hour in Hourly.Data.
+        /// Number of non-hour rows created so far. It tells whether a header is the first one
+        /// created.
         /// </summary>
         private int _numNonItems = 0;
         private List<RecyclerView.ViewHolder> _views = new List<RecyclerView.ViewHolder>();
@@ -108,11 +108,9 @@ namespace ralvetor.Droid.Adapters
                     View itemView;
                     if (Settings.language() == "zh") itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.View_Card_Hourly_0_ZH, parent, false);
                     else itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.View_Card_Hourly_0, parent, false);
-                    // The hour index skips the non-hour rows made so far. For example, after two
-                    // headers, one moon row and five cards, _views.Count is 8 and _numNonItems is
-                    // 3, so this card gets hour 5. Holders must be created in list order for the
-                    // cards to match their hours.
-                    var vh = new Helper_RecyclerAdapter.Card_Hour_SingleLine(itemView, ViewModel.Http().Response.Hourly.Data[_views.Count - _numNonItems]);
+                    // The card gets the hour for its list position each time it is bound, so the
+                    // order in which holders are created does not matter.
+                    var vh = new Helper_RecyclerAdapter.Card_Hour_SingleLine(itemView, ViewModel.Http().Response.Hourly.Data[0]);
                     _views.Add(vh);
                     return vh;
                 }
@@ -127,16 +125,18 @@ namespace ralvetor.Droid.Adapters
         {
             try
             {
-                // Filled once. Later binds of the same holder leave it as is and add no second set
-                // of handlers.
-                if (((RecyclerView_Item)holder)._loaded == true) return;
-
+                // Handlers are added once. Later binds of the same holder add no second set of
+                // handlers.
                 if (holder is Helper_RecyclerAdapter.Card_SingleLine)
                 {
                     Card_Hour_SingleLine h = holder as Card_Hour_SingleLine;
-                    h._loaded = true;
-                    h._view.Click += CardView_Click;
-                    h._view.LongClick += CardView_Hold;
+                    if (h._loaded == false)
+                    {
+                        h._loaded = true;
+                        h._view.Click += CardView_Click;
+                        h._view.LongClick += CardView_Hold;
+                    }
+                    h._data = ViewModel.Http().Response.Hourly.Data[HourIndex(position)];
 
                     h._details.Text = h._data.Details;
                     h._icon.SetImageResource(Convertor_Icon_Droid.parseS(h._data.IconDuo));
@@ -205,9 +205,9 @@ namespace ralvetor.Droid.Adapters
             try
             {
                 int pos = _recyclerView.GetChildPosition((Android.Views.View)sender);
-                // The child position doubles as the index into _views. Any exception is swallowed,
+                // The holder is taken from the tapped view. Any exception is swallowed,
                 // so a tap that cannot be matched does nothing.
-                var holder = (Card_Hour_SingleLine)_views[pos];
+                var holder = (Card_Hour_SingleLine)_recyclerView.GetChildViewHolder((Android.Views.View)sender);
                 Helper_Animation.ToggleSlide(_context, holder._gridLayout, holder._details, holder._iconExpander);
             }
             catch (Exception)
@@ -220,7 +220,7 @@ namespace ralvetor.Droid.Adapters
             try
             {
                 int pos = _recyclerView.GetChildPosition((Android.Views.View)sender);
-                var holder = (Card_Hour_SingleLine)_views[pos];
+                var holder = (Card_Hour_SingleLine)_recyclerView.GetChildViewHolder((Android.Views.View)sender);
                 // The timeline index and the chosen hour are set before the activity starts, so it
                 // opens on the held hour.
                 ViewModel_Droid.Timeline().setIndex_card(pos);
@@ -240,6 +240,16 @@ namespace ralvetor.Droid.Adapters
             {
                 return _cards.Count;
             }
+        }
+
+        private int HourIndex(int position)
+        {
+            int nonItems = 0;
+            for (int i = 0; i < position; i++)
+            {
+                if (_cards[i] is View_Link || _cards[i] is View_Card_Moon || _cards[i] is View_Card_Text) nonItems++;
+            }
+            return position - nonItems;
         }
 
         /// <summary>
@@ -311,6 +321,7 @@ namespace ralvetor.Droid.Adapters
             else if (dp.Text.Length > 4) dp.SetTextSize(Android.Util.ComplexUnitType.Sp, 14);
 
             if (dp2.Text == "") dp2.Visibility = ViewStates.Gone;
+            else dp2.Visibility = ViewStates.Visible;
 
             // Exactly one of the two summaries is visible. The alternate wins whenever it has
             // text.

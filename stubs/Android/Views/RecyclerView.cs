@@ -59,6 +59,7 @@ namespace AndroidX.RecyclerView.Widget
         public RecycledViewPool GetRecycledViewPool() => pool ??= new RecycledViewPool();
         public void SetItemViewCacheSize(int size) { }
         public int GetChildPosition(View child) => HolderOf(child)?.AdapterPosition ?? NoPosition;
+        public ViewHolder GetChildViewHolder(View child) => HolderOf(child);
         public void AddOnScrollListener(OnScrollListener listener) { scrollListeners.Add(listener); }
         public void SetOnScrollListener(OnScrollListener listener) { scrollListeners.Clear(); if (listener != null) scrollListeners.Add(listener); }
 
