@@ -88,17 +88,14 @@ namespace ralvetor.Droid.Adapters
         {
             try
             {
-                // A holder is filled only once; once _loaded is set, later binds return at once,
-                // so a recycled holder keeps the first day's data and Click handler rather than
-                // being rebound.
-                if (((RecyclerView_Item)holder)._loaded) { return; }
-
+                // A holder is filled on every bind; _loaded only records that its Click handler
+                // is already attached.
                 var item = (Card_Day_SingleLine)holder;
 
-                item._loaded = true;
                 // The handler is attached only on this first bind, which the _loaded guard keeps
                 // to one subscription per holder.
-                item._view.Click += CardView_Click;
+                if (!item._loaded) { item._view.Click += CardView_Click; }
+                item._loaded = true;
 
                 // Uses AdapterPosition rather than the position argument; every entry in _cards
                 // must be a View_Card_Day or the cast throws and the catch leaves the card blank.
@@ -227,11 +224,12 @@ namespace ralvetor.Droid.Adapters
                     break;
             }
 
-            // Only hidden, never made visible again here; a holder that once hid d2 stays hidden.
+            // Hidden when empty and shown again otherwise, as a holder is bound again for another day.
             if (d2.Text == "")
             {
                 d2.Visibility = ViewStates.Gone;
             }
+            else { d2.Visibility = ViewStates.Visible; }
 
             // Longer values shrink the text to fit: more than 6 characters gives 12sp, 5 or 6
             // gives 14sp, and 4 or fewer keeps the layout's size.
