@@ -14,7 +14,7 @@ namespace ralvetor.Droid.Adapters
 {
     /// <summary>
     /// Adapter for one day's hourly cards. Every holder it creates is kept in _views in creation
-    /// order, so the click handlers and SetView can reach a card by its index.
+    /// order, so SetView can reach every card.
     /// </summary>
     public class RecyclerAdapter_Hourly : RecyclerView.Adapter
     {
@@ -67,10 +67,9 @@ namespace ralvetor.Droid.Adapters
                     Android.Views.View itemView;
                     if (Settings.language() == "zh") itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.View_Card_Hourly_0_ZH, parent, false);
                     else itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.View_Card_Hourly_0, parent, false);
-                    // The hour's data is fixed when the holder is created, not when it is bound.
-                    // The number of holders made so far is the hour index within the selected day,
-                    // so the third holder created gets hour 2 when no link rows came first.
-                    var vh = new Helper_RecyclerAdapter.Card_Hour_SingleLine(itemView, ViewModel.Http().Response.Hourly.Day[ViewModel.Card()._day._index][_views.Count]);
+                    // The first hour of the day is only a starting value. The hour for the card's
+                    // position is set each time the holder is bound.
+                    var vh = new Helper_RecyclerAdapter.Card_Hour_SingleLine(itemView, ViewModel.Http().Response.Hourly.Day[ViewModel.Card()._day._index][0]);
                     _views.Add(vh);
                     return vh;
                 }
@@ -86,17 +85,19 @@ namespace ralvetor.Droid.Adapters
         {
             try
             {
-                // A holder is filled once. Later binds return here, which also keeps the click
-                // handlers from being attached twice.
-                if (((RecyclerView_Item)holder)._loaded == true) return;
-
+                // The click handlers are attached once per holder. The contents are filled on
+                // every bind, since a recycled holder can show another hour.
                 if (holder is Helper_RecyclerAdapter.Card_SingleLine)
                 {
 
                     Card_Hour_SingleLine h = holder as Card_Hour_SingleLine;
-                    h._loaded = true;
-                    h._view.Click += CardView_Click;
-                    h._view.LongClick += CardView_Hold;
+                    if (h._loaded == false)
+                    {
+                        h._loaded = true;
+                        h._view.Click += CardView_Click;
+                        h._view.LongClick += CardView_Hold;
+                    }
+                    h._data = ((View_Card_Hour)_cards[position]).Data;
 
                     h._title.Text = h._data.Time;
                     h._summary.Text = h._data.Summary;
@@ -120,10 +121,9 @@ namespace ralvetor.Droid.Adapters
 
         void CardView_Click(object sender, EventArgs e)
         {
-            // The card's child position is used as the index into _views, which assumes the
-            // holders in _views line up with adapter positions.
+            // The holder is taken from the tapped card's view.
             int pos = _recyclerView.GetChildPosition((Android.Views.View)sender);
-            var holder = (Card_Hour_SingleLine)_views[pos];
+            var holder = (Card_Hour_SingleLine)_recyclerView.GetChildViewHolder((Android.Views.View)sender);
             Helper_Animation.ToggleSlide(_context, holder._gridLayout, holder._details, holder._iconExpander);
         }
 
@@ -132,7 +132,7 @@ namespace ralvetor.Droid.Adapters
             try
             {
                 int pos = _recyclerView.GetChildPosition((Android.Views.View)sender);
-                var holder = (Card_Hour_SingleLine)_views[pos];
+                var holder = (Card_Hour_SingleLine)_recyclerView.GetChildViewHolder((Android.Views.View)sender);
                 // The timeline index and the chosen hour are set before the activity starts, so it
                 // opens on this hour.
                 ViewModel_Droid.Timeline().setIndex_card(pos);
@@ -168,6 +168,7 @@ namespace ralvetor.Droid.Adapters
             // Cleared first so a bearing from an earlier wind view does not stay on a card that
             // now shows another value.
             dp2.Text = "";
+            t2.Text = "";
             t.Text = h.Summary;
 
             switch (_view)
@@ -241,9 +242,8 @@ namespace ralvetor.Droid.Adapters
         }
 
         /// <summary>
-        /// Changes the shown value on holders that already exist, without rebinding them. Only
-        /// pressure or temperature are written here. The index counts every holder, so it matches
-        /// the card position when the holders were made in list order.
+        /// Changes the shown value on holders that already exist, without rebinding them. Each
+        /// holder shows the chosen value for its own hour.
         /// </summary>
         public void SetView(string view)
         {
@@ -256,8 +256,8 @@ namespace ralvetor.Droid.Adapters
                     Helper_Animation.fadeOut(_context, ((Helper_RecyclerAdapter.Card_SingleLine)h)._dataPoint, false);
                     Helper_Animation.fadeIn(_context, ((Helper_RecyclerAdapter.Card_SingleLine)h)._dataPoint);
 
-                    if (_view == "pressure") ((Helper_RecyclerAdapter.Card_SingleLine)h)._dataPoint.Text = ((View_Card_Hour)_cards[index]).Data.Pressure;
-                    else ((Helper_RecyclerAdapter.Card_SingleLine)h)._dataPoint.Text = ((View_Card_Hour)_cards[index]).Data.Temperature;
+                    Card_Hour_SingleLine c = h as Card_Hour_SingleLine;
+                    SetDataPoint(c, c._dataPoint, c._dataPoint_secondary, c._summary, c._summary_alt, c._data);
                 }
                 index++;
             }
