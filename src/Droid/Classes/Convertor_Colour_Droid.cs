@@ -514,8 +514,8 @@ namespace ralvetor.Droid.Classes
                         if (icon == "fog") return convert(Resource.Color.light_icon_mono_fog);
                         if (icon.StartsWith("hail")) return convert(Resource.Color.light_icon_mono_hail);
                         if (icon.Contains("moon")) return convert(Resource.Color.light_icon_mono_moon);
-                        if (icon.StartsWith("mostlyclear-day")) return convert(Resource.Color.light_icon_mono_mostly_clear_day);
-                        if (icon.StartsWith("mostlyclear-night")) return convert(Resource.Color.light_icon_mono_mostly_clear_night);
+                        if (icon.StartsWith("mostly-clear-day")) return convert(Resource.Color.light_icon_mono_mostly_clear_day);
+                        if (icon.StartsWith("mostly-clear-night")) return convert(Resource.Color.light_icon_mono_mostly_clear_night);
                         if (icon.StartsWith("partly-cloudy-day")) return convert(Resource.Color.light_icon_mono_partly_cloudy_day);
                         if (icon.StartsWith("partly-cloudy-night")) return convert(Resource.Color.light_icon_mono_partly_cloudy_night);
                         if (icon.StartsWith("overcast")) return convert(Resource.Color.light_icon_mono_overcast);
