@@ -1716,8 +1716,8 @@ namespace ralvetor.Droid.Classes
         public static string toEmoji(int happiness)
         {
             if (happiness > 0) return "😃";
-            if (happiness < 0) return "😐";
-            return "😟";
+            if (happiness < 0) return "😟";
+            return "😐";
         }
 
         /// <summary>
