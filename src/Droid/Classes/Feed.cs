@@ -5,8 +5,8 @@ using AndroidX.RecyclerView.Widget;
 namespace ralvetor.Droid.Classes
 {
     /// <summary>
-    /// Item collection with an attached adapter. Reading Adapter after Add or Remove has no effect,
-    /// so the adapter is not notified.
+    /// Item collection with an attached adapter. Add and Remove notify the attached adapter
+    /// of the change.
     /// </summary>
     public class Feed<T> : ObservableObject
     {
@@ -23,13 +23,13 @@ namespace ralvetor.Droid.Classes
         public void Add(T item)
         {
             _items.Add(item);
-            _ = Adapter;
+            Adapter?.NotifyItemInserted(_items.Count - 1);
         }
 
         public void Remove(int position)
         {
             _items.RemoveAt(position);
-            _ = Adapter;
+            Adapter?.NotifyItemRemoved(position);
         }
 
         public T this[int index]

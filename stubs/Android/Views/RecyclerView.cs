@@ -110,6 +110,8 @@ namespace AndroidX.RecyclerView.Widget
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
             public virtual int GetItemViewType(int position) => 0;
             public void NotifyDataSetChanged() { Changed?.Invoke(); }
+            public void NotifyItemInserted(int position) { Changed?.Invoke(); }
+            public void NotifyItemRemoved(int position) { Changed?.Invoke(); }
         }
 
         public abstract class ViewHolder : Java.Lang.Object
