@@ -27,7 +27,7 @@ namespace ralvetor.Droid.Classes
         public static void PopToRoot()
 		{
 			var intent = new Intent(Android.App.Application.Context, typeof(Activity_Main));
-			intent.SetFlags(ActivityFlags.ClearTop);
+			intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
 			Android.App.Application.Context.StartActivity(intent);
 		}
 		public static void Restart_deprecated(Bundle bundle = null)
