@@ -26,10 +26,10 @@ namespace ralvetor.Droid.Classes
                 view.RequestFocus();
 
                 var imm = (InputMethodManager)context.GetSystemService(Context.InputMethodService);
-                // Show is forced, and then toggled as well. The toggle may hide a keyboard that is
-                // already showing; any errors are swallowed.
-                imm.ShowSoftInput(view, ShowFlags.Forced);
-                imm.ToggleSoftInput(ShowFlags.Forced, HideSoftInputFlags.ImplicitOnly);
+                // Show is forced, and toggled only when the show request is not accepted;
+                // any errors are swallowed.
+                if (!imm.ShowSoftInput(view, ShowFlags.Forced))
+                    imm.ToggleSoftInput(ShowFlags.Forced, HideSoftInputFlags.ImplicitOnly);
             }
 
             catch(Exception e) { }
