@@ -954,7 +954,7 @@ namespace ralvetor.Droid.Classes
                     font = ResourcesCompat.GetFont(Android.App.Application.Context, Resource.Font.OpenGroteskr_Light);
                     textview.SetTextSize(ComplexUnitType.Sp, 16f);
                     textview.SetLineSpacing(_LINESPACE_MERRI, 1);
-                    return;
+                    break;
             }
 
             textview.SetTypeface(font, TypefaceStyle.Normal);
