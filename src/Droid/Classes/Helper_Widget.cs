@@ -139,8 +139,9 @@ namespace ralvetor.Droid.Classes
                 p.SetShadowLayer((Settings_Droid.widgetForeground() == "dark" ? 0.1F : 1F), 1F, 1F, (Settings_Droid.widgetForeground() == "dark" ? Color.Black : Color.LightGray));
             }
 
+            if (text == null) { text = ""; }
 
-            Bitmap bm = Bitmap.CreateBitmap((int)p.MeasureText(text), (int)sizeDp, Bitmap.Config.Argb8888);
+            Bitmap bm = Bitmap.CreateBitmap(Math.Max(1, (int)p.MeasureText(text)), (int)sizeDp, Bitmap.Config.Argb8888);
             Canvas c = new Canvas(bm);
             c.DrawText(text, 0, (float)(bm.Height - 10), p);
             return bm;
@@ -388,10 +389,9 @@ namespace ralvetor.Droid.Classes
 
             // for loop (until num hrs = 24)
             int indexMod = indexStartFrom;
-            // The loop bound includes indexStartFrom itself, so it runs indexStartFrom + numHours
-            // + 1 times. indexMod walks the hourly data from indexStartFrom and must stay within
-            // Hourly.Data.
-            for (int cur = 0; cur <= indexStartFrom + numHours; cur++, indexMod++)
+            // The loop runs numHours times. indexMod walks the hourly data from indexStartFrom and
+            // must stay within Hourly.Data.
+            for (int cur = 0; cur < numHours; cur++, indexMod++)
             {
                 // Start generating cells
                 if (counterCells <= 6 && cur < 18)
@@ -2490,10 +2490,8 @@ namespace ralvetor.Droid.Classes
                                     widgetView.SetTextViewText(Resource.Id.widget_bar_temp_info_five, viewModel._http.Response.Daily.Data[indexCurDays].Summary_Short);
                                     temp = GetSupplementaryData(viewModel._http.Response.Daily.Data[indexCurDays]);
                                     widgetView.SetImageViewBitmap(Resource.Id.widget_bar_temp_supplementary_five, CreateTextBitmap(Helper_Widget.Font.condensed_medium, (temp != null && temp.Length >= 9 ? 10 : 12), "", temp));
-                                    // indexCurDays is incremented before the icon is set, so the
-                                    // icon below comes from the day after the one whose text is
-                                    // shown.
-                                    indexCurDays++;
+                                    // indexCurDays is incremented after the icon is set, so the
+                                    // icon below comes from the same day whose text is shown.
                                     widgetView.SetInt(Resource.Id.widget_bar_temp_separator_five, "setBackgroundColor", (int)(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("", true))));
 
                                     if (Settings.isWidgetCompact())
@@ -2512,6 +2510,7 @@ namespace ralvetor.Droid.Classes
                                     {
                                         widgetView.SetImageViewResource(Resource.Id.widget_bar_temp_image_five, Convertor_Icon_Droid.parseS(viewModel._http.Response.Daily.Data[indexCurDays].IconDuo, true, ""));
                                     }
+                                    indexCurDays++;
                                 }
                                 else
                                 {
