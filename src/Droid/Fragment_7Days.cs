@@ -76,6 +76,9 @@ namespace ralvetor.Droid
 
         TextView _tempHigh;
         TextView _tempLow;
+
+        float _tempHighSize;
+        int _tempHighPadLeft, _tempHighPadTop, _tempHighPadRight, _tempHighPadBottom;
         TextView _title;
         TextView _summary;
 
@@ -134,6 +137,8 @@ namespace ralvetor.Droid
 
                 Helper_Text.SetFont_Temp(_tempHigh);
                 Helper_Text.SetFont_TempBottom(_tempLow);
+                _tempHighSize = _tempHigh.TextSize;
+                _tempHighPadLeft = _tempHigh.PaddingLeft; _tempHighPadTop = _tempHigh.PaddingTop; _tempHighPadRight = _tempHigh.PaddingRight; _tempHighPadBottom = _tempHigh.PaddingBottom;
 
                 _recyclerView = _view.FindViewById<RecyclerView>(Resource.Id.recyclerView);
                 // Up to ten off-screen rows are cached, so a full week of days can scroll back
@@ -359,7 +364,7 @@ namespace ralvetor.Droid
             _tempHigh.Text = _card.VValue;
 
             // A constant value is shown as a single large number, and the low field is hidden.
-            // Nothing in this method makes it visible again.
+            // Otherwise the high field's original size and padding are restored and the low field is shown.
             if (_card.isVValueConst())
             {
                 _tempHigh.TextSize = 36;
@@ -368,6 +373,9 @@ namespace ralvetor.Droid
             }
             else
             {
+                _tempHigh.SetTextSize(Android.Util.ComplexUnitType.Px, _tempHighSize);
+                _tempHigh.SetPadding(_tempHighPadLeft, _tempHighPadTop, _tempHighPadRight, _tempHighPadBottom);
+                _tempLow.Visibility = ViewStates.Visible;
                 _tempLow.Text = _card.VValue2;
             }
 
