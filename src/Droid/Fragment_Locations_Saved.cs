@@ -45,8 +45,8 @@ namespace ralvetor.Droid
                 _layoutManager = new LinearLayoutManager(Activity_Locations.Instance());
                 _recyclerView.SetLayoutManager(_layoutManager);
 
-                // Only the first call builds an adapter. After that, SetAdapter returns early, and
-                // only ResetAdapter replaces it.
+                // SetAdapter builds an adapter only when this list does not show one yet; otherwise it
+                // returns early, and only ResetAdapter replaces it.
                 SetAdapter();
 
                 OptimiseLayoutForDevice();
@@ -71,11 +71,11 @@ namespace ralvetor.Droid
         }
 
         /// <summary>
-        /// Does nothing once an adapter exists.
+        /// Does nothing once the current list already shows the adapter.
         /// </summary>
         public void SetAdapter()
         {
-            if (_adapter != null) { return; }
+            if (_adapter != null && _recyclerView != null && _recyclerView.GetAdapter() == _adapter) { return; }
 
             try
             {
