@@ -248,7 +248,7 @@ namespace ralvetor.Droid
                         SetAdapter();
                     }
                 }
-                catch (Java.Lang.Exception ex) { }
+                catch (System.Exception ex) { }
             };
         }
 
