@@ -113,9 +113,13 @@ namespace ralvetor.Droid
 
         private void SetAdapter()
         {
-            // Only the first call builds the adapter. Later calls keep the existing one.
+            // Only the first call builds the adapter with the clean-up. Later calls, for a new
+            // recycler view, reset the adapter onto it.
             if (_adapter != null)
+            {
+                ResetAdapter();
                 return;
+            }
 
             _adapter = new RecyclerAdapter_Notifications(_recyclerView, true);
             _recyclerView.SetAdapter(_adapter);
