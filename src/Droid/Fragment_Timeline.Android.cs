@@ -69,6 +69,7 @@ namespace ralvetor.Droid
                 (ViewModel_Droid.Instance()._timeline as ViewModel_Timeline_Droid).setup();
                 ViewModel_Droid.Instance()._timeline.update();
 
+                _adapter = null;
                 SetAdapter();
 
                 LocalStorage_Droid.Instance().Update("lastAppLaunch", ralvetor.Classes.Convertor_Time.nowInvariantCultureStr());
