@@ -36,9 +36,9 @@ namespace ralvetor.Droid.Services {
                     scheduler.setJobCreatorSummaryPm();
                 }
                 catch (Exception ex) {
-                    // After an exception the job is closed without retry and nothing is booked for
-                    // tomorrow.
-                    JobFinished(jobParams, false);
+                    // After an exception the job asks the system to retry it later, and a
+                    // successful retry books tomorrow's run.
+                    JobFinished(jobParams, true);
                     Android.Util.Log.Error("ralvetor.JobSummaryPm", "Exception! " + ex.ToString());
                 }
             });
