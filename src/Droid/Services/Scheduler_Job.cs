@@ -126,7 +126,7 @@ namespace ralvetor.Droid.Services
         public void resetAllJobs()
         {
             unsetAllJobs();
-            resetDeletedJobs();
+            resetDeletedJobs(true);
         }
 
         /// <summary>
