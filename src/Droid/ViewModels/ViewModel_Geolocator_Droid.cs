@@ -19,6 +19,7 @@ namespace ralvetor.Droid.ViewModels
 
         public ViewModel_Geolocator_Droid() : base()
         {
+            _instance = this;
             setup();
         }
 
@@ -29,7 +30,7 @@ namespace ralvetor.Droid.ViewModels
                 var permission = Android.Manifest.Permission.AccessCoarseLocation;
                 if (!Helper_App.isActive() && Build.VERSION.SdkInt >= BuildVersionCodes.Q) // Q == 29
                 {
-                    permission = Android.Manifest.Permission.AccessCoarseLocation;
+                    permission = Android.Manifest.Permission.AccessBackgroundLocation;
                 }
                 // Any exception from the permission check falls to the catch and is reported as no
                 // access.

@@ -25,6 +25,7 @@ namespace Android
         {
             public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
             public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+            public const string AccessBackgroundLocation = "android.permission.ACCESS_BACKGROUND_LOCATION";
             public const string SystemAlertWindow = "android.permission.SYSTEM_ALERT_WINDOW";
         }
     }
