@@ -33,9 +33,9 @@ namespace ralvetor.Droid.ViewModels
             {
                 if (_last != null)
                 {
-					// Element 1 of the stored record is parsed as a date with invariant culture,
+					// Element 2 of the stored record is parsed as a date with invariant culture,
 					// to match how it is written.
-					DateTime d = Convert.ToDateTime(_last[1], System.Globalization.CultureInfo.InvariantCulture);
+					DateTime d = Convert.ToDateTime(_last[2], System.Globalization.CultureInfo.InvariantCulture);
                     TimeSpan ts = DateTime.Now.Date.Subtract(d.Date);
 					// A record from an earlier calendar day is dropped, so the rain alert can fire
 					// again once per day.
@@ -57,7 +57,7 @@ namespace ralvetor.Droid.ViewModels
             {
                 if (_last != null)
                 {
-					DateTime d = Convert.ToDateTime(_last[1], System.Globalization.CultureInfo.InvariantCulture);
+					DateTime d = Convert.ToDateTime(_last[2], System.Globalization.CultureInfo.InvariantCulture);
 					TimeSpan ts = DateTime.Now.Date.Subtract(d.Date);
 					if (ts.Days > 0) _last = null;
                 }
