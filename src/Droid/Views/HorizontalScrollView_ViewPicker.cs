@@ -254,8 +254,11 @@ namespace ralvetor.Droid.Views
                 // The old option is restyled before _currentView is reassigned, so it goes back to
                 // "most_subtle" while the new one gets "subtle"; swapping these steps would leave
                 // two options highlighted.
-                _currentView.SetTypeface(GetFont_ScrollviewOption(), TypefaceStyle.Normal);
-                _currentView.SetTextColor(convert(GetText("most_subtle", false)));
+                if (_currentView != null)
+                {
+                    _currentView.SetTypeface(GetFont_ScrollviewOption(), TypefaceStyle.Normal);
+                    _currentView.SetTextColor(convert(GetText("most_subtle", false)));
+                }
 
                 _currentView = t;
                 _currentView_str = name;
