@@ -379,6 +379,10 @@ namespace ralvetor.Droid
                     }
                 }
 
+                // Push the filled views to every instance of this provider
+                Context appContext = Application.Context;
+                AppWidgetManager.GetInstance(appContext).UpdateAppWidget(new ComponentName(appContext, Java.Lang.Class.FromType(_type).Name), widgetView);
+
                 // Update request counter
                 ViewModel_Droid.Http().Post();
 
