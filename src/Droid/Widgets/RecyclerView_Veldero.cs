@@ -103,10 +103,10 @@ namespace ralvetor.Droid.Widgets
 		{
 			private SnappingLinearLayoutManager _manager;
 			/// <summary>
-			/// These fields hide the base snap preferences and are not read by the base scroller.
+			/// These properties override the base snap preferences so the target snaps to the start.
 			/// </summary>
-			protected int VerticalSnapPreference = SnapToStart;
-			protected int HorizontalSnapPreference = SnapToStart;
+			protected override int VerticalSnapPreference => SnapToStart;
+			protected override int HorizontalSnapPreference => SnapToStart;
 			public LinearSmoothScroller_Veldero(SnappingLinearLayoutManager manager, Context context) : base(context)
 			{
 				_manager = manager;

@@ -177,6 +177,8 @@ namespace AndroidX.RecyclerView.Widget
     {
         public const int SnapToStart = -1, SnapToEnd = 1, SnapToAny = 0;
         public LinearSmoothScroller(Context context) { }
+        protected virtual int VerticalSnapPreference => SnapToAny;
+        protected virtual int HorizontalSnapPreference => SnapToAny;
         public virtual PointF ComputeScrollVectorForPosition(int targetPosition) => null;
     }
 
