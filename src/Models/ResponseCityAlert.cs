@@ -21,9 +21,9 @@ namespace ralvetor.Models
         {
             // Re-assigning the stored value replays the setter, which recomputes StartedTimeActual
             // and Starts with the current offset.
-            StartedRaw = _startedRaw;
-            // Zero passes the setter's guard even when Ends is already set, and since zero is not
-            // stored for non-"ae" sources, the kept _expiresRaw is reformatted.
+            StartedRaw = ViewModel_HttpRequestor.Instance().Source() == "ae" ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(_startedRaw).Ticks : _startedRaw;
+            // Zero passes the setter's guard even when Ends is already set, and since zero is
+            // never stored, the kept _expiresRaw is reformatted.
             ExpiresRaw = 0; //0: Forced update
         }
 
@@ -71,7 +71,7 @@ namespace ralvetor.Models
                 {
                     // For the "ae" source the value is treated as DateTime ticks and converted to
                     // a Unix timestamp; other sources already send Unix seconds.
-                    if (ViewModel_HttpRequestor.Instance().Source() == "ae") { _expiresRaw = ResponseCity.UnixTimestampFromDateTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(value - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks)); }
+                    if (ViewModel_HttpRequestor.Instance().Source() == "ae" && value != 0) { _expiresRaw = ResponseCity.UnixTimestampFromDateTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(value - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks)); }
                     else if (value != 0) { _expiresRaw = value; }
 
                     // Offset is in hours, so an offset of 2 adds 7200 seconds to the UTC timestamp
@@ -136,6 +136,7 @@ namespace ralvetor.Models
             get { return _starts; }
             set
             {
+                _starts = value;
                 RaisePropertyChanged(nameof(Starts));
             }
         }
