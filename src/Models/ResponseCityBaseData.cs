@@ -578,7 +578,7 @@ namespace ralvetor.Models
                 // For "op" and "aw", metres are turned into kilometres on fresh data, e.g. 10000
                 // -> 10.
                 if ((ViewModel.Http() != null 
-                    && ViewModel.Http().Source() == "op" || ViewModel.Http().Source() == "aw"))
+                    && (ViewModel.Http().Source() == "op" || ViewModel.Http().Source() == "aw")))
                 {
                     if (!ViewModel.Http().UsedCachedData())
                     {
