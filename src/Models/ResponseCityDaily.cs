@@ -70,10 +70,9 @@ namespace ralvetor.Models
                     if (day != _data[0] && day != _data[1] && weekdaysIndex < 5)
                     {
                         Weekdays[weekdaysIndex++] = day;
-                        // The end index is set only on the last array entry or the fifth weekday,
-                        // so with a single weekday it stays unset.
+                        // The end index follows the most recently collected weekday.
                         if (weekdaysIndex == 1) { _indices_weekdays_startend[0] = indexIndex; }
-                        else if ((indexIndex == _data.Length - 1) || (weekdaysIndex == 5)) { _indices_weekdays_startend[1] = indexIndex; }
+                        _indices_weekdays_startend[1] = indexIndex;
                     }
                 }
                 indexIndex++;
@@ -118,7 +117,7 @@ namespace ralvetor.Models
                         {
                             Weekdays[weekdaysIndex++] = day;
                             if (weekdaysIndex == 1) { _indices_weekdays_startend[0] = indexIndex; }
-                            else if ((indexIndex == _data.Length - 1) || (weekdaysIndex == 5)) { _indices_weekdays_startend[1] = indexIndex; }
+                            _indices_weekdays_startend[1] = indexIndex;
                         }
                     }
                     indexIndex++;
