@@ -1285,10 +1285,10 @@ namespace ralvetor.Models
           }
         }
 
-        // Uses today's dew point, humidity and wind for every day, not this day's.
+        // Uses this day's dew point, humidity and wind.
         string secondary = Helper_Weather.FindSecondaryWeather(epitome,
-          ViewModel.Http().Response.Daily.Today.DewPointRaw, ViewModel.Http().Response.Daily.Today.HumidityRaw,
-          ViewModel.Http().Response.Daily.Today.WindSpeedRaw);
+          DewPointRaw, HumidityRaw,
+          WindSpeedRaw);
 
         if (eventBased)
         {
@@ -1450,8 +1450,12 @@ namespace ralvetor.Models
         ApparentTemperatureLowTimeRaw = _apparentTemperatureLowTimeRaw;
       }
 
+      // Temperatures
+      temperatureHighTimeRaw = _temperatureHighTimeRaw;
+      temperatureLowTimeRaw = _temperatureLowTimeRaw;
+
       // Daily
-      DateRaw = _dateRaw;
+      DateRaw = toSourceTime(_dateRaw);
 
       // Precipitation
       if (!isPrecipIntensityMaxTimeNull())
@@ -1460,9 +1464,18 @@ namespace ralvetor.Models
       // Check for invalid sun set/rise data.
       if (SunriseRaw > 0)
       {
-        SunriseRaw = _sunriseRaw;
-        SunsetRaw = _sunsetRaw;
+        SunriseRaw = toSourceTime(_sunriseRaw);
+        SunsetRaw = toSourceTime(_sunsetRaw);
       }
+    }
+
+    // Turns stored Unix seconds back into the form the time setters expect for the current source.
+    private long toSourceTime(long seconds)
+    {
+      if (ViewModel_HttpRequestor.Instance().Source() == "ae")
+        return DateTime.UnixEpoch.AddSeconds(seconds).Ticks;
+
+      return seconds;
     }
 
     public bool isApparentTemperatureNull()
