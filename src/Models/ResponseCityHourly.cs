@@ -156,13 +156,13 @@ namespace ralvetor.Models
 
                 try
                 {
-                    // Today copies from index 0, not from the start index, so it holds the first
-                    // remainingElements points of Data.
+                    // Today copies from the start index, so it holds the remainingElements points
+                    // of Data that begin there.
                     Today = new ResponseCityHourlyData[remainingElements];
-                    Array.Copy(Data, Today, remainingElements);
+                    Array.Copy(Data, _indexStartFrom, Today, 0, remainingElements);
 
                     Tomorrow = new ResponseCityHourlyData[24];
-                    Array.Copy(Data, remainingElements, Tomorrow, 0, 24);
+                    Array.Copy(Data, _indexStartFrom + remainingElements, Tomorrow, 0, 24);
                 }
                 catch (Exception) { }
 
@@ -181,7 +181,7 @@ namespace ralvetor.Models
 
                         // newDayLimit counts points added to the open group, so closing at 23
                         // yields 24 per group.
-                        if ((multiPartsDayCount == 0 && secondDayIndexStart == remainingElements - 1) || (newDayLimit > 0 && newDayLimit % 23 == 0))
+                        if ((multiPartsDayCount == 0 && secondDayIndexStart == _indexStartFrom + remainingElements - 1) || (newDayLimit > 0 && newDayLimit % 23 == 0))
                         {
                             Day.Add(dataPointcollection);
 
@@ -261,10 +261,10 @@ namespace ralvetor.Models
                 try
                 {
                     Today = new ResponseCityHourlyData[remainingElements];
-                    Array.Copy(Data, Today, remainingElements);
+                    Array.Copy(Data, _indexStartFrom, Today, 0, remainingElements);
 
                     Tomorrow = new ResponseCityHourlyData[24];
-                    Array.Copy(Data, remainingElements, Tomorrow, 0, 24);
+                    Array.Copy(Data, _indexStartFrom + remainingElements, Tomorrow, 0, 24);
                 }
                 catch (Exception) { }
 
@@ -279,7 +279,7 @@ namespace ralvetor.Models
                     {
                         dataPointcollection.Add(info);
 
-                        if ((multiPartsDayCount == 0 && secondDayIndexStart == remainingElements - 1) || (newDayLimit > 0 && newDayLimit % 23 == 0))
+                        if ((multiPartsDayCount == 0 && secondDayIndexStart == _indexStartFrom + remainingElements - 1) || (newDayLimit > 0 && newDayLimit % 23 == 0))
                         {
                             Day.Add(dataPointcollection);
 
