@@ -43,12 +43,12 @@ namespace ralvetor.Models
                     // _timeHour and the parsed precip and cloud values.
                     base.post();
 
-                    Day = ralvetor.Strings.str_Time.dayOfWeek(_timeActual.DayOfWeek.ToString());
-
                     // Reassigning TimeRaw re-runs the setter so the actual time is recomputed once
                     // the offset is known.
                     if (ResponseCity._isDataSetBeforeOffset)
                         post_fixTime();
+
+                    Day = ralvetor.Strings.str_Time.dayOfWeek(_timeActual.DayOfWeek.ToString());
 
                     // A summary from the feed wins; only a missing one is built from icon and
                     // intensity.
@@ -137,8 +137,8 @@ namespace ralvetor.Models
                     {
                         // Sunrise counts as day and sunset as night, since the end bound is
                         // exclusive.
-                        if (_timeHour >= ViewModel.Http().Response.Daily.Data[_dindex].SunriseHour
-                             && _timeHour < ViewModel.Http().Response.Daily.Data[_dindex].SunsetHour)
+                        if (_timeHour >= ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunriseHour
+                             && _timeHour < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunsetHour)
                             Icon += "-day";
                         else
                             Icon += "-night";
@@ -156,14 +156,14 @@ namespace ralvetor.Models
                     {
                         // The two checks are not mirror images: an hour equal to sunrise or sunset
                         // keeps whichever variant it already has.
-                        if (_timeHour < ViewModel.Http().Response.Daily.Data[_dindex].SunriseHour
-                             || _timeHour > ViewModel.Http().Response.Daily.Data[_dindex].SunsetHour)
+                        if (_timeHour < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunriseHour
+                             || _timeHour > ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunsetHour)
                             Icon = Icon.Replace("day", "night");
                     }
                     else if (Icon.Contains("night"))
                     {
-                        if (_timeHour > ViewModel.Http().Response.Daily.Data[_dindex].SunriseHour
-                             && _timeHour < ViewModel.Http().Response.Daily.Data[_dindex].SunsetHour)
+                        if (_timeHour > ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunriseHour
+                             && _timeHour < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunsetHour)
                             Icon = Icon.Replace("night", "day");
                     }
                 }
@@ -199,14 +199,14 @@ namespace ralvetor.Models
                 // This uses the next day's sunrise, so _dindex + 1 must exist; on the last day the
                 // outer catch skips the rest.
                 if (IconDuo.Contains("day")
-                  && (_timeHour > ViewModel.Http().Response.Daily.Data[_dindex].SunsetHour || _timeHour < ViewModel.Http().Response.Daily.Data[_dindex + 1].SunriseHour))
+                  && (_timeHour > ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunsetHour || _timeHour < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex + 1].SunriseHour))
                 {
                     if (ViewModel.Http().Response.Currently.TimeActual > ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom].SunsetTime)
                         IconDuo = IconDuo.Replace("day", "night");
                     else if (ViewModel.Http().Response.Currently.TimeActual < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom].SunriseTime)
                         IconDuo = IconDuo.Replace("day", "night");
                 }
-                else if (Icon.Contains("night") && _timeHour > ViewModel.Http().Response.Daily.Data[_dindex].SunriseHour && _timeHour < ViewModel.Http().Response.Daily.Data[_dindex].SunsetHour
+                else if (Icon.Contains("night") && _timeHour > ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunriseHour && _timeHour < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom + _dindex].SunsetHour
                   && ViewModel.Http().Response.Currently.TimeActual > ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom].SunriseTime
                   && ViewModel.Http().Response.Currently.TimeActual < ViewModel.Http().Response.Daily.Data[ViewModel.Http().Response.Daily._indexStartFrom].SunsetTime)
                     IconDuo = IconDuo.Replace("night", "day");
