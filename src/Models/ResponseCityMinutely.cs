@@ -159,7 +159,7 @@ namespace ralvetor.Models
             {
                 info.post();
 
-                if (firstItemIconNull)
+                if (firstItemIconNull && _precipIntensityRaw < 0)
                     Icon = info.Icon;
 
                 // precipType and minprecipStart/Stop used in next hour roll 
