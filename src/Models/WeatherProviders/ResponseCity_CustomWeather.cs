@@ -79,9 +79,9 @@ namespace ralvetor.Models.WeatherProviders
         public DateTimeOffset Iso8601 { get; set; }
 
         /// <summary>
-        /// Maps the JSON key "doubleitude" exactly as named.
+        /// Maps the JSON key "longitude".
         /// </summary>
-        [JsonProperty("doubleitude")]
+        [JsonProperty("longitude")]
         public double doubleitude { get; set; }
 
         [JsonProperty("latitude")]
