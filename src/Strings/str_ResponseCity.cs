@@ -315,8 +315,9 @@ namespace ralvetor.Strings
        
         /// <summary>
         /// Gives the descriptive name of a wind speed band. The thirteen bands run in order from
-        /// calm to hurricane. Each band's bounds are inclusive and checked in ascending order, and
-        /// the final else catches everything that matched no band, including 0 and negative values.
+        /// calm to hurricane. Each band starts just above the previous band's inclusive upper bound,
+        /// the bands are checked in ascending order, and the final else catches everything that
+        /// matched no band, including 0 and negative values.
         /// The Polish labels follow the same band order as the English default, so any change to
         /// one band's limits has to be made in every language block.
         /// </summary>
@@ -326,100 +327,100 @@ namespace ralvetor.Strings
             {
                 case ("de"):
                     {
-                        // Band limits such as 1 to 3 and 4 to 7 are the same in every language
+                        // Band limits such as 1 to 3 and above 3 to 7 are the same in every language
                         // block below. Keep them identical when editing.
                         if (value >= 1 && value <= 3) { return "Leiser Zug"; }
-                        else if (value >= 4 && value <= 7) { return "leichte Brise"; }
-                        else if (value >= 8 && value <= 12) { return "schwache Brise"; }
-                        else if (value >= 13 && value <= 17) { return "mäßige Brise"; }
-                        else if (value >= 18 && value <= 24) { return "frische Brise"; }
-                        else if (value >= 25 && value <= 30) { return "starker Wind"; }
-                        else if (value >= 31 && value <= 38) { return "steifer Wind"; }
-                        else if (value >= 39 && value <= 46) { return "stürmischer Wind"; }
-                        else if (value >= 47 && value <= 54) { return "Sturm"; }
-                        else if (value >= 55 && value <= 63) { return "schwerer Sturm"; }
-                        else if (value >= 64 && value <= 72) { return "orkanartiger Sturm"; }
-                        else if (value > 73) { return "Orkan"; }
+                        else if (value > 3 && value <= 7) { return "leichte Brise"; }
+                        else if (value > 7 && value <= 12) { return "schwache Brise"; }
+                        else if (value > 12 && value <= 17) { return "mäßige Brise"; }
+                        else if (value > 17 && value <= 24) { return "frische Brise"; }
+                        else if (value > 24 && value <= 30) { return "starker Wind"; }
+                        else if (value > 30 && value <= 38) { return "steifer Wind"; }
+                        else if (value > 38 && value <= 46) { return "stürmischer Wind"; }
+                        else if (value > 46 && value <= 54) { return "Sturm"; }
+                        else if (value > 54 && value <= 63) { return "schwerer Sturm"; }
+                        else if (value > 63 && value <= 72) { return "orkanartiger Sturm"; }
+                        else if (value > 72) { return "Orkan"; }
                         else { return "Windstille"; }
                     }
                 case ("fr"):
                     {
                         if (value >= 1 && value <= 3) { return "air léger"; }
-                        else if (value >= 4 && value <= 7) { return "légère brise"; }
-                        else if (value >= 8 && value <= 12) { return "petite brise"; }
-                        else if (value >= 13 && value <= 17) { return "jolie Brise"; }
-                        else if (value >= 18 && value <= 24) { return "bonne brise"; }
-                        else if (value >= 25 && value <= 30) { return "vent frais"; }
-                        else if (value >= 31 && value <= 38) { return "grand frais"; }
-                        else if (value >= 39 && value <= 46) { return "coup de vent"; }
-                        else if (value >= 47 && value <= 54) { return "fort coup de vent"; }
-                        else if (value >= 55 && value <= 63) { return "tempête"; }
-                        else if (value >= 64 && value <= 72) { return "tempête violente"; }
-                        else if (value > 73) { return "ouragan"; }
+                        else if (value > 3 && value <= 7) { return "légère brise"; }
+                        else if (value > 7 && value <= 12) { return "petite brise"; }
+                        else if (value > 12 && value <= 17) { return "jolie Brise"; }
+                        else if (value > 17 && value <= 24) { return "bonne brise"; }
+                        else if (value > 24 && value <= 30) { return "vent frais"; }
+                        else if (value > 30 && value <= 38) { return "grand frais"; }
+                        else if (value > 38 && value <= 46) { return "coup de vent"; }
+                        else if (value > 46 && value <= 54) { return "fort coup de vent"; }
+                        else if (value > 54 && value <= 63) { return "tempête"; }
+                        else if (value > 63 && value <= 72) { return "tempête violente"; }
+                        else if (value > 72) { return "ouragan"; }
                         else { return "air calme"; }
                     }
                 case ("nl"):
                     {
                         if (value >= 1 && value <= 3) { return "bijna windstil"; }
-                        else if (value >= 4 && value <= 7) { return "zwakke wind"; }
-                        else if (value >= 8 && value <= 12) { return "vrij matige wind"; }
-                        else if (value >= 13 && value <= 17) { return "matige wind"; }
-                        else if (value >= 18 && value <= 24) { return "vrij krachtige wind"; }
-                        else if (value >= 25 && value <= 30) { return "krachtige wind"; }
-                        else if (value >= 31 && value <= 38) { return "harde wind"; }
-                        else if (value >= 39 && value <= 46) { return "stormachtige wind"; }
-                        else if (value >= 47 && value <= 54) { return "storm"; }
-                        else if (value >= 55 && value <= 63) { return "zware storm"; }
-                        else if (value >= 64 && value <= 72) { return "zeer zware storm"; }
-                        else if (value > 73) { return "orkaan"; }
+                        else if (value > 3 && value <= 7) { return "zwakke wind"; }
+                        else if (value > 7 && value <= 12) { return "vrij matige wind"; }
+                        else if (value > 12 && value <= 17) { return "matige wind"; }
+                        else if (value > 17 && value <= 24) { return "vrij krachtige wind"; }
+                        else if (value > 24 && value <= 30) { return "krachtige wind"; }
+                        else if (value > 30 && value <= 38) { return "harde wind"; }
+                        else if (value > 38 && value <= 46) { return "stormachtige wind"; }
+                        else if (value > 46 && value <= 54) { return "storm"; }
+                        else if (value > 54 && value <= 63) { return "zware storm"; }
+                        else if (value > 63 && value <= 72) { return "zeer zware storm"; }
+                        else if (value > 72) { return "orkaan"; }
                         else { return "windstil"; }
                     }
                 case ("zh"):
                     {
                         if (value >= 1 && value <= 3) { return "微风拂面"; }
-                        else if (value >= 4 && value <= 7) { return "轻风"; }
-                        else if (value >= 8 && value <= 12) { return "微风"; }
-                        else if (value >= 13 && value <= 17) { return "和风"; }
-                        else if (value >= 18 && value <= 24) { return "清风"; }
-                        else if (value >= 25 && value <= 30) { return "强风"; }
-                        else if (value >= 31 && value <= 38) { return "疾风"; }
-                        else if (value >= 39 && value <= 46) { return "大风"; }
-                        else if (value >= 47 && value <= 54) { return "烈风"; }
-                        else if (value >= 55 && value <= 63) { return "狂风"; }
-                        else if (value >= 64 && value <= 72) { return "暴风"; }
-                        else if (value > 73) { return "飓风"; }
+                        else if (value > 3 && value <= 7) { return "轻风"; }
+                        else if (value > 7 && value <= 12) { return "微风"; }
+                        else if (value > 12 && value <= 17) { return "和风"; }
+                        else if (value > 17 && value <= 24) { return "清风"; }
+                        else if (value > 24 && value <= 30) { return "强风"; }
+                        else if (value > 30 && value <= 38) { return "疾风"; }
+                        else if (value > 38 && value <= 46) { return "大风"; }
+                        else if (value > 46 && value <= 54) { return "烈风"; }
+                        else if (value > 54 && value <= 63) { return "狂风"; }
+                        else if (value > 63 && value <= 72) { return "暴风"; }
+                        else if (value > 72) { return "飓风"; }
                         else { return "风平浪静"; }
                     }
                 case ("es"):
                     {
                         if (value >= 1 && value <= 3) { return "aire ligero"; }
-                        else if (value >= 4 && value <= 7) { return "brisa ligera"; }
-                        else if (value >= 8 && value <= 12) { return "brisa suave"; }
-                        else if (value >= 13 && value <= 17) { return "brisa moderada"; }
-                        else if (value >= 18 && value <= 24) { return "brisa fresca"; }
-                        else if (value >= 25 && value <= 30) { return "viento fuerte"; }
-                        else if (value >= 31 && value <= 38) { return "vendaval moderado"; }
-                        else if (value >= 39 && value <= 46) { return "vendaval fresco"; }
-                        else if (value >= 47 && value <= 54) { return "vendaval fuerte"; }
-                        else if (value >= 55 && value <= 63) { return "vendaval muy fuerte"; }
-                        else if (value >= 64 && value <= 72) { return "tormenta"; }
-                        else if (value > 73) { return "huracán"; }
+                        else if (value > 3 && value <= 7) { return "brisa ligera"; }
+                        else if (value > 7 && value <= 12) { return "brisa suave"; }
+                        else if (value > 12 && value <= 17) { return "brisa moderada"; }
+                        else if (value > 17 && value <= 24) { return "brisa fresca"; }
+                        else if (value > 24 && value <= 30) { return "viento fuerte"; }
+                        else if (value > 30 && value <= 38) { return "vendaval moderado"; }
+                        else if (value > 38 && value <= 46) { return "vendaval fresco"; }
+                        else if (value > 46 && value <= 54) { return "vendaval fuerte"; }
+                        else if (value > 54 && value <= 63) { return "vendaval muy fuerte"; }
+                        else if (value > 63 && value <= 72) { return "tormenta"; }
+                        else if (value > 72) { return "huracán"; }
                         else { return "aire tranquilo"; }
                     }
                 case ("it"):
                     {
                         if (value >= 1 && value <= 3) { return "arietta leggera"; }
-                        else if (value >= 4 && value <= 7) { return "brezza leggera"; }
-                        else if (value >= 8 && value <= 12) { return "lieve brezza"; }
-                        else if (value >= 13 && value <= 17) { return "brezza moderata"; }
-                        else if (value >= 18 && value <= 24) { return "brezza fresca"; }
-                        else if (value >= 25 && value <= 30) { return "vento forte"; }
-                        else if (value >= 31 && value <= 38) { return "burrasca moderata"; }
-                        else if (value >= 39 && value <= 46) { return "burrasca fresca"; }
-                        else if (value >= 47 && value <= 54) { return "forte burrasca"; }
-                        else if (value >= 55 && value <= 63) { return "burrasca"; }
-                        else if (value >= 64 && value <= 72) { return "temporale"; }
-                        else if (value > 73) { return "uragano"; }
+                        else if (value > 3 && value <= 7) { return "brezza leggera"; }
+                        else if (value > 7 && value <= 12) { return "lieve brezza"; }
+                        else if (value > 12 && value <= 17) { return "brezza moderata"; }
+                        else if (value > 17 && value <= 24) { return "brezza fresca"; }
+                        else if (value > 24 && value <= 30) { return "vento forte"; }
+                        else if (value > 30 && value <= 38) { return "burrasca moderata"; }
+                        else if (value > 38 && value <= 46) { return "burrasca fresca"; }
+                        else if (value > 46 && value <= 54) { return "forte burrasca"; }
+                        else if (value > 54 && value <= 63) { return "burrasca"; }
+                        else if (value > 63 && value <= 72) { return "temporale"; }
+                        else if (value > 72) { return "uragano"; }
                         else { return "arietta calma"; }
                     }
                 case ("hi"):
@@ -427,49 +428,49 @@ namespace ralvetor.Strings
                         // Hindi reuses the English band names. Its final branch returns an empty
                         // string instead of a calm label.
                         if (value >= 1 && value <= 3) { return "light air"; }
-                        else if (value >= 4 && value <= 7) { return "light breeze"; }
-                        else if (value >= 8 && value <= 12) { return "gentle breeze"; }
-                        else if (value >= 13 && value <= 17) { return "moderate breeze"; }
-                        else if (value >= 18 && value <= 24) { return "fresh breeze"; }
-                        else if (value >= 25 && value <= 30) { return "strong wind"; }
-                        else if (value >= 31 && value <= 38) { return "moderate gale"; }
-                        else if (value >= 39 && value <= 46) { return "fresh gale"; }
-                        else if (value >= 47 && value <= 54) { return "strong gale"; }
-                        else if (value >= 55 && value <= 63) { return "whole gale"; }
-                        else if (value >= 64 && value <= 72) { return "storm"; }
-                        else if (value > 73) { return "hurricane"; }
+                        else if (value > 3 && value <= 7) { return "light breeze"; }
+                        else if (value > 7 && value <= 12) { return "gentle breeze"; }
+                        else if (value > 12 && value <= 17) { return "moderate breeze"; }
+                        else if (value > 17 && value <= 24) { return "fresh breeze"; }
+                        else if (value > 24 && value <= 30) { return "strong wind"; }
+                        else if (value > 30 && value <= 38) { return "moderate gale"; }
+                        else if (value > 38 && value <= 46) { return "fresh gale"; }
+                        else if (value > 46 && value <= 54) { return "strong gale"; }
+                        else if (value > 54 && value <= 63) { return "whole gale"; }
+                        else if (value > 63 && value <= 72) { return "storm"; }
+                        else if (value > 72) { return "hurricane"; }
                         else { return ""; }
                     }
                 case ("pl"):
                     {
                         if (value >= 1 && value <= 3) { return "powiew"; }
-                        else if (value >= 4 && value <= 7) { return "słaby wiatr"; }
-                        else if (value >= 8 && value <= 12) { return "łagodny wiatr"; }
-                        else if (value >= 13 && value <= 17) { return "umiarkowany wiatr"; }
-                        else if (value >= 18 && value <= 24) { return "dość silny wiatr"; }
-                        else if (value >= 25 && value <= 30) { return "silny wiatr"; }
-                        else if (value >= 31 && value <= 38) { return "bardzo silny wiatr"; }
-                        else if (value >= 39 && value <= 46) { return "wicher"; }
-                        else if (value >= 47 && value <= 54) { return "silny wicher"; }
-                        else if (value >= 55 && value <= 63) { return "bardzo silny wicher"; }
-                        else if (value >= 64 && value <= 72) { return "sztorm"; }
-                        else if (value > 73) { return "huragan"; }
+                        else if (value > 3 && value <= 7) { return "słaby wiatr"; }
+                        else if (value > 7 && value <= 12) { return "łagodny wiatr"; }
+                        else if (value > 12 && value <= 17) { return "umiarkowany wiatr"; }
+                        else if (value > 17 && value <= 24) { return "dość silny wiatr"; }
+                        else if (value > 24 && value <= 30) { return "silny wiatr"; }
+                        else if (value > 30 && value <= 38) { return "bardzo silny wiatr"; }
+                        else if (value > 38 && value <= 46) { return "wicher"; }
+                        else if (value > 46 && value <= 54) { return "silny wicher"; }
+                        else if (value > 54 && value <= 63) { return "bardzo silny wicher"; }
+                        else if (value > 63 && value <= 72) { return "sztorm"; }
+                        else if (value > 72) { return "huragan"; }
                         else { return "flauta"; }
                     }
                 default:
                     {
                         if (value >= 1 && value <= 3) { return "light air"; }
-                        else if (value >= 4 && value <= 7) { return "light breeze"; }
-                        else if (value >= 8 && value <= 12) { return "gentle breeze"; }
-                        else if (value >= 13 && value <= 17) { return "moderate breeze"; }
-                        else if (value >= 18 && value <= 24) { return "fresh breeze"; }
-                        else if (value >= 25 && value <= 30) { return "strong wind"; }
-                        else if (value >= 31 && value <= 38) { return "moderate gale"; }
-                        else if (value >= 39 && value <= 46) { return "fresh gale"; }
-                        else if (value >= 47 && value <= 54) { return "strong gale"; }
-                        else if (value >= 55 && value <= 63) { return "whole gale"; }
-                        else if (value >= 64 && value <= 72) { return "storm"; }
-                        else if (value > 73) { return "hurricane"; }
+                        else if (value > 3 && value <= 7) { return "light breeze"; }
+                        else if (value > 7 && value <= 12) { return "gentle breeze"; }
+                        else if (value > 12 && value <= 17) { return "moderate breeze"; }
+                        else if (value > 17 && value <= 24) { return "fresh breeze"; }
+                        else if (value > 24 && value <= 30) { return "strong wind"; }
+                        else if (value > 30 && value <= 38) { return "moderate gale"; }
+                        else if (value > 38 && value <= 46) { return "fresh gale"; }
+                        else if (value > 46 && value <= 54) { return "strong gale"; }
+                        else if (value > 54 && value <= 63) { return "whole gale"; }
+                        else if (value > 63 && value <= 72) { return "storm"; }
+                        else if (value > 72) { return "hurricane"; }
                         else { return "calm air"; }
                     }
             }
