@@ -100,9 +100,9 @@ namespace ralvetor.Strings
                 case "de": return precip + " ab " + from + " bei gleichbleibender Temperatur von " + temp + ".";
                 case "fr": return precip + " commencera " + from.ToLower() + " avec des températures autour de " + temp + ".";
                 case "nl": return precip + " begint op " + from.ToLower() + " bij een stabiele max. temperatuur van " + temp + ".";
-                // The "zh" case returns Dutch text, not Chinese, so Chinese users see Dutch
-                // wording in this sentence.
-                case "zh": return precip + " begint op " + from.ToLower() + " bij een stabiele temperatuur van " + temp + ".";
+                // The "zh" case follows the Chinese wording of tempUp_precip with the steady
+                // temperature phrase used by tempConst.
+                case "zh": return precip + "将于" + from + "开始, 气温将保持在 " + temp + ".";
                 case "es": return precip + " comenzando el " + from.ToLower() + " con la temperatura estabilizada en " + temp + ".";
                 case "it": return precip + " a partire da " + from.ToLower() + " con la temperatura stabilmente a " + temp + ".";
                 case "hi": return precip + " starting " + from + " with the temperature settled at " + temp + ".";
