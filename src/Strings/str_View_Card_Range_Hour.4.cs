@@ -101,7 +101,7 @@ namespace ralvetor.Strings
                     return precipStartStop_future(start, stop);
 
             // Tomorrow
-            if (Classes.Helper_Time.isTomorrow(stop) && Classes.Helper_Time.isPmAm(start, stop))
+            if (Classes.Helper_Time.isTomorrow(stop))
                 return precipStartStop_tomorrow(start, stop);
 
             // am/pm
@@ -260,9 +260,9 @@ namespace ralvetor.Strings
         }
 
         /// <summary>
-        /// Sentence for a spell ending tomorrow. The caller reaches this method only after its
-        /// pm-to-am check has passed, so the inner pm/am test below holds on that path. The longer
-        /// "tomorrow" forms serve any other caller.
+        /// Sentence for a spell ending tomorrow. The caller reaches this method for any stop hour
+        /// tomorrow. The inner pm/am test below picks the overnight forms, and the longer
+        /// "tomorrow" forms serve every other spell.
         /// </summary>
         private static string precipStartStop_tomorrow(ResponseCityHourlyData start, ResponseCityHourlyData stop)
         {
