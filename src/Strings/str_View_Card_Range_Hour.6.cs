@@ -39,20 +39,20 @@ namespace ralvetor.Strings
                 // identical when editing either one.
                 case "hi":
                     return weather + " afterwards, however there’s more " + str_Weather.get(restart.Icon, restart.PrecipIntensity, true) + " at " + Convertor_Time.toString(restart.TimeHour, restart.Time) + ".";
-                // In the Polish branch, restart.PrecipIntensity must not be null, because
-                // ToLower() is called on it before any match is made. If no comparison matches,
+                // In the Polish branch, the precipitation word is chosen from restart.Icon.
+                // If no comparison matches,
                 // the sentence falls back to str_Weather.get like the other languages.
                 case "pl":
-                    if (restart.Icon == "drizzle")
+                    if (restart.Icon == "rain")
                         return weather + " potem, jednak będzie więcej deszczu o " + Convertor_Time.toString(restart.TimeHour, restart.Time) + ".";
                     else
-                    if (restart.PrecipIntensity.ToLower() == str_ResponseCity.intensityHeavy().ToLower())
+                    if (restart.Icon == "snow")
                             return weather + " potem, jednak będzie więcej śniegu o " + Convertor_Time.toString(restart.TimeHour, restart.Time) + ".";
                         else
-                            if (restart.PrecipIntensity.ToLower() == str_ResponseCity.intensityModerate().ToLower())
+                            if (restart.Icon == "drizzle")
                                 return weather + " potem, jednak będzie więcej mżawki o " + Convertor_Time.toString(restart.TimeHour, restart.Time) + ".";
                             else
-                                if (restart.PrecipIntensity.ToLower() == str_ResponseCity.intensityLight().ToLower())
+                                if (restart.Icon == "hail")
                                     return weather + " potem, jednak będzie więcej gradu o " + Convertor_Time.toString(restart.TimeHour, restart.Time) + ".";
                                 else
                                     return weather + " potem, jednak będzie więcej " + str_Weather.get(restart.Icon, restart.PrecipIntensity, true) + " o " + Convertor_Time.toString(restart.TimeHour, restart.Time) + ".";
