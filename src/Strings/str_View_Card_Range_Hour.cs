@@ -600,10 +600,10 @@ namespace ralvetor.Strings
                     return str_Weather.get(precip.Icon, null, false) + " " + "zacznie się rano i potrwa cały dzień.";
 
                 case "zh":
-                    // The Chinese text here is the same fixed text as the Chinese branch of
-                    // precipStartingOvernight. Any change to one should be checked against the
+                    // The Chinese text here matches the Chinese branch of precipStartingOvernight
+                    // except for the time word. Any change to one should be checked against the
                     // other.
-                    return str_Weather.get(precip.Icon, null, false) + "在晚上开始" + ", " + "并在白天持续" + ".";
+                    return str_Weather.get(precip.Icon, null, false) + "在早晨开始" + ", " + "并在白天持续" + ".";
 
                 default:
                     return str_Weather.get(precip.Icon, null, false) + " " + "starting in the morning & throughout the day.";
@@ -622,7 +622,7 @@ namespace ralvetor.Strings
                     return str_Weather.get(precip.Icon, precip_intensity, false) + " " + "beginnt in der Nacht, legt sich voraussichtlich am Vormittag und beginnt am Nachmittag erneut.";
 
                 case "es":
-                    return str_Weather.get(precip.Icon, precip_intensity, false) + " " + "comenzando durante la noche, posiblemente finalizando por la tarde antes de recomenzar por la noche.";
+                    return str_Weather.get(precip.Icon, precip_intensity, false) + " " + "comenzando durante la noche, posiblemente finalizando por la mañana antes de recomenzar por la tarde.";
 
                 case "fr":
                     return str_Weather.get(precip.Icon, precip_intensity, false) + " " + "débute pendant la nuit, jusqu’au matin, avant de reprendre dans l’arpès-midi.";
@@ -859,7 +859,7 @@ namespace ralvetor.Strings
                     return str_Weather.get(weather_day, null, false) + " " + "durante el dia, " + str_Weather.get(weather_evening, null, true) + " por la tarde.";
 
                 case "fr":
-                    return str_Weather.get(weather_day, null, false) + " " + "aujourd’hui, " + str_Weather.get(weather_evening, null, true) + " le matin.";
+                    return str_Weather.get(weather_day, null, false) + " " + "aujourd’hui, " + str_Weather.get(weather_evening, null, true) + " dans la soirée.";
 
                 case "hi":
                     return "";
