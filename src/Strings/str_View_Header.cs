@@ -1832,9 +1832,9 @@ namespace ralvetor.Strings
                                 }
                                 else
                                 {
-                                    // The German single-period phrase inserts timeOfDayTempHigh,
-                                    // not the precipitation period.
-                                    moreInfo = " am " + timeOfDayTempHigh;
+                                    // The German single-period phrase inserts the precipitation
+                                    // period.
+                                    moreInfo = " am " + timeOfDayPrecipStarts;
                                 }
                             }
                             else if ( timeOfDayPrecipStarts
@@ -2029,7 +2029,7 @@ namespace ralvetor.Strings
                                 else
                                 {
                                     moreInfo = " durant "
-                                               + timeOfDayTempHigh;
+                                               + timeOfDayPrecipStarts;
                                 }
                             }
                             else if ( timeOfDayPrecipStarts
