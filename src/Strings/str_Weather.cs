@@ -863,7 +863,7 @@ namespace ralvetor.Strings
                     str = "Mist";
                     break;
                 case "zh":
-                    str = "有误";
+                    str = "有雾";
                     break;
                 case "es":
                     str = "Neblina";
@@ -2160,7 +2160,7 @@ namespace ralvetor.Strings
                 case "fr":
                     return "Lègèrement venteux également.";
                 case "nl":
-                    return "Het wordt drukkend warm.";
+                    return "Ook weinig wind.";
                 case "zh":
                     return "以及微风拂面.";
                 case "es":
