@@ -283,8 +283,17 @@ namespace ralvetor.ViewModels
                         _latitude = Math.Truncate(10000 * position.Latitude) / 10000;
                         _longitude = Math.Truncate(10000 * position.Longitude) / 10000;
 
-                        IEnumerable<Placemark> placemarks = await Geocoding.GetPlacemarksAsync(_latitude, _longitude);
-                        Placemark placemark = placemarks?.FirstOrDefault();
+                        Placemark placemark = null;
+
+                        try
+                        {
+                            IEnumerable<Placemark> placemarks = await Geocoding.GetPlacemarksAsync(_latitude, _longitude);
+                            placemark = placemarks?.FirstOrDefault();
+                        }
+                        catch (Exception)
+                        {
+                            placemark = null;
+                        }
 
                         if (placemark != null)
                         {
