@@ -721,9 +721,9 @@ namespace ralvetor.ViewModels
 
                             if (lastHttpRequest != "")
                             {
-                                // This parses with the current culture, unlike the invariant parse
-                                // used in the non-forced branch.
-                                DateTime lastHttpRequestTime = Convert.ToDateTime(lastHttpRequest);
+                                // This parses with the invariant culture, like the parse used in
+                                // the non-forced branch.
+                                DateTime lastHttpRequestTime = Convert.ToDateTime(lastHttpRequest, System.Globalization.CultureInfo.InvariantCulture);
 
                                 int minsSinceLastRequest = (int)(Convertor_Time.nowInvariantCulture() - Convert.ToDateTime(Convert.ToDateTime(lastHttpRequestTime))).TotalMinutes;
 
