@@ -122,10 +122,11 @@ namespace ralvetor.ViewModels
                 this._precipEndingIntensity = Helper_Weather.getPrecipIntensityLevel(this._hindices_precipEnds[0].PrecipIntensityRaw, this._hindices_precipEnds[0].PrecipProbabilityInt);
             }
 
-            // These indices are read without a count check. The method assumes the hourly scan
-            // recorded at least one start and one end. DayOfYear differences also go negative
-            // across a year boundary.
-            this._numDaysBetweenPrecipStartEnd = this._hindices_precipEnds[0].TimeActual.DayOfYear - this._hindices_precipStarts[0].TimeActual.DayOfYear;
+            // The day count is set only when the hourly scan recorded an end, and so a start.
+            // DayOfYear differences also go negative across a year boundary.
+            if (this._hindices_precipEnds.Count > 0) {
+                this._numDaysBetweenPrecipStartEnd = this._hindices_precipEnds[0].TimeActual.DayOfYear - this._hindices_precipStarts[0].TimeActual.DayOfYear;
+            }
             if (this._hindices_precipStarts.Count > 1) {
                 // The restart is the second hourly run. It is reported only when it falls on the
                 // same day, or on the next day in the early part of the day.
@@ -270,14 +271,14 @@ namespace ralvetor.ViewModels
                 }
                 // Only the hour is compared, so an end at 14:00 counts as passed from 14:00 onward
                 // on or after that date.
-                if (this._hindices_precipEnds[0].TimeActual.Date <= date.Date && date.Hour >= this._hindices_precipEnds[0].TimeActual.Hour) { // precipitation has stopped
+                if (this._hindices_precipEnds.Count > 0 && this._hindices_precipEnds[0].TimeActual.Date <= date.Date && date.Hour >= this._hindices_precipEnds[0].TimeActual.Hour) { // precipitation has stopped
                     return false; // don't bother to send a notification
                 }
                 if (this._last == null) { // send
                     return true;
                 }
                 else if (this._last != null) {
-                    if (Convert.ToDateTime(this._last[1]) >= this._hindices_precipEnds[0].TimeActual) { // the last notification was right before precip stopped... again
+                    if (this._hindices_precipEnds.Count > 0 && Convert.ToDateTime(this._last[1]) >= this._hindices_precipEnds[0].TimeActual) { // the last notification was right before precip stopped... again
                         return false;
                     }
                     // precip ends... check to see if last time is within the next 30 minutes, if so, don't send again.
@@ -310,7 +311,7 @@ namespace ralvetor.ViewModels
                         // Days is the whole number of days from midnight of the last alert's day
                         // to the end, so a negative value means the last alert is dated after the
                         // end day.
-                        if (this._hindices_precipEnds[0].TimeActual.Subtract(last.Date).Days >= 0) { // the last notification is before the end date. (aka: don't just end in 30 minutes)
+                        if (this._hindices_precipEnds.Count > 0 && this._hindices_precipEnds[0].TimeActual.Subtract(last.Date).Days >= 0) { // the last notification is before the end date. (aka: don't just end in 30 minutes)
                             if (last < this._hindices_precipEnds[0].TimeActual) { // the last notification was before precip ends, so notify them that it's ending much later
                                 this._title = Strings.str_Notification_Precipitation.precipContinuesLonger(this._mindices_precipStarts[0]);
                             }
