@@ -340,7 +340,7 @@ namespace ralvetor.Views
                     _numTooltipsOpen = _numTooltipsOpen - 1;
                     return;
                 }
-                else if (e.P1.SelectedDataPointIndex == -1 || _card.ChartAlt[e.P1.SelectedDataPointIndex].Time != null)
+                else if (e.P1.SelectedDataPointIndex != -1 && _card.ChartAlt[e.P1.SelectedDataPointIndex].Time != null)
                 {
                     _numTooltipsOpen = _numTooltipsOpen + 1;
                     _tooltipOpen = e.P1.SelectedDataPointIndex;
