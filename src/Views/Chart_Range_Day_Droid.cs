@@ -37,6 +37,7 @@ namespace ralvetor.Views
 		ObservableCollection<ChartPoint_Range_Day> _data;
 		bool _feelsLike;
 		public SplineSeries _lineSeries;
+		int _tooltipY;
 
 
 		public Chart_Range_Day_Droid(Context context, View_Card_Range_Day card, SfChart chart, AndroidX.CardView.Widget.CardView tooltip, bool feelsLike = false) : base(context, chart, tooltip)
@@ -306,8 +307,8 @@ namespace ralvetor.Views
 						_tooltip.SetX(x);
 					else
 						_tooltip.SetX(width - _tooltip.Width - (int)(_tooltip.Width / 4.0));
-					// The tooltip is raised by 80% of its own height above the day's Value.
-					_tooltip.SetY(_card.Chart[index].Value - (int)(_tooltip.Height / 1.25));
+					// The tooltip is raised by 80% of its own height above the tapped icon.
+					_tooltip.SetY(_tooltipY - (int)(_tooltip.Height / 1.25));
 
 					FadeTooltip();
 				}
@@ -323,6 +324,7 @@ namespace ralvetor.Views
 				var view = (View)sender;
 				// The sender's Id is the chart item index, and its X position sets the tooltip's
 				// horizontal placement.
+				_tooltipY = (int)view.GetY();
 				OpenTooltip(((ImageView)sender).Id, (int)view.GetX());
 			}
 			catch (Exception) { }
