@@ -457,7 +457,7 @@ namespace ralvetor.Views
                     _tooltipOpen = -1;
                     _numTooltipsOpen--;
                 }
-                else if (e.P1.SelectedDataPointIndex == -1 || _card.Chart[e.P1.SelectedDataPointIndex]._data == null || _card.Chart[e.P1.SelectedDataPointIndex]._data.Time != null) // NOTE!!! null data (+ instead of A) results in errors
+                else if (e.P1.SelectedDataPointIndex != -1 && (_card.Chart[e.P1.SelectedDataPointIndex]._data != null ? _card.Chart[e.P1.SelectedDataPointIndex]._data.Time != null : _card.Chart[e.P1.SelectedDataPointIndex].Summary != null)) // NOTE!!! null data (+ instead of A) results in errors
                 {
                     _numTooltipsOpen++;
                     _tooltipOpen = e.P1.SelectedDataPointIndex;
