@@ -129,7 +129,7 @@ namespace ralvetor.Views
             {
                 PreviousDay = ViewModel.Http().Response.Daily.Data[_index - 1];
             }
-            else
+            else if (_index + 1 < ViewModel.Http().Response.Daily.Data.Length)
             {
                 NextDay = ViewModel.Http().Response.Daily.Data[_index + 1];
             }
