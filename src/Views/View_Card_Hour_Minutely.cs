@@ -257,7 +257,7 @@ namespace ralvetor.Views
                 if (_indices_precipStarts.Count > _indices_precipEnds.Count && !hourOfNextIsPrecip)
                 {
                     // is it 11:52pm, for example? means that the end to which we have no access extends into the next hour...
-                    if (ViewModel.Http().Response.Minutely.Data[ViewModel.Http().Response.Minutely.Data.Length - 1].TimeActual.Hour > Data.TimeHour)
+                    if ((ViewModel.Http().Response.Minutely.Data[ViewModel.Http().Response.Minutely.Data.Length - 1].TimeActual.Hour + 24 - Data.TimeHour) % 24 == 1)
                     {
                         // The minutely data crosses into the next hour and precipitation is still
                         // running at its end, so the summary refers to the following hour. The
@@ -270,7 +270,7 @@ namespace ralvetor.Views
                 else if (ViewModel.Http().Response.Minutely.isLastMinutePrecip())
                 {
                     // is it 11:52am, for example? means that the stop to which we have no access extends into the next hour...
-                    if (ViewModel.Http().Response.Minutely.Data[ViewModel.Http().Response.Minutely.Data.Length - 1].TimeActual.Hour > Data.TimeHour)
+                    if ((ViewModel.Http().Response.Minutely.Data[ViewModel.Http().Response.Minutely.Data.Length - 1].TimeActual.Hour + 24 - Data.TimeHour) % 24 == 1)
                     {
                         ++_index;
                         _indexIncremented = true;
