@@ -23,16 +23,12 @@ namespace ralvetor.Views
         public View_Card_Range_Day_Weekend(int indexStart, int indexEnd) : base(indexStart, indexEnd) { setSummary(); setEmoji(); }
 
         /// <summary>
-        /// Emoji is assigned only when the summed icon values of the two days are zero or below.
-        /// Otherwise it keeps its earlier value.
+        /// Emoji follows the sign of the summed icon values of the two days.
         /// </summary>
         protected void setEmoji()
         {
             int a = Convertor_Icon.toInt(ViewModel.Http().Response.Daily.Data[_index].Icon) + Convertor_Icon.toInt(ViewModel.Http().Response.Daily.Data[_eindex].Icon);
-            if (a <= 0)
-            {
-                Emoji = Convertor_Icon.toEmoji(a);
-            }
+            Emoji = Convertor_Icon.toEmoji(a);
         }
 
         protected void setSummary()
