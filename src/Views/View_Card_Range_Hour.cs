@@ -1371,7 +1371,7 @@ public class View_Card_Range_Hour : View_Card_Range
         var index = 0;
         foreach (var chartPoint_Range_Hour in _chart)
         {
-            if (index != 0 && index < Data.Length)
+            if (index != 0 && index <= Data.Length)
                 chartPoint_Range_Hour.Value = Data[index - 1].PrecipProbabilityInt;
             index++;
         }
@@ -1407,7 +1407,7 @@ public class View_Card_Range_Hour : View_Card_Range
             // 48 hours, _index 30, 24 slots: 30 + 24 - 48 = 6 too many, so num = 24 - 6 = 18.
             if (Data.Length + _index > ViewModel.Http().Response.Hourly.Data.Length)
             {
-                num = 24 - (Data.Length + _index - ViewModel.Http().Response.Hourly.Data.Length);
+                num = Data.Length - (Data.Length + _index - ViewModel.Http().Response.Hourly.Data.Length);
                 Data = new ResponseCityHourlyData[num];
             }
 
@@ -1419,7 +1419,9 @@ public class View_Card_Range_Hour : View_Card_Range
         catch (Exception e)
         {
             // On any failure the end index is reset to 16 hours past the start and the copy is
-            // retried. This call recurses, so it repeats for as long as the copy keeps throwing.
+            // retried once. If the end index already has that value, no further retry is made.
+            if (_eindex == _index + 16)
+                return;
             _eindex = _index + 16;
             setData();
         }
@@ -3067,9 +3069,8 @@ public class View_Card_Range_Hour : View_Card_Range
     }
 
     /// <summary>
-    /// Returns the prevailing icon for the same range as GetIconOccurrences. This dictionary has no
-    /// "drizzle-thunder", "rain-thunder" or "rain_heavy" key, so such an hour makes addToList
-    /// throw, and the catch returns "unknown".
+    /// Returns the prevailing icon for the same range as GetIconOccurrences. If anything throws,
+    /// the catch returns "unknown".
     /// </summary>
     public static string IconLikely(int indexFrom)
     {
@@ -3093,6 +3094,7 @@ public class View_Card_Range_Hour : View_Card_Range
                 { "clear-night", 0 },
                 { "cloudy", 0 },
                 { "drizzle", 0 },
+                { "drizzle-thunder", 0 },
                 { "fog", 0 },
                 { "gale", 0 },
                 { "hail", 0 },
@@ -3100,6 +3102,7 @@ public class View_Card_Range_Hour : View_Card_Range
                 { "partly-cloudy-night", 0 },
                 { "overcast", 0 },
                 { "rain", 0 },
+                { "rain-thunder", 0 },
                 { "sleet", 0 },
                 { "snow", 0 },
                 { "storm", 0 },
