@@ -445,7 +445,7 @@ namespace ralvetor.Views
         }
         /// <summary>
         /// Main entry point taking temperatures in the stored unit. Any exception ends up in the
-        /// outer catch and comes back as text, not thrown.
+        /// outer catch and comes back as an empty summary, not thrown.
         /// </summary>
         public static string GetWeatherComparison(string linksTo, int temp1, int temp2, int feelsLike1, int feelsLike2, bool anyHoursOfPrecipitationRemaining = true, bool isNotification = false)
         {
@@ -510,7 +510,7 @@ namespace ralvetor.Views
                     bool isCool = false;
                     // Example: equal temperatures of 15 with equal feels-like pick the "as cool"
                     // wording; 20 or above picks "as warm".
-                    if (temp1 < 20) isCool = true;
+                    if (temp1 < (Settings.temperature().Equals("fahrenheit") ? Convertor_Format.toFahrenheit(20) : 20)) isCool = true;
                     feelsLikeDiff = (feelsLike2 - feelsLike1);
 
                     if (feelsLikeDiff == 0)
@@ -715,9 +715,8 @@ namespace ralvetor.Views
             }
             catch(Exception exception)
             {
-                // The returned text takes the place of the summary, so callers receive it as if it
-                // were a sentence.
-                return "Exception! in GetWeatherComparison()" + exception;
+                // An empty summary means no sentence, as with the other early returns.
+                return "";
             }
         }
     }
