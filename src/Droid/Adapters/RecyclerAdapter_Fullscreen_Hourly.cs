@@ -41,11 +41,7 @@ namespace ralvetor.Droid.Adapters
         {
             try
             {
-                // A holder is filled only once. A recycled holder keeps the hour it first showed,
-                // because later binds return straight away.
-                if (((RecyclerView_Item)holder)._loaded)
-                    return;
-
+                // A holder is filled on every bind, so a recycled holder shows its new hour.
                 var card = holder as Card_Hour_Fullscreen;
                 card._loaded = true;
                 // The hour is looked up in the currently selected day by AdapterPosition, not by
