@@ -279,6 +279,7 @@ namespace ralvetor.Droid
         LinearLayout _titleIconTextCombo;
 
         protected static bool _isActive;
+        private static bool _locationPermissionRequested;
 
         public int _resumed;
 
@@ -528,8 +529,11 @@ namespace ralvetor.Droid
                 return;
             }
 
-            if (ActivityCompat.ShouldShowRequestPermissionRationale(Instance(), permission))
+            // A request is made when none has been made yet in this process, or when the system
+            // says a rationale should be shown; otherwise the dialog sends the user to settings.
+            if (!_locationPermissionRequested || ActivityCompat.ShouldShowRequestPermissionRationale(Instance(), permission))
             {
+                _locationPermissionRequested = true;
                 Instance().RequestPermissions(new string[] { Android.Manifest.Permission.AccessCoarseLocation,
                     Android.Manifest.Permission.AccessFineLocation }, 0);
             }
