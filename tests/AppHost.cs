@@ -22,7 +22,7 @@ namespace ralvetor.Tests
 			Host.Reset(Directory.CreateTempSubdirectory("ralvetor").FullName);
 			Plugin.InAppBilling.BillingTestHooks.Reset();
 			// A fresh install is a fresh process: the statics of onboarding, the user's tier and the store's choice start unset.
-			foreach (var (type, field) in new[] { (typeof(ralvetor.Droid.Activity_Onboarding), "_completed"), (typeof(ralvetor.Models.User), "_plus"), (typeof(ralvetor.Models.User), "_pro"), (typeof(ralvetor.Models.User), "_proLT") })
+			foreach (var (type, field) in new[] { (typeof(ralvetor.Droid.Activity_Onboarding), "_completed"), (typeof(ralvetor.Models.User), "_plus"), (typeof(ralvetor.Models.User), "_pro"), (typeof(ralvetor.Models.User), "_proLT"), (typeof(ralvetor.Droid.Activity_Main), "_locationPermissionRequested"), (typeof(ralvetor.Droid.Activity_Locations), "_locationPermissionRequested") })
 				type.GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
 			ralvetor.Droid.Activity_Store._sindex = -1;
 			Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context).Edit()

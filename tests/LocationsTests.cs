@@ -52,6 +52,19 @@ namespace ralvetor.Tests
 			Assert.Equal(shown, string.Join(" ", Regex.Matches(AppHost.Screen(), @"#(menuLocations\w+)").Select(m => m.Groups[1].Value)));
 		}
 
+		// On a fresh install the permission is asked for first, from the main screen's list and from the locations screen.
+		[Theory]
+		[InlineData("Activity_Main")]
+		[InlineData("Activity_Locations")]
+		public void TappingCurrentLocationAsksForThePermissionFirst(string screen)
+		{
+			AppHost.InstallWithParis();
+			Plugin.Geolocator.CrossGeolocator.SetDevicePosition(51.50749, -0.12789);
+			Host.Start(screen);
+			Assert.True(Host.Click(Host.Root, "CURRENT LOCATION "));
+			Assert.Contains("#title \"LONDON \"", AppHost.Screen());
+		}
+
 		[Theory]
 		[InlineData("area", "51.50749,-0.12789", "ENGLAND", "51.5074", "-0.1278")]
 		[InlineData("city", "51.50749,-0.12789", "LONDON", "51.5074", "-0.1278")]
