@@ -69,7 +69,8 @@ namespace ralvetor.Droid.Classes
 
             // The bitmap is exactly one text-size tall. Any descender below the baseline set under
             // it may be cut off.
-            Bitmap bm = Bitmap.CreateBitmap((int)p.MeasureText(text), (int)sizeDp, Bitmap.Config.Argb8888);
+            if (text == null) { text = ""; }
+            Bitmap bm = Bitmap.CreateBitmap(Math.Max(1, (int)p.MeasureText(text)), (int)sizeDp, Bitmap.Config.Argb8888);
             Canvas c = new Canvas(bm);
             // The baseline sits 10 px above the bottom edge so the descenders fit. With a 14 dp
             // font at 3x density the bitmap is 42 px tall and the baseline falls at y = 32.
@@ -100,7 +101,8 @@ namespace ralvetor.Droid.Classes
             p.SetShadowLayer((Settings_Droid.widgetForeground() == "dark" ? 0.1F : 1F), 1F, 1F, (Settings_Droid.widgetForeground() == "dark" ? Color.Black : Color.LightGray));
 
 
-            Bitmap bm = Bitmap.CreateBitmap((int)p.MeasureText(text), (int)sizeDp, Bitmap.Config.Argb8888);
+            if (text == null) { text = ""; }
+            Bitmap bm = Bitmap.CreateBitmap(Math.Max(1, (int)p.MeasureText(text)), (int)sizeDp, Bitmap.Config.Argb8888);
             Canvas c = new Canvas(bm);
             c.DrawText(text, 0, (float)(bm.Height - 10), p);
             return bm;
