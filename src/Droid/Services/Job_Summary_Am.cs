@@ -38,9 +38,9 @@ namespace ralvetor.Droid.Services {
                     scheduler.setJobCreatorSummaryAm();
                 }
                 catch (Exception ex) {
-                    // The job is not retried after a failure, and no job for the next day is
-                    // booked on this path.
-                    JobFinished(jobParams, false);
+                    // After an exception the job asks the system to retry it later, and a
+                    // successful retry books tomorrow's run.
+                    JobFinished(jobParams, true);
                     Android.Util.Log.Error("ralvetor.JobSummaryAm", "Exception! " + ex.ToString());
                 }
             });
