@@ -286,7 +286,7 @@ namespace ralvetor.ViewModels
                         DateTime now = Convertor_Time.nowInvariantCulture();
                         // If the stored timestamp fails to parse, the exception is ignored and the
                         // alert is sent.
-                        double difference = now.Subtract(Convert.ToDateTime(this._last[2])).TotalMinutes; // this is how long ago the last notification was sent
+                        double difference = now.Subtract(Convert.ToDateTime(this._last[2], System.Globalization.CultureInfo.InvariantCulture)).TotalMinutes; // this is how long ago the last notification was sent
                         if (difference >= 0 && difference <= 30) { // we're in the last 30 minutes of a precipitation event
                             return false;
                         }
