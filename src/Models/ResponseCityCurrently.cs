@@ -127,7 +127,7 @@ namespace ralvetor.Models
         /// <summary>
         /// Replays the TimeRaw setter so the local time is recomputed with the now-known offset.
         /// </summary>
-        private void post_fixTime() { TimeRaw = _timeRaw; }
+        private void post_fixTime() { TimeRaw = ViewModel_HttpRequestor.Instance().Source() == "ae" ? DateTime.UnixEpoch.AddSeconds(_timeRaw).Ticks : _timeRaw; }
 
         /////
 

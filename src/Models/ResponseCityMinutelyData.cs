@@ -116,7 +116,7 @@ namespace ralvetor.Models
 
         void post_fixTime()
         {
-            TimeRaw = _timeRaw;
+            TimeRaw = ViewModel_HttpRequestor.Instance().Source() == "ae" ? DateTime.UnixEpoch.AddSeconds(_timeRaw).Ticks : _timeRaw;
         }
     }
 }
