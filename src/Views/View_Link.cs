@@ -250,9 +250,9 @@ namespace ralvetor.Views
             if (diff == 0)
             {
                 bool isCool = false;
-                // Coolness is checked in the active unit, so 20 means 20°F under the Fahrenheit
-                // setting; with feels-like display this is the feels-like value.
-                if (temp1 < 20) isCool = true;
+                // Coolness is checked against 20°C, converted under the Fahrenheit setting; with
+                // feels-like display this is the feels-like value.
+                if (temp1 < (Settings.temperature().Equals("fahrenheit") ? Convertor_Format.toFahrenheit(20) : 20)) isCool = true;
                 feelsLikeDiff = (feelsLike2 - feelsLike1);
 
                 if (feelsLikeDiff == 0)
