@@ -19,10 +19,10 @@ namespace ralvetor.Tests
 			new ralvetor.ViewModels.ViewModel_Droid(false);
 		}
 
-		// The app as a Plus user opens it at the device's position (Paris) and picks "Use my location".
-		static void StartPlusInParis()
+		// The app, as a Plus user unless told otherwise, opens it at the device's position (Paris) and picks "Use my location".
+		static void StartPlusInParis(bool plus = true)
 		{
-			Plugin.InAppBilling.BillingTestHooks.Own("og_ralvetor_plus_yearly", DateTime.UtcNow.AddDays(-2));
+			if (plus) Plugin.InAppBilling.BillingTestHooks.Own("og_ralvetor_plus_yearly", DateTime.UtcNow.AddDays(-2));
 			Plugin.Geolocator.CrossGeolocator.SetDevicePosition(48.85, 2.35);
 			Host.Start("Activity_Main");
 			Host.Click(Host.Root, "gps");
@@ -54,6 +54,18 @@ namespace ralvetor.Tests
 				Assert.Matches("id/widget_bar_temp_image_" + row + ": image=drawable/dark_ic_parse_s_", views);
 			}
 			Assert.Contains("id/imageView_OpenSettings: onClick=activity(32) ralvetor.Droid.Activity_Main Bundle[[widget_settings, True]]", views);
+		}
+
+		// Unpaid, the hourly bar holds 12 hours (a cell and a separator each) and a see-more cell; with Plus, 24 hours.
+		[Theory]
+		[InlineData(false, 25)]
+		[InlineData(true, 48)]
+		public void HourlyWidgetShowsTwelveHoursUnpaidAndADayWithPlus(bool plus, int cells)
+		{
+			FreshInstall();
+			StartPlusInParis(plus);
+			var bar = Host.PlaceWidget("Widget_Hourly").Calls[ralvetor.Droid.Resource.Id.widget_bar_daily_linearlayout_children];
+			Assert.Equal(cells, bar.Skip(bar.LastIndexOf("removeAllViews")).Count(c => c.StartsWith("addView(")));
 		}
 
 		[Fact]
