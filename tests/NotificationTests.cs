@@ -135,12 +135,13 @@ namespace ralvetor.Tests
 		}
 
 		[Fact]
-		public void SevereWarningIsSentOncePerAlert()
+		public void SevereWarningShowsWhenItStartsAndIsSentOncePerAlert()
 		{
 			JObject forecast = null;
 			var (lat, lon) = Place(f => (forecast = f)["alerts"] != null);
 			FreshInstall(e => e.PutBoolean("notificationAlert", true).PutInt("notificationAlertType", 2));
 			Start(lat, lon, Plus);
+			Assert.Matches("#title \"" + forecast["alerts"][0]["title"] + "\"\\s+TextView #subtitle \"\\d+:\\d\\d [ap]m\"", AppHost.Screen());
 			Host.RunJob("1");
 			Assert.Matches("^#10 \\[alert\\] \"🚨 [^\"]+\" \"" + forecast["alerts"][0]["title"] + "\n[^\"]+\" → activity\\(\\d+\\) ralvetor.Droid.Activity_Main Bundle\\[\\[warning, True\\]\\]$", Host.Notifications());
 			Cancel(10);
