@@ -31,12 +31,12 @@ namespace ralvetor.Strings {
         }
 
         /// <summary>
-        /// This is overnight2() in lower case, for use in the middle of a sentence.
+        /// This is overnightCapitalised() in lower case, for use in the middle of a sentence.
         /// </summary>
         public static string overnight() {
-            return overnight2().ToLower();   
+            return overnightCapitalised().ToLower();   
         }
-        public static string overnight2() {
+        public static string overnightCapitalised() {
             switch (Models.Settings.language()) {
                 case "cz": return "Přes noc";
                 case "de": return "Über Nacht";

@@ -1437,9 +1437,9 @@ namespace ralvetor.Droid.Adapters
                     _position = position;
                 }
 
-                public void SetValue(string op)
+                public void SetValue(string value)
                 {
-                    _value_number = op;
+                    _value_number = value;
                 }
 
                 /// <summary>

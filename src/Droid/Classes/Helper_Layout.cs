@@ -104,12 +104,12 @@ namespace ralvetor.Droid.Classes
         }
 
         /// <summary>
-        /// Returns true below 160 on the DisplayBardiDensity scale. If that call fails it returns
+        /// Returns true below 160 on the DisplayDpPerInch scale. If that call fails it returns
         /// 0, so this reports true.
         /// </summary>
         public static bool isHighDpi()
         {
-            if (DisplayBardiDensity() >= 160) return false;
+            if (DisplayDpPerInch() >= 160) return false;
 
             return true;
         }
@@ -122,7 +122,7 @@ namespace ralvetor.Droid.Classes
                 // ignore it. Any exception reports not low.
                 if (!isWidget && ralvetor.Models.Settings.layout() == "dense") return true;
 
-                if (DisplayBardiDensity() >= 125) return false;
+                if (DisplayDpPerInch() >= 125) return false;
 
                 return true;
             }
@@ -132,7 +132,7 @@ namespace ralvetor.Droid.Classes
             }
         }
 
-        public static float DisplayBardiDensity()
+        public static float DisplayDpPerInch()
         {
             try
             {

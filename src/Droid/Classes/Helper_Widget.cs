@@ -200,14 +200,14 @@ namespace ralvetor.Droid.Classes
             try
             {
                 // GetAppWidgetIds returns an empty array when no instance of this widget is
-                // placed. In that case views[0] throws, the catch swallows it, and no broadcast is
+                // placed. In that case appWidgetIds[0] throws, the catch swallows it, and no broadcast is
                 // sent.
-                int[] views = AppWidgetManager.GetInstance(Android.App.Application.Context).GetAppWidgetIds(new ComponentName(Android.App.Application.Context, Java.Lang.Class.FromType(type)));
-                if (views[0] >= 0)
+                int[] appWidgetIds = AppWidgetManager.GetInstance(Android.App.Application.Context).GetAppWidgetIds(new ComponentName(Android.App.Application.Context, Java.Lang.Class.FromType(type)));
+                if (appWidgetIds[0] >= 0)
                 {
                     Intent intent = new Intent(Android.App.Application.Context, Java.Lang.Class.FromType(type));
                     intent.SetAction(AppWidgetManager.ActionAppwidgetUpdate);
-                    intent.PutExtra(AppWidgetManager.ExtraAppwidgetIds, views);
+                    intent.PutExtra(AppWidgetManager.ExtraAppwidgetIds, appWidgetIds);
                     Android.App.Application.Context.SendBroadcast(intent);
                 }
 
@@ -2124,7 +2124,7 @@ namespace ralvetor.Droid.Classes
                     string titleTimeOfDay = "";
                     if (indexTempTimeOfDay == 0)
                     {
-                        titleTimeOfDay = ralvetor.Strings.str_Time.overnight2();
+                        titleTimeOfDay = ralvetor.Strings.str_Time.overnightCapitalised();
                     }
                     else if (indexTempTimeOfDay >= 7)
                     {
