@@ -68,7 +68,6 @@ namespace ralvetor.Droid.Adapters
                 card._data = ViewModel.Http().Response.Daily.Data[card._index];
             }
 
-            var cardData = (View_Card_Day)_cards[position];
             card._title.Text = card._data.DayShort;
             card._subtitle.Text = card._data.DateInMonth.ToString();
             card._icon.SetImageResource(Convertor_Icon_Droid.parseS(card._data.IconDuo));

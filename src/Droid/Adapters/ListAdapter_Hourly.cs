@@ -60,7 +60,6 @@ namespace ralvetor.Droid.Adapters
                 card._data = ViewModel.Http().Response.Hourly.Data[card._index];
             }
 
-            var cardData = (View_Card_Hour)_cards[position];
             card._title.Text = card._data.Time;
             card._summary.Text = card._data.Summary;
             card._icon.SetImageResource(Convertor_Icon_Droid.parseM(card._data.IconDuo));

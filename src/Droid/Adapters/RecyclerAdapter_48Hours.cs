@@ -204,7 +204,6 @@ namespace ralvetor.Droid.Adapters
         {
             try
             {
-                int pos = _recyclerView.GetChildPosition((Android.Views.View)sender);
                 // The holder is taken from the tapped view. Any exception is swallowed,
                 // so a tap that cannot be matched does nothing.
                 var holder = (Card_Hour_SingleLine)_recyclerView.GetChildViewHolder((Android.Views.View)sender);

@@ -122,7 +122,6 @@ namespace ralvetor.Droid.Adapters
         void CardView_Click(object sender, EventArgs e)
         {
             // The holder is taken from the tapped card's view.
-            int pos = _recyclerView.GetChildPosition((Android.Views.View)sender);
             var holder = (Card_Hour_SingleLine)_recyclerView.GetChildViewHolder((Android.Views.View)sender);
             Helper_Animation.ToggleSlide(_context, holder._gridLayout, holder._details, holder._iconExpander);
         }
@@ -248,7 +247,6 @@ namespace ralvetor.Droid.Adapters
         public void SetView(string view)
         {
             _view = view;
-            int index = 0;
             foreach (RecyclerView.ViewHolder h in _views)
             {
                 if (h is Helper_RecyclerAdapter.Card_SingleLine)
@@ -259,7 +257,6 @@ namespace ralvetor.Droid.Adapters
                     Card_Hour_SingleLine c = h as Card_Hour_SingleLine;
                     SetDataPoint(c, c._dataPoint, c._dataPoint_secondary, c._summary, c._summary_alt, c._data);
                 }
-                index++;
             }
         }
     }

@@ -406,8 +406,7 @@ namespace ralvetor.Droid.Adapters
                 // view; ids are named so that this digit sits at index 9, and renaming a resource
                 // breaks this parse.
                 int id = Convert.ToInt16(Activity_Settings.Instance().Resources.GetResourceEntryName(sender.Id).Substring(9, 1));
-                TextView value = sender;
-                PopupMenu popup = new PopupMenu(Activity_Settings.Instance(), value);
+                PopupMenu popup = new PopupMenu(Activity_Settings.Instance(), sender);
                 popup.Gravity = (int)GravityFlags.Start;
 
                 for (int a = 0; a <= 23; a++)
@@ -436,8 +435,7 @@ namespace ralvetor.Droid.Adapters
             public void ClickOperator(TextView sender)
             {
                 int id = Convert.ToInt16(Activity_Settings.Instance().Resources.GetResourceEntryName(sender.Id).Substring(9, 1));
-                TextView value = sender;
-                PopupMenu popup = new PopupMenu(Activity_Settings.Instance(), value)
+                PopupMenu popup = new PopupMenu(Activity_Settings.Instance(), sender)
                 {
                     Gravity = (int)GravityFlags.Start,
                 };

@@ -43,8 +43,7 @@ namespace ralvetor.Droid.Classes
         {
             var r = new Rect();
             a.Window.DecorView.GetWindowVisibleDisplayFrame(r);
-            var statusBarHeight = r.Top;
-            return statusBarHeight;
+            return r.Top;
         }
 
         public static bool isLandscape()

@@ -74,7 +74,7 @@ namespace ralvetor.Droid.Classes
             Canvas c = new Canvas(bm);
             // The baseline sits 10 px above the bottom edge so the descenders fit. With a 14 dp
             // font at 3x density the bitmap is 42 px tall and the baseline falls at y = 32.
-            c.DrawText(text, 0, (float)(bm.Height - 10), p);
+            c.DrawText(text, 0, bm.Height - 10, p);
             return bm;
         }
 
@@ -104,7 +104,7 @@ namespace ralvetor.Droid.Classes
             if (text == null) { text = ""; }
             Bitmap bm = Bitmap.CreateBitmap(Math.Max(1, (int)p.MeasureText(text)), (int)sizeDp, Bitmap.Config.Argb8888);
             Canvas c = new Canvas(bm);
-            c.DrawText(text, 0, (float)(bm.Height - 10), p);
+            c.DrawText(text, 0, bm.Height - 10, p);
             return bm;
         }
 
@@ -145,7 +145,7 @@ namespace ralvetor.Droid.Classes
 
             Bitmap bm = Bitmap.CreateBitmap(Math.Max(1, (int)p.MeasureText(text)), (int)sizeDp, Bitmap.Config.Argb8888);
             Canvas c = new Canvas(bm);
-            c.DrawText(text, 0, (float)(bm.Height - 10), p);
+            c.DrawText(text, 0, bm.Height - 10, p);
             return bm;
         }
 
@@ -3533,8 +3533,7 @@ namespace ralvetor.Droid.Classes
         // Upcoming
         public static string GetSupplementarySummaryData(ResponseCityHourlyData data)
         {
-            string operation = Settings.widgetSupplementaryData();
-            switch (operation)
+            switch (Settings.widgetSupplementaryData())
             {
                 case "cloud_cover":
                     if (data.isCloudCoverNull())
@@ -3640,8 +3639,7 @@ namespace ralvetor.Droid.Classes
         /// </summary>
         public static string GetSupplementaryData(ResponseCityDailyData data)
         {
-            string operation = Settings.widgetSupplementaryData();
-            switch (operation)
+            switch (Settings.widgetSupplementaryData())
             {
                 case "cloud_cover":
                     if (data.isCloudCoverNull())
@@ -3747,8 +3745,7 @@ namespace ralvetor.Droid.Classes
         /// </summary>
         public static string GetSupplementaryData(View_Card_Range_Hour data)
         {
-            string operation = Settings.widgetSupplementaryData();
-            switch (operation)
+            switch (Settings.widgetSupplementaryData())
             {
                 case "cloud_cover":
                     return data._cloudCover;
@@ -3803,8 +3800,7 @@ namespace ralvetor.Droid.Classes
         /// </summary>
         public static string GetSupplementaryData(View_Card_Range_Day data)
         {
-            string operation = Settings.widgetSupplementaryData();
-            switch (operation)
+            switch (Settings.widgetSupplementaryData())
             {
                 case "cloud_cover":
                     return data._cloudCover;
