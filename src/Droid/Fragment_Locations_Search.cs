@@ -81,9 +81,9 @@ namespace ralvetor.Droid
                     Rect rect = new Rect();
                     Activity_Locations.Instance().GetFragmentLocationsSearch()._root.GetWindowVisibleDisplayFrame(rect);
 
-                    int heightDiff = Activity_Locations.Instance().GetFragmentLocationsSearch()._root.RootView.Height;
+                    int rootHeight = Activity_Locations.Instance().GetFragmentLocationsSearch()._root.RootView.Height;
 
-                    if (heightDiff - rect.Bottom > heightDiff * 0.15)
+                    if (rootHeight - rect.Bottom > rootHeight * 0.15)
                     {
                         Activity_Locations.Instance()._tabbar.Visibility = ViewStates.Gone;
                         Activity_Locations.Instance().ToggleSwipe(false);

@@ -553,12 +553,12 @@ namespace ralvetor.Droid
             /// <summary>
             /// Holds the fragment so the picker can update its labels and cached times.
             /// </summary>
-            private Fragment_Settings_Notifs _activity;
+            private Fragment_Settings_Notifs _fragment;
             private string                   _time;
 
-            public TimePickerListener(Fragment_Settings_Notifs activity, string time)
+            public TimePickerListener(Fragment_Settings_Notifs fragment, string time)
             {
-                _activity = activity;
+                _fragment = fragment;
                 _time = time;
             }
 
@@ -569,23 +569,23 @@ namespace ralvetor.Droid
                 if (_time == "am")
                 {
                     Settings_Droid.Instance().Update("notificationAmSendAt", new int[]{ hourOfDay, minute});
-                    _activity._reportAm_sendAt.Text = Convertor_Time.toString(hourOfDay, minute);
+                    _fragment._reportAm_sendAt.Text = Convertor_Time.toString(hourOfDay, minute);
                     // The cache is re-read from settings so the next picker opens at the saved
                     // time.
-                    _activity._reportAm = Settings.notificationAmSendAt();
+                    _fragment._reportAm = Settings.notificationAmSendAt();
 
                     // The job is rescheduled only when the report is on. When it is off, only the
                     // time is stored.
-                    if (_activity._reportAm_toggle.Checked)
+                    if (_fragment._reportAm_toggle.Checked)
                         Scheduler_Job.Instance().resetJobSummaryAm();
                 }
                 else
                 {
                     Settings_Droid.Instance().Update("notificationPmSendAt", new int[]{ hourOfDay, minute});
-                    _activity._reportPm_sendAt.Text = Convertor_Time.toString(hourOfDay, minute);
-                    _activity._reportPm = Settings.notificationPmSendAt();
+                    _fragment._reportPm_sendAt.Text = Convertor_Time.toString(hourOfDay, minute);
+                    _fragment._reportPm = Settings.notificationPmSendAt();
 
-                    if (_activity._reportPm_toggle.Checked)
+                    if (_fragment._reportPm_toggle.Checked)
                         Scheduler_Job.Instance().resetJobSummaryPm();
                 }
             }

@@ -80,10 +80,10 @@ namespace ralvetor.Droid {
                 _map.SetMapStyle(MapStyleOptions.LoadRawResourceStyle(Activity_Settings.Instance(), Resource.Raw.mapstyle));
             }
 
-            MarkerOptions markerWhaingRound = new MarkerOptions();
-            markerWhaingRound.SetPosition(new LatLng(ViewModel.Locator()._latitude, ViewModel.Locator()._longitude));
-            markerWhaingRound.SetIcon(BitmapDescriptorFactory.DefaultMarker(BitmapDescriptorFactory.HueRed));
-            _map.AddMarker(markerWhaingRound);
+            MarkerOptions marker = new MarkerOptions();
+            marker.SetPosition(new LatLng(ViewModel.Locator()._latitude, ViewModel.Locator()._longitude));
+            marker.SetIcon(BitmapDescriptorFactory.DefaultMarker(BitmapDescriptorFactory.HueRed));
+            _map.AddMarker(marker);
         }
 
         public override void Update(string s) { }

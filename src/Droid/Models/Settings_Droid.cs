@@ -460,11 +460,11 @@ namespace ralvetor.Droid.Models
 		}
 		public static string Time()
 		{
-			string check = "";
+			string setting = "";
             // This list of 24h languages is shorter than the one in init, so for "pl" and "nl" the
             // missing-key fallback here is "12".
-            if (Settings.language() == "de" || Settings.language() == "es" || Settings.language() == "fr" || Settings.language() == "it") { check = Instance()._localStorage.GetString("clock", "24"); } else { check = Instance()._localStorage.GetString("clock", "12"); }
-            var title = str_Settings_Droid.time(check);
+            if (Settings.language() == "de" || Settings.language() == "es" || Settings.language() == "fr" || Settings.language() == "it") { setting = Instance()._localStorage.GetString("clock", "24"); } else { setting = Instance()._localStorage.GetString("clock", "12"); }
+            var title = str_Settings_Droid.time(setting);
 			return title; }
 		public static string Volume(bool value = true) {
 			var setting = Instance()._localStorage.GetString("volume", "cms");

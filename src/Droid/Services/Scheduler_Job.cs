@@ -317,9 +317,9 @@ namespace ralvetor.Droid.Services
             // For example, id 3 gives job id 19783.
             var jobId = 19780 + cnotif.DId();
             var timeTo = Helper_Time.timeTo(new int[] { cnotif._sendAt_hour, cnotif._sendAt_minute });
-            var jobAlert = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobId);
+            var jobCreatorCustom = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobId);
 
-            Helper_Job.ScheduleJobAfter(this._context, jobAlert, timeTo[0], timeTo[1], 5);
+            Helper_Job.ScheduleJobAfter(this._context, jobCreatorCustom, timeTo[0], timeTo[1], 5);
         }
 
         public void setJobCreatorCustom(Notification notif)
@@ -336,9 +336,9 @@ namespace ralvetor.Droid.Services
                     int sendAtMinute = Convert.ToInt16(split[1]);
                     var jobIdN = 19780 + notif.Id;
                     var timeTo = Helper_Time.timeTo(new int[] { sendAtHour, sendAtMinute });
-                    var jobAlert = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobIdN);
+                    var jobCreatorCustom = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobIdN);
 
-                    Helper_Job.ScheduleJobAfter(this._context, jobAlert, timeTo[0], timeTo[1], 5);
+                    Helper_Job.ScheduleJobAfter(this._context, jobCreatorCustom, timeTo[0], timeTo[1], 5);
                 }
             }
             catch (Exception e)

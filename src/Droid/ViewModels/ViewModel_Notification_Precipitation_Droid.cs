@@ -80,10 +80,10 @@ namespace ralvetor.Droid.ViewModels
             try
             {
                 // push notificaiton - status bar
-                Bundle value = new Bundle();
+                Bundle extras = new Bundle();
                 // The "precip" extra tells Activity_Main the launch came from a rain alert.
-                value.PutBoolean("precip", true);
-                if (Helper_Notification.Push(_context, typeof(Activity_Main), value, Helper_Notification._NOTIFICATION_ID_PRECIP_ALERT, Helper_Notification._CHANNEL_ID_ALERT, _title, _body, Resource.Drawable.ic_icon_seltevex, false))
+                extras.PutBoolean("precip", true);
+                if (Helper_Notification.Push(_context, typeof(Activity_Main), extras, Helper_Notification._NOTIFICATION_ID_PRECIP_ALERT, Helper_Notification._CHANNEL_ID_ALERT, _title, _body, Resource.Drawable.ic_icon_seltevex, false))
                 {
 					// update local storage - so as to only notify once
 					LocalStorage_Droid.Instance().Update("notificationLastPrecip", _hindices_precipStarts[0].TimeActual.ToString() + "," + _hindices_precipEnds[0].TimeActual.ToString() + "," + Convertor_Time.nowInvariantCultureStr());

@@ -60,11 +60,11 @@ namespace ralvetor.Droid.ViewModels
             {
 				setSummaries(alert);
 				// push notificaiton - status bar
-				Bundle value = new Bundle();
+				Bundle extras = new Bundle();
                 // The "warning" extra tells Activity_Main the launch came from a warning
                 // notification.
-                value.PutBoolean("warning", true);
-                if (Helper_Notification.Push(_context, typeof(Activity_Main), value, Helper_Notification._NOTIFICATION_ID_WARNING_ALERT, Helper_Notification._CHANNEL_ID_ALERT, _title, _body, Resource.Drawable.ic_icon_seltevex, false))
+                extras.PutBoolean("warning", true);
+                if (Helper_Notification.Push(_context, typeof(Activity_Main), extras, Helper_Notification._NOTIFICATION_ID_WARNING_ALERT, Helper_Notification._CHANNEL_ID_ALERT, _title, _body, Resource.Drawable.ic_icon_seltevex, false))
                 {
                     // Recorded only when the push reports success; the key is title plus expiry,
                     // appended comma-separated to the earlier list, so the same alert with a new
