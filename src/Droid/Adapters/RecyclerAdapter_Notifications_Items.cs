@@ -233,8 +233,7 @@ namespace ralvetor.Droid.Adapters
                     }
                 }
 
-                // This limit of 5 matches _MAX_PROPERTY_CONDITIONS.
-                if (_properties.Count < 5)
+                if (_properties.Count < _MAX_PROPERTY_CONDITIONS)
                 {
                     _btnAddProperty.Enabled = true;
                 }
@@ -293,8 +292,7 @@ namespace ralvetor.Droid.Adapters
                     _btnRemoveTimeframe.Visibility = ViewStates.Gone;
                 }
 
-                // This limit of 5 matches _MAX_TIMEFRAME_CONDITIONS.
-                if (_timeframes.Count < 5)
+                if (_timeframes.Count < _MAX_TIMEFRAME_CONDITIONS)
                 {
                     _btnAddTimeframe.Enabled = true;
                 }
@@ -702,73 +700,73 @@ namespace ralvetor.Droid.Adapters
                         {
                             switch (a)
                             {
-                                case 0:
+                                case (int)Properties.Cloud_Cover:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isCloudCoverNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 1:
+                                case (int)Properties.Dew_Point:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isDewPointNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 2:
+                                case (int)Properties.Feels_Like:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isApparentTemperatureNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 3:
+                                case (int)Properties.Gust:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isWindGustNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 4:
+                                case (int)Properties.Humidity:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isHumidityNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 5:
+                                case (int)Properties.Precip_Probability:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isPrecipProbabilityNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 6:
+                                case (int)Properties.Precip_Intensity:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isPrecipIntensityNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 7:
+                                case (int)Properties.Pressure:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isPressureNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 8:
+                                case (int)Properties.Temperature:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isTemperatureNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 9:
+                                case (int)Properties.UV:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isUvIndexNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 10:
+                                case (int)Properties.Visibility:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isVisibilityNull())
                                     {
                                         continue;
                                     }
                                     break;
-                                case 11:
+                                case (int)Properties.Wind:
                                     if (ViewModel.Http().Response.Hourly.Data[0].isWindSpeedNull())
                                     {
                                         continue;
@@ -1506,7 +1504,7 @@ namespace ralvetor.Droid.Adapters
                     _group.Visibility = ViewStates.Gone;
 
                     // Only the Between kind (id 3) has a second-hour subgroup.
-                    if (_id == 3)
+                    if (_id == (int)Timeframes.Between)
                     {
                         _subgroup.Visibility = ViewStates.Gone;
                     }
@@ -1529,7 +1527,7 @@ namespace ralvetor.Droid.Adapters
                 {
                     _group.Visibility = ViewStates.Visible;
 
-                    if (_id == 3)
+                    if (_id == (int)Timeframes.Between)
                     {
                         _subgroup.Visibility = ViewStates.Visible;
                     }
@@ -1663,7 +1661,7 @@ namespace ralvetor.Droid.Adapters
 
                     // For Between, _value first takes the end hour, which the start-hour lines
                     // below then override when a start hour is stored.
-                    if (_id == 3)
+                    if (_id == (int)Timeframes.Between)
                     {
                         _subgroup.Visibility = ViewStates.Visible;
                         _value.Text = _value_number2;
@@ -1863,7 +1861,7 @@ namespace ralvetor.Droid.Adapters
 
                     // Timeframe id 3 is Between and is stored as "id,start,end"; the other kinds
                     // store "id,hour", for example "0,7" for after 7.
-                    if (_timeframe_id == 3)
+                    if (_timeframe_id == (int)Timeframes.Between)
                     {
                         if (_time1)
                         {
@@ -1922,7 +1920,7 @@ namespace ralvetor.Droid.Adapters
                         _card.LTimeframes()[_position]._value_number2 = item.ItemId.ToString();
                     }
 
-                    if (_timeframe_id == 3 && _time1)
+                    if (_timeframe_id == (int)Timeframes.Between && _time1)
                     {
                         // For a Between window, picking the start hour chains straight into the
                         // end-hour popup on the same slot.
