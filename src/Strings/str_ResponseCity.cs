@@ -1532,17 +1532,14 @@ namespace ralvetor.Strings
             {
                 case 0:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "%";
                     }
                 case 1:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "°";
                     }
                 case 2:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "°";
                     }
                 case 3:
@@ -1555,8 +1552,6 @@ namespace ralvetor.Strings
                         }
                         else
                         {
-                            string lang = Models.Settings.language();
-
                             // The unit setting is matched against exact strings. Any value other
                             // than "mph" or "km/hr", including an unexpected one, is shown as
                             // metres per second.
@@ -1574,12 +1569,10 @@ namespace ralvetor.Strings
                     }
                 case 4:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "%";
                     }
                 case 6:
                     {
-                        string lang = Models.Settings.language();
                         // Any volume setting other than "inches" or "mms" is shown in centimetres.
                         if (Models.Settings.volume().Equals("inches"))
                         {
@@ -1596,25 +1589,21 @@ namespace ralvetor.Strings
                     }
                 case 7:
                     {
-                        string lang = Models.Settings.language();
                         // No space is added before the pressure unit, unlike the wind and
                         // precipitation units.
                         return value.ToString() + str_Unit.pressure();
                     }
                 case 8:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "°";
                     }
                 case 9:
                     {
-                        string lang = Models.Settings.language();
                         // The UV index is shown without a unit.
                         return value.ToString();
                     }
                 case 10:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "%";
                     }
                 // Key 11 (wind) is formatted exactly like key 3 (gust). Keep the two branches in
@@ -1627,8 +1616,6 @@ namespace ralvetor.Strings
                         }
                         else
                         {
-                            string lang = Models.Settings.language();
-
                             if (Models.Settings.windSpeed().Equals("mph"))
                             {
                                 return value.ToString() + " " + str_Unit.milesPerHour();
@@ -1645,7 +1632,6 @@ namespace ralvetor.Strings
                 // probability name given by property() for the same keys.
                 default:
                     {
-                        string lang = Models.Settings.language();
                         return value.ToString() + "%";
                     }
             }

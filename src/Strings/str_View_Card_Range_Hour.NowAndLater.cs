@@ -100,12 +100,10 @@ namespace ralvetor.Strings {
         }
 
         /// <summary>
-        /// Every language gets the same text, the hourly Summary plus a full stop, so the language
-        /// lookup result is discarded. If Summary already ends in a full stop the result ends in
-        /// two.
+        /// Every language gets the same text, the hourly Summary plus a full stop. If Summary
+        /// already ends in a full stop the result ends in two.
         /// </summary>
         public static string precipNowLater(ResponseCityHourlyData now) {
-            _ = Settings.language();
             return now.Summary + ".";
         }
 
@@ -484,10 +482,9 @@ namespace ralvetor.Strings {
 
         /// <summary>
         /// Kept as a separate entry point from precipNowLater although the output is identical: the
-        /// summary plus a full stop for every language, with the language lookup discarded.
+        /// summary plus a full stop for every language.
         /// </summary>
         public static string weatherConst_noPrecipNowOrLater(ResponseCityHourlyData now) {
-            _ = Settings.language();
             return now.Summary + ".";
         }
 

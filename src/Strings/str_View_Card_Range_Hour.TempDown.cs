@@ -37,8 +37,7 @@ namespace ralvetor.Strings
 
             // Settings.language() is read on every call, so a language change takes effect on the
             // next sentence built without any cache to clear.
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "mild, danach wird es deutlich wärmer bis Mittag und steigt auf 23 ° um 15 PM."
                     return weather + ", danach wird es " + how_much_warmer + " bis Mittag und steigt auf " + 
@@ -113,8 +112,7 @@ namespace ralvetor.Strings
         public static string tempUpLater_afterPrecip_refWeather(string weather, string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "plot_precIntenseHour_tempUpLater_afterPrecip_refWeather": "(weather) bei zunächst gleichbleibenden Temperaturen, später Anstieg auf (temp) bis (time).",
                     // German moves "Danach" to the front, so weather is no longer
@@ -163,8 +161,7 @@ namespace ralvetor.Strings
         public static string tempUpSlow_afterPrecip_refWeather(string weather, string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Danach (weather) mit zunächst ungefähr gleichbleibenden Temperaturen, später Anstieg auf (temp) bis (time).",
                     return "Danach " + Convertor_String.deToCapsOrNotToCaps(weather) +
@@ -207,8 +204,7 @@ namespace ralvetor.Strings
         public static string tempDown(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Temperaturen fallend bis 23 ° um 15 PM.",
                     // German states the time before the temperature ("bis time auf temp"), which
@@ -247,8 +243,7 @@ namespace ralvetor.Strings
         public static string tempDownShort(string temp, string time)
         {
                temp = Convertor_String.removeTrailingSpace(temp);
-               var locale = Settings.language();
-            switch (locale)
+            switch (Settings.language())
             {
                 case "de":  // "Temperaturen fallend bis 23 ° um 15 PM.",
                     return "Fällt bis " + time + " auf " + temp + ".";
@@ -287,8 +282,7 @@ namespace ralvetor.Strings
         public static string tempDownDown(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Temperaturen fallend bis 32 ° um 01:00 und weiter abnehmend bis 23 ° um 15."
                     // The cooler phrase compares Daily.Data[_indexStartFrom + 1]._midnight with
@@ -368,8 +362,7 @@ namespace ralvetor.Strings
         public static string tempDownDown_short(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Temperaturen fallend bis 32 ° um 01:00 und weiter abnehmend bis 23 ° um 15."
                     // The short forms pass true to howMuchCooler and then capitalise the result,
@@ -460,8 +453,7 @@ namespace ralvetor.Strings
         public static string tempDownLater(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Temperaturen anfangs gleichbleibend und um 14 herum fallend auf 23 ° um 15."
                     return "Temperaturen zunächst gleichbleibend, dann Rückgang auf " + temp + " bis " + time + ".";
@@ -498,8 +490,7 @@ namespace ralvetor.Strings
         public static string tempDownLater_short(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch (locale)
+            switch (Settings.language())
             {
                 case "de":  // "Temperaturen anfangs gleichbleibend und um 14 herum fallend auf 23 ° um 15."
                     // The German verb "zurück" goes at the end, after temp, as German word order
@@ -539,8 +530,7 @@ namespace ralvetor.Strings
         public static string tempDownSlow(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Temperaturen anfangs ungefähr gleichbleibend und um 14 herum fallend auf 23 ° um 15."
                     return "Temperaturen zunächst ungefähr gleichbleibend, dann Rückgang auf " + temp + " bis " + time + ".";
@@ -578,8 +568,7 @@ namespace ralvetor.Strings
         public static string tempDownSlow_short(string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "Temperaturen anfangs ungefähr gleichbleibend und um 14 herum fallend auf 23 ° um 15."
                     return "Geht bis " + time + " auf " + temp +" zurück.";
@@ -616,8 +605,7 @@ namespace ralvetor.Strings
         public static string tempDown_refWeather(string weather, string temp, string time)
         {
             temp = Convertor_String.removeTrailingSpace(temp);
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "plot_temp_tempUpLater_refWeather": "(weather) mit Rückgang auf (temp) bis (time).",
                     return weather + " mit Rückgang auf " + temp + " bis " + time + ".";
@@ -656,8 +644,7 @@ namespace ralvetor.Strings
         {
             temp = Convertor_String.removeTrailingSpace(temp);
             
-            var locale = Settings.language();
-            switch(locale)
+            switch(Settings.language())
             {
                 case "de":  // "plot_temp_tempDownDown_refWeather": "(weather), Temperaturen fallend bis 32 ° um 13:00 und weiter abnehmend bis 23 ° um 15.",
                     return weather + ", wird " + str_Temp.howMuchCooler(ViewModel.Http().Response.Daily.Data
