@@ -8,8 +8,6 @@ namespace ralvetor.Strings
     {
         #region plot_precIntenseHour
 
-        #region fix_heavyPrecipShower
-
         /// <summary>
         /// Builds the sentence for heavy precipitation followed by warming toward midday. The
         /// result is weather, the warmer phrase, then temp at time, in Settings.language(). Any
@@ -21,7 +19,6 @@ namespace ralvetor.Strings
             // before the full stop that is appended to every result.
             temp = Convertor_String.removeTrailingSpace(temp);
 
-            #region method1
             // The warmer phrase is driven by today's midday temperature minus the current hour's
             // temperature. For example, a midday of 23 and a current hour of 17 give 6, which
             // str_Temp.howMuchWarmer turns into a word such as much or slightly warmer. Both Data
@@ -33,7 +30,6 @@ namespace ralvetor.Strings
                 ViewModel.Http().Response.Hourly.Data[ViewModel.Http().Response.Hourly._indexStartFrom].
                 DTemperatureInt,
                 false);
-            #endregion
 
             // Settings.language() is read on every call, so a language change takes effect on the
             // next sentence built without any cache to clear.
@@ -730,8 +726,6 @@ namespace ralvetor.Strings
                     .DTemperatureInt, false) + " by midnight and dropping to " + temp + " at " + time + ".";
             }
         }
-        #endregion
-
         #endregion
     }
 }
