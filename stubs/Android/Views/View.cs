@@ -245,9 +245,8 @@ namespace Android.Views.InputMethods
 
     public class InputMethodManager : Java.Lang.Object
     {
-        public bool Shown { get; private set; }
-        public bool ShowSoftInput(View view, ShowFlags flags) { Shown = true; return true; }
-        public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) { Shown = false; return true; }
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) { Shown = !Shown; }
+        public bool ShowSoftInput(View view, ShowFlags flags) { return true; }
+        public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) { return true; }
+        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) { }
     }
 }
