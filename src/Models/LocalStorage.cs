@@ -68,21 +68,21 @@ namespace ralvetor.Models
         /// </summary>
         public static string[] CachedWeatherYesterday()
         {
-            string dailyData_today = (string)_instance._values["dailyDataYesterday"];
+            string dailyData_yesterday = (string)_instance._values["dailyDataYesterday"];
             string[] dailyDataComplete;
-            if ((dailyData_today != "") == true)
+            if ((dailyData_yesterday != "") == true)
             {
-                dailyDataComplete = dailyData_today.Split(",");
+                dailyDataComplete = dailyData_yesterday.Split(",");
                 if (Helper_Time.isYesterday(Convert.ToDateTime(dailyDataComplete[0])) == true)
                 {
                     return dailyDataComplete;
                 }
             }
 
-            string dailyData_yesterday = (string)_instance._values["dailyDataToday"];
-            if ((dailyData_yesterday != "") == true)
+            string dailyData_today = (string)_instance._values["dailyDataToday"];
+            if ((dailyData_today != "") == true)
             {
-                dailyDataComplete = dailyData_yesterday.Split(",");
+                dailyDataComplete = dailyData_today.Split(",");
                 if (Helper_Time.isYesterday(Convert.ToDateTime(dailyDataComplete[0])) == true)
                 {
                     return dailyDataComplete;

@@ -179,7 +179,7 @@ namespace ralvetor.Models
         /// <summary>
         /// Unlike the other checks, this one also treats null as missing.
         /// </summary>
-        public bool isURiNull() { return Uri == null || Uri == "" ? true : false; }
+        public bool isUriNull() { return Uri == null || Uri == "" ? true : false; }
 
         string _uri2;
         public string Uri2

@@ -1106,16 +1106,16 @@ namespace ralvetor.Models
           ViewModel_HttpRequestor.Instance().Response.Hourly.Day[_index]);
 
         // Positional table: [0] main icon, [1] counts per icon, [2] hour total, [4] last or real
-        // icon, [8] high-temperature hour, [9] sunset hour, [10] trend. The indexer throws if a
-        // counted key is missing.
+        // icon, [8] precip start hour, [9] precip end hour, [10] precip intensity. The indexer
+        // throws if a counted key is missing.
         string epitome = table[0].ToString();
         string real = table[4].ToString();
         SortedDictionary<string, int> occurences = (SortedDictionary<string, int>) table[1];
         int total = (int) table[2];
         int dayEssence = (int) table[3];
-        int temperatureHighTime = (int) table[8];
-        int sunsetHour = (int) table[9];
-        string lastdayTrend = (string) table[10];
+        int hourPrecipStarts = (int) table[8];
+        int hourPrecipEnds = (int) table[9];
+        string precipIntensity = (string) table[10];
 
         // Keeps the first main icon so it can become the secondary condition if the main one is
         // replaced below.
@@ -1127,8 +1127,8 @@ namespace ralvetor.Models
 
         if (!Helper_Weather.isPrecip(epitome))
         {
-          // Precipitation is weighed only when a high-temperature hour was found (zero or above).
-          if (temperatureHighTime >= 0)
+          // Precipitation is weighed only when a precip start hour was found (zero or above).
+          if (hourPrecipStarts >= 0)
           {
             int epopPower = occurences["drizzle"] + occurences["drizzle-thunder"] +
                             occurences["rain"] + occurences["rain_heavy"] + occurences["rain-thunder"] +
@@ -1223,7 +1223,7 @@ namespace ralvetor.Models
               // Precip Icon may be different to first icon.
 
               // Closer to sunset?
-              if (Helper_Time.isAfterSunset(sunsetHour))
+              if (Helper_Time.isAfterSunset(hourPrecipEnds))
               {
                 // Considder it as hours' largest.
                 eventBased = true;
@@ -1298,27 +1298,27 @@ namespace ralvetor.Models
           {
             Summary = Strings.str_View_Header.summaryWeatherChanges(essence, epitome,
               View_Card_Range_Hour.GetHourWithTempHigh(0), View_Card_Range_Hour.GetHourWithTempLow(0),
-              secondary, lastdayTrend);
+              secondary, precipIntensity);
           }
           else
           {
             Summary = Strings.str_View_Header.summaryWeatherChanges(epitome, essence,
               View_Card_Range_Hour.GetHourWithTempHigh(0), View_Card_Range_Hour.GetHourWithTempLow(0),
-              secondary, lastdayTrend);
+              secondary, precipIntensity);
           }
         }
         else if ((essenceAmount > 0) && (epitome != essence))
         {
           Summary = Strings.str_View_Header.summaryExtended(epitome, essence, essenceAmount,
             View_Card_Range_Hour.GetHourWithTempHigh(0), View_Card_Range_Hour.GetHourWithTempLow(0),
-            secondary, temperatureHighTime, sunsetHour, lastdayTrend);
+            secondary, hourPrecipStarts, hourPrecipEnds, precipIntensity);
         }
         else
         {
           // Format string
           Summary = Strings.str_View_Header.summary(epitome,
             View_Card_Range_Hour.GetHourWithTempHigh(0), View_Card_Range_Hour.GetHourWithTempLow(0),
-            temperatureHighTime, secondary, lastdayTrend);
+            hourPrecipStarts, secondary, precipIntensity);
         }
       }
       catch (Exception)

@@ -58,7 +58,7 @@ namespace ralvetor.ViewModels
                 string _primary = hd[0].ToString();
 
                 // Indexes into hd are positional: 0 primary icon, 1 counts, 2 and 3 hour spans, 4
-                // tomorrow's icon, 8 and 9 cutoffs, 10 time of max.
+                // tomorrow's icon, 8 and 9 precip start and end hours, 10 precip intensity.
                 string tomorrowSub12AM = hd[4].ToString();
 
                 // Every condition key read below must be present, because the indexer throws on a
@@ -69,10 +69,10 @@ namespace ralvetor.ViewModels
                 int timeToMin = Int32.Parse(hd[3].ToString());
 
                 // Time indexes
-                int cutoffMorning = Int32.Parse(hd[8].ToString());
-                int cutoffNight = Int32.Parse(hd[9].ToString());
+                int hourPrecipStarts = Int32.Parse(hd[8].ToString());
+                int hourPrecipEnds = Int32.Parse(hd[9].ToString());
 
-                string timeOfMax = hd[10].ToString();
+                string precipIntensity = hd[10].ToString();
 
                 // Default to this
                 string primary = _primary;
@@ -88,9 +88,9 @@ namespace ralvetor.ViewModels
                 // Check for precip first, it will dominate any clouds
                 if (!Helper_Weather.isPrecip(_primary))
                 {
-                    // A negative cutoffMorning skips the precipitation analysis and only checks
+                    // A negative hourPrecipStarts skips the precipitation analysis and only checks
                     // whether tomorrow's icon should take over.
-                    if (cutoffMorning >= 0)
+                    if (hourPrecipStarts >= 0)
                     {
                         isTimePrioriSet = true;
 
@@ -170,7 +170,7 @@ namespace ralvetor.ViewModels
 
                         // Rain or snow arriving after midnight while it is already past sunset
                         // switches to the "weather changes" wording.
-                        if (Helper_Weather.isPrecip(tomorrowSub12AM) && Helper_Time.isAfterSunset(cutoffNight))
+                        if (Helper_Weather.isPrecip(tomorrowSub12AM) && Helper_Time.isAfterSunset(hourPrecipEnds))
                         {
                             isTempMmaxMinSet = true;
                         }
@@ -250,7 +250,7 @@ namespace ralvetor.ViewModels
                             View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
                             View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                             _secondary,
-                            timeOfMax
+                            precipIntensity
                         );
                     }
                     else
@@ -262,7 +262,7 @@ namespace ralvetor.ViewModels
                             View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
                             View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                             _secondary,
-                            timeOfMax
+                            precipIntensity
                         );
                     }
                 }
@@ -276,9 +276,9 @@ namespace ralvetor.ViewModels
                         View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
                         View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
                         _secondary,
-                        cutoffMorning,
-                        cutoffNight,
-                        timeOfMax
+                        hourPrecipStarts,
+                        hourPrecipEnds,
+                        precipIntensity
                     );
                 }
                 else
@@ -288,9 +288,9 @@ namespace ralvetor.ViewModels
                         primary,
                         View_Card_Range_Hour.GetHourWithTempHigh(ViewModel.Http().Response.Hourly._indexStartFrom),
                         View_Card_Range_Hour.GetHourWithTempLow(ViewModel.Http().Response.Hourly._indexStartFrom),
-                        cutoffMorning,
+                        hourPrecipStarts,
                         _secondary,
-                        timeOfMax
+                        precipIntensity
                     );
                 }
 

@@ -362,8 +362,8 @@ namespace ralvetor.ViewModels
         {
             try
             {
-                string cachedSettings_fileName = Path.Combine(FileSystem.Current.LocalStorage.Path, file + ".json");
-                using (StreamWriter sw = new StreamWriter(cachedSettings_fileName))
+                string cachedResponse_fileName = Path.Combine(FileSystem.Current.LocalStorage.Path, file + ".json");
+                using (StreamWriter sw = new StreamWriter(cachedResponse_fileName))
                 {
                     await sw.WriteAsync(json);
                 }

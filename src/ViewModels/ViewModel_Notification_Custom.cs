@@ -215,7 +215,7 @@ namespace ralvetor.ViewModels
             double gust    = -99.0; string gustString     = "";
             int humidity   = -99; string humidityString   = "";
             int precipProb = -99; string precipProbString = "";
-            double precintesity      = -99.0; string precintesityString      = "";
+            double precipIntensity   = -99.0; string precipIntensityString   = "";
             double pressure  = -99.0; string pressureString = "";
             int temperature= -99; string temperatureString= "";
             int uv         = -99; string uvString = "";
@@ -351,12 +351,12 @@ namespace ralvetor.ViewModels
                                 case (int) Operators.Below: if ( !(retHour.PrecipIntensityRaw <  condValue) ) check = false; break;
                                 default:                    if (   retHour.PrecipIntensityRaw !=  condValue  ) check = false; break;
                             }
-                            if ( retHour.PrecipIntensityRaw > precintesity )
+                            if ( retHour.PrecipIntensityRaw > precipIntensity )
                             {
-                                precintesity = retHour.PrecipIntensityRaw;
+                                precipIntensity = retHour.PrecipIntensityRaw;
                                 
-                                if ( _conditions_properties.Count == 1 ) precintesityString = str_Notification_Custom.peakPropertyValueAndTime( retHour.PrecipIntensity, retHour.Time );
-                                else precintesityString = str_Notification_Custom.peakPropertyValueAndTime( str_ResponseCity.property( (int) Properties.Precip_Intensity, false ), retHour.PrecipIntensity, retHour.Time );
+                                if ( _conditions_properties.Count == 1 ) precipIntensityString = str_Notification_Custom.peakPropertyValueAndTime( retHour.PrecipIntensity, retHour.Time );
+                                else precipIntensityString = str_Notification_Custom.peakPropertyValueAndTime( str_ResponseCity.property( (int) Properties.Precip_Intensity, false ), retHour.PrecipIntensity, retHour.Time );
                             }
                         break;
 
@@ -585,7 +585,7 @@ namespace ralvetor.ViewModels
                         case (int) Properties.Feels_Like:          peak_daily += feelsLikeString;      break;
                         case (int) Properties.Gust:                peak_daily += gustString;           break;
                         case (int) Properties.Humidity:            peak_daily += humidityString;       break;
-                        case (int) Properties.Precip_Intensity:    peak_daily += precintesityString;   break;
+                        case (int) Properties.Precip_Intensity:    peak_daily += precipIntensityString; break;
                         case (int) Properties.Precip_Probability:  peak_daily += precipProbString;     break;
                         case (int) Properties.Pressure:            peak_daily += pressureString;       break;
                         case (int) Properties.Temperature:         peak_daily += temperatureString;    break;

@@ -46,7 +46,7 @@ namespace ralvetor.ViewModels
             {
                 _body += Environment.NewLine + alert.Description;
             }
-            if (!alert.isURiNull())
+            if (!alert.isUriNull())
             {
                 _body += Environment.NewLine + str_ResponseCityAlert.moreInfo(alert.Uri);
             }

@@ -332,8 +332,8 @@ namespace ralvetor.Views
                 if (e.P1.SelectedDataPointIndex == -1 && _tooltipOpen >= 0)
                 {
                     //Position -1 is selected when the tooltip is opened - this is so that if the user taps the chart again the tooltip will open (if position was 0 we couldnt tell diff. between box and tap on chart).
-                    Animation bottomUp = AnimationUtils.LoadAnimation(_context, Resource.Animation.abc_slide_out_bottom);
-                    _tooltip.StartAnimation(bottomUp);
+                    Animation slideOut = AnimationUtils.LoadAnimation(_context, Resource.Animation.abc_slide_out_bottom);
+                    _tooltip.StartAnimation(slideOut);
                     // Resetting to -1 marks the tooltip as closed, so the next tap opens it again.
                     _tooltipOpen = -1;
 
@@ -349,8 +349,8 @@ namespace ralvetor.Views
                     // text is filled in after the animation starts.
                     _tooltip.Visibility = ViewStates.Invisible;
 
-                    Animation bottomDown = AnimationUtils.LoadAnimation(_context, Resource.Animation.abc_slide_in_bottom);
-                    _tooltip.StartAnimation(bottomDown);
+                    Animation slideIn = AnimationUtils.LoadAnimation(_context, Resource.Animation.abc_slide_in_bottom);
+                    _tooltip.StartAnimation(slideIn);
 
                     TextView txt = _tooltip.FindViewById<TextView>(Resource.Id.tooltip_title);
                     Helper_Text.SetFont_TooltipTitle(txt);

@@ -200,13 +200,13 @@ namespace ralvetor.Views
 						Y1 = height,
 						VerticalAlignment = ChartAnnotationAlignment.Far
 					};
-					var ll = new AppCompatImageView(_context);
-					ll.SetImageResource(ralvetor.Droid.Classes.Convertor_Icon_Droid.parseXS(item._data.IconDuo));
-					ll.Click += CardView_Click;
+					var iconView = new AppCompatImageView(_context);
+					iconView.SetImageResource(ralvetor.Droid.Classes.Convertor_Icon_Droid.parseXS(item._data.IconDuo));
+					iconView.Click += CardView_Click;
 					// The view Id holds the item index. The click handler passes it to OpenTooltip
 					// as the tooltip index.
-					ll.Id = i;
-					icon.View = ll;
+					iconView.Id = i;
+					icon.View = iconView;
 					_chart.Annotations.Add(icon);
 
 					var low = new TextAnnotation()
@@ -242,8 +242,8 @@ namespace ralvetor.Views
 				// reopening it.
 				if (index == _tooltipOpen)
 				{   // Close tooltip
-					Animation scaleX = AnimationUtils.LoadAnimation(_context, Resource.Animation.scaleout);
-					_tooltip.StartAnimation(scaleX);
+					Animation scaleOut = AnimationUtils.LoadAnimation(_context, Resource.Animation.scaleout);
+					_tooltip.StartAnimation(scaleOut);
 					_tooltipOpen = -1;
 					// _numTooltipsOpen must stay in step with the open and close paths. Every open
 					// increments it and every close decrements it.

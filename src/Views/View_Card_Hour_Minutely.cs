@@ -69,7 +69,7 @@ namespace ralvetor.Views
         {
             setData();
             fillLists();
-            analylseLists();
+            analyseLists();
             setChart();
             setSummary();
         }
@@ -78,7 +78,7 @@ namespace ralvetor.Views
         /// If the hour's icon shows no precipitation but the minutes do, the card takes the
         /// minutely icon instead.
         /// </summary>
-        private void analylseLists ()
+        private void analyseLists ()
         {
             if (!Helper_Weather.isPrecip(Icon))
                 if (_indices_precipStarts.Count > 0)

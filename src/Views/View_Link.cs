@@ -39,16 +39,16 @@ namespace ralvetor.Views
         /// </summary>
         private static string GetPrecipComparison(String[] d1, ResponseCityDailyData d2, bool isNotification = false)
         {
-            // Fields are read by position from the cached array: 3 says precipitation started, 4
+            // Fields are read by position from the cached array: 3 says precipitation, 4
             // rain, 5 snow, 6 the raw intensity; an unparsable entry throws out of this method.
-            bool precipStartToday = Convert.ToBoolean(d1[3]);
+            bool isPrecip = Convert.ToBoolean(d1[3]);
             bool isRaining = Convert.ToBoolean(d1[4]);
             bool isSnowing = Convert.ToBoolean(d1[5]);
             double precipIntensity = Convert.ToDouble(d1[6]);
 
             // Precipitation on only one side, or rain on one and snow on the other, gives no
             // clause.
-            if (precipStartToday && d2.isPrecip())
+            if (isPrecip && d2.isPrecip())
             {
                 // The raw intensity difference is turned into a signed level count; beyond one
                 // level either way reads as "much", exactly one as plain more or less, zero as the

@@ -82,7 +82,7 @@ namespace ralvetor.Models.WeatherProviders
         /// Maps the JSON key "longitude".
         /// </summary>
         [JsonProperty("longitude")]
-        public double doubleitude { get; set; }
+        public double Longitude { get; set; }
 
         [JsonProperty("latitude")]
         public double Latitude { get; set; }
