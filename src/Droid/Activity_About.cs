@@ -157,7 +157,7 @@ namespace ralvetor.Droid
                 // that more content fits.
                 if (Helper_Layout.IsLowDpi())
                 {
-                    var _ctnHeader = (View)FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_title_appName);
+                    var _ctnHeader = FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_title_appName);
                     // The cast assumes the header sits inside a RelativeLayout. Any failure here
                     // is swallowed and the layout stays unchanged.
                     var layParams = (RelativeLayout.LayoutParams)_ctnHeader.LayoutParameters;

@@ -67,7 +67,7 @@ namespace ralvetor.Droid
                 // reduced.
                 if (Helper_Layout.IsLowDpi())
                 {
-                    var _ctnHeader = (View)FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_title_appName);
+                    var _ctnHeader = FindViewById<LinearLayout>(ralvetor.Droid.Resource.Id.ctn_title_appName);
                     var layParams = (RelativeLayout.LayoutParams)_ctnHeader.LayoutParameters;
                     layParams.LeftMargin = layParams.LeftMargin / 2;
                     layParams.TopMargin = layParams.TopMargin / 2;

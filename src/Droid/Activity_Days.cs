@@ -64,10 +64,9 @@ namespace ralvetor.Droid
                 Bundle extras = Intent.Extras;
 				// init always receives 0 here; the "day" extra only sets _dindex, which DIndex
 				// returns.
-				var day = 0;
                 if (extras != null && extras.ContainsKey("day"))
                     this._dindex = extras.GetInt("day");
-				init(day);
+				init(0);
             }
             catch (Exception ex1)
             {

@@ -61,7 +61,7 @@ namespace ralvetor.Droid
             this._recyclerView.NestedScrollingEnabled = false;
             this._recyclerView.SetItemViewCacheSize(25);
             this._recyclerView.GetRecycledViewPool().SetMaxRecycledViews(Resource.Layout.Activity_Hours_Card, 25);
-            this._layoutManager = new LinearLayoutManager((Android.Content.Context)this, LinearLayoutManager.Horizontal, false);
+            this._layoutManager = new LinearLayoutManager(this, LinearLayoutManager.Horizontal, false);
             this._recyclerView.SetLayoutManager(this._layoutManager);
             // The adapter is set before PagerSnapHelper is attached, so the first SetItemPosition
             // below happens before snapping takes effect.

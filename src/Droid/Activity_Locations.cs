@@ -191,7 +191,7 @@ namespace ralvetor.Droid
                 viewPagerAdapter.addFragment(_fragment_savedLocations = new Fragment_Locations_Saved(), "Saved Locations");
                 viewPagerAdapter.addFragment(_fragment_newLocation = new Fragment_Locations_Search(), "Search");
 
-                _viewPager.Adapter = (AndroidX.ViewPager.Widget.PagerAdapter)viewPagerAdapter;
+                _viewPager.Adapter = viewPagerAdapter;
                 // Only two pages exist, so a limit of 1 keeps both fragments alive while either
                 // page is shown.
                 _viewPager.OffscreenPageLimit = 1;

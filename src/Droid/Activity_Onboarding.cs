@@ -91,7 +91,7 @@ namespace ralvetor.Droid {
         private async Task GetLocationPermissionAsync() {
             // Only fine location is checked; holding coarse permission alone still leads to the
             // request dialogs.
-            if ((int)Android.App.Application.Context.CheckSelfPermission(Manifest.Permission.AccessFineLocation) == (int)Permission.Granted) {
+            if (Android.App.Application.Context.CheckSelfPermission(Manifest.Permission.AccessFineLocation) == Permission.Granted) {
 
                 CheckWeather();
                 return;
@@ -115,7 +115,7 @@ namespace ralvetor.Droid {
                     })
                     .SetCancelable(true).Show();
 
-                ((TextView)d.GetButton((int)DialogButtonType.Positive)).SetTextColor(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("subtle")));
+                d.GetButton((int)DialogButtonType.Positive).SetTextColor(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("subtle")));
             }
 
         }
@@ -151,7 +151,7 @@ namespace ralvetor.Droid {
                             })
                             .SetCancelable(true).Show();
 
-                        ((TextView)d.GetButton((int)DialogButtonType.Positive)).SetTextColor(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("subtle")));
+                        d.GetButton((int)DialogButtonType.Positive).SetTextColor(Convertor_Colour_Droid.convert(Helper_Colour_Droid.GetText("subtle")));
                     }
                 }
 

@@ -225,14 +225,14 @@ namespace ralvetor.Droid
                     // Convert.ToInt16 rounds to the nearest whole value: a left padding of 30
                     // becomes 30 / 1.75 = 17.14, so 17. The right padding uses integer division,
                     // so 15 becomes 7.
-                    donation_desc.SetPadding((int)Convert.ToInt16((donation_desc.PaddingLeft / 1.75)), donation_desc.PaddingTop, donation_desc.PaddingRight / 2, donation_desc.PaddingBottom);
+                    donation_desc.SetPadding(Convert.ToInt16(donation_desc.PaddingLeft / 1.75), donation_desc.PaddingTop, donation_desc.PaddingRight / 2, donation_desc.PaddingBottom);
 
 
                     LinearLayout donateCard = FindViewById<LinearLayout>(Resource.Id.donateOption_1);
 
                     // Top and bottom both come from the original top padding: a top of 24 gives 16
                     // for each, and the original bottom value is dropped.
-                    donateCard.SetPadding(donateCard.PaddingLeft, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5));
+                    donateCard.SetPadding(donateCard.PaddingLeft, Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, Convert.ToInt16(donateCard.PaddingTop / 1.5));
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donatePrice_1);
 
@@ -240,7 +240,7 @@ namespace ralvetor.Droid
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donateOption_2);
 
-                    donateCard.SetPadding(donateCard.PaddingLeft, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5));
+                    donateCard.SetPadding(donateCard.PaddingLeft, Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, Convert.ToInt16(donateCard.PaddingTop / 1.5));
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donatePrice_2);
 
@@ -248,7 +248,7 @@ namespace ralvetor.Droid
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donateOption_3);
 
-                    donateCard.SetPadding(donateCard.PaddingLeft, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5));
+                    donateCard.SetPadding(donateCard.PaddingLeft, Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, Convert.ToInt16(donateCard.PaddingTop / 1.5));
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donatePrice_3);
 
@@ -256,7 +256,7 @@ namespace ralvetor.Droid
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donateOption_4);
 
-                    donateCard.SetPadding(donateCard.PaddingLeft, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, (int)Convert.ToInt16(donateCard.PaddingTop / 1.5));
+                    donateCard.SetPadding(donateCard.PaddingLeft, Convert.ToInt16(donateCard.PaddingTop / 1.5), donateCard.PaddingRight, Convert.ToInt16(donateCard.PaddingTop / 1.5));
 
                     donateCard = FindViewById<LinearLayout>(Resource.Id.donatePrice_4);
 

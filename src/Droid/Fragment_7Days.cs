@@ -420,7 +420,7 @@ namespace ralvetor.Droid
 				{
 					// Convert.ToInt16 rounds the double to the nearest value, using banker's
 					// rounding. For example, 25 divided by 1.5 is 16.67, which becomes 17.
-					_linearLayout_CardContainer.SetPadding(_linearLayout_CardContainer.PaddingLeft, (int) (Convert.ToInt16(_linearLayout_CardContainer.PaddingTop / 1.5)), _linearLayout_CardContainer.PaddingRight, _linearLayout_CardContainer.PaddingBottom);
+					_linearLayout_CardContainer.SetPadding(_linearLayout_CardContainer.PaddingLeft, Convert.ToInt16(_linearLayout_CardContainer.PaddingTop / 1.5), _linearLayout_CardContainer.PaddingRight, _linearLayout_CardContainer.PaddingBottom);
 					_linearLayout_Header.SetPadding(_linearLayout_Header.PaddingLeft / 2, _linearLayout_Header.PaddingTop, _linearLayout_Header.PaddingRight / 2, _linearLayout_Header.PaddingBottom);
 					_linearLayout_AboveChart.SetPadding(_linearLayout_AboveChart.PaddingLeft / 2, _linearLayout_AboveChart.PaddingTop, _linearLayout_AboveChart.PaddingRight / 2, _linearLayout_AboveChart.PaddingBottom);
 

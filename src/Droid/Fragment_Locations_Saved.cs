@@ -95,8 +95,7 @@ namespace ralvetor.Droid
             {
                 if (Helper_Layout.IsLowDpi())
                 {
-                    View v = _recyclerView as View;
-                    v.SetPadding(v.PaddingLeft, v.PaddingTop / 2, v.PaddingRight, v.PaddingBottom);
+                    _recyclerView.SetPadding(_recyclerView.PaddingLeft, _recyclerView.PaddingTop / 2, _recyclerView.PaddingRight, _recyclerView.PaddingBottom);
                 }
             }
             catch (System.Exception ex) { }

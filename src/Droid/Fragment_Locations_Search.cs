@@ -192,13 +192,13 @@ namespace ralvetor.Droid
             {
                 if (Helper_Layout.IsLowDpi())
                 {
-                    View v = _root as View;
+                    View v = _root;
                     v.SetPadding(v.PaddingLeft, v.PaddingTop / 2, v.PaddingRight, v.PaddingBottom);
 
-                    v = _inputSearch as View;
+                    v = _inputSearch;
                     v.SetPadding(v.PaddingLeft / 2, v.PaddingTop, v.PaddingRight / 2, v.PaddingBottom);
 
-                    v = _inputSearch_border as View;
+                    v = _inputSearch_border;
                     v.SetPadding(v.PaddingLeft / 2, v.PaddingTop, v.PaddingRight / 2, v.PaddingBottom);
 
                     v = _view.FindViewById<TextView>(Resource.Id.layout_locationssearch_tv_bottom);

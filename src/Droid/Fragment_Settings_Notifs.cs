@@ -808,7 +808,7 @@ namespace ralvetor.Droid
         public static Fragment_Settings_Notifs Instance()
         {
             // Returns null until the first OnCreateView has run.
-            return _instance ?? null;
+            return _instance;
         }
 
         public LinearLayout Root()

@@ -95,8 +95,6 @@ namespace ralvetor.Droid {
             _playback_speed = _view.FindViewById<LinearLayout>(Resource.Id.settings_radar_playback_speed);
             _zoom = _view.FindViewById<SeekBar>(Resource.Id.settings_radar_zoom);
 
-            var mapFrameLayout = _view.FindViewById<FrameLayout>(Resource.Id.map_container);
-
             // The map fragment is added into map_container; OnMapReady then runs asynchronously,
             // so _map stays null until it fires.
             MapFragment mapFragment = MapFragment.NewInstance();

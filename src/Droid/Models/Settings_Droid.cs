@@ -367,78 +367,63 @@ namespace ralvetor.Droid.Models
 		public static string BackgroundUpdateFrequency(bool value = true) {
 			var setting = Instance()._localStorage.GetString("backgroundUpdateFrequency", "high");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.backgroundUpdateFrequency(setting);
-			return title; }
+			return str_Settings_Droid.backgroundUpdateFrequency(setting); }
 		public static string CurrentLocationDisplay(bool value = true) {
 			var setting = Instance()._localStorage.GetString("currentLocationDisplay", "street");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.currentLocationDisplay(setting);
-			return title; }
+			return str_Settings_Droid.currentLocationDisplay(setting); }
 		public static string CurrentTemperature(bool value = true) {
 			var setting = Instance()._localStorage.GetString("notificationCurrentTemp", "off");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.currentTemperature(setting);
-			return title; }
+			return str_Settings_Droid.currentTemperature(setting); }
 		public static string DefaultScreen(bool value = true) {
 			var setting = Instance()._localStorage.GetString("defaultScreen", "timeline");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.defaultScreen(setting);
-			return title; }
+			return str_Settings_Droid.defaultScreen(setting); }
 		public static string DefaultViewDaily(bool value = true) {
 			var setting = Instance()._localStorage.GetString("defaultViewDaily", "chart");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.defaultViewDaily(setting);
-			return title; }
+			return str_Settings_Droid.defaultViewDaily(setting); }
 		public static string Distance(bool value = true) {
 			var setting = Instance()._localStorage.GetString("distance", "miles");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.distance(setting);
-			return title; }
+			return str_Settings_Droid.distance(setting); }
 		public static string Font(bool value = true) {
             var setting = Instance()._localStorage.GetString("font", "og");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.font(setting);
-			return title; }
+			return str_Settings_Droid.font(setting); }
 		public static string Layout(bool value = true) {
 			var setting = Instance()._localStorage.GetString("layout", "dense");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.layout(setting);
-			return title; }
+			return str_Settings_Droid.layout(setting); }
 		public static string Pressure(bool value = true) {
 			var setting = Instance()._localStorage.GetString("pressure", "mb");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.pressure(setting);
-			return title; }
+			return str_Settings_Droid.pressure(setting); }
         public static string Source(bool value = true) {
             var setting = Instance()._localStorage.GetString("source", "aw");
             if (value) { return setting; }
-            var title = str_Settings_Droid.source(setting);
-            return title; }
+            return str_Settings_Droid.source(setting); }
         public static string Speed(bool value = true) {
 			var setting = Instance()._localStorage.GetString("speed", "mph");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.speed(setting);
-			return title; }
+			return str_Settings_Droid.speed(setting); }
 		public static string Tabs(bool value = true) {
 			var setting = Instance()._localStorage.GetString("tabs", "visible");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.tabs(setting);
-			return title; }
+			return str_Settings_Droid.tabs(setting); }
 		public static string Temperature(bool value = true) {
 			var setting = Instance()._localStorage.GetString("temperature", "celsius");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.temperature(setting);
-			return title; }
+			return str_Settings_Droid.temperature(setting); }
 		public static string TemperatureDisplay(bool value = true) {
 			var setting = Instance()._localStorage.GetString("temperatureDisplay", "actual");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.temperatureDisplay(setting);
-			return title; }
+			return str_Settings_Droid.temperatureDisplay(setting); }
 		public static string Theme(bool value = true) {
 			var setting = Instance()._localStorage.GetString("theme", "system");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.theme(setting);
-			return title; }
+			return str_Settings_Droid.theme(setting); }
 		/// <summary>
 		/// This returns the theme cached at init. If the resolved theme has changed, for example at
 		/// sunset, it restarts the app once while the main activity is active. _restarting stops
@@ -464,32 +449,27 @@ namespace ralvetor.Droid.Models
             // This list of 24h languages is shorter than the one in init, so for "pl" and "nl" the
             // missing-key fallback here is "12".
             if (Settings.language() == "de" || Settings.language() == "es" || Settings.language() == "fr" || Settings.language() == "it") { setting = Instance()._localStorage.GetString("clock", "24"); } else { setting = Instance()._localStorage.GetString("clock", "12"); }
-            var title = str_Settings_Droid.time(setting);
-			return title; }
+            return str_Settings_Droid.time(setting); }
 		public static string Volume(bool value = true) {
 			var setting = Instance()._localStorage.GetString("volume", "cms");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.volume(setting);
-			return title; }
+			return str_Settings_Droid.volume(setting); }
 		public static string Views(bool value = true) {
 			var setting = Instance()._localStorage.GetString("views", "collapsed");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.views(setting);
-			return title; }
+			return str_Settings_Droid.views(setting); }
 		/// <summary>
 		/// This expects "weekend" to be "day,day" with two integers. A malformed value throws here.
 		/// </summary>
 		public static string Weekend() {
 			var setting = (string)Instance()._prefs["weekend"];
 			var set = setting.Split(',');
-            var title = str_Settings_Droid.weekend(new Int32[] { Convert.ToInt16(set[0]), Convert.ToInt16(set[1]) });
-			return title; }
+            return str_Settings_Droid.weekend(new Int32[] { Convert.ToInt16(set[0]), Convert.ToInt16(set[1]) }); }
 		public static string WidgetBackground(bool value = true)
 		{
 			var setting = Instance()._localStorage.GetString("widgetBackground", "dark");
 			if (value) { if (setting == "system") { setting = ralvetor.Droid.Classes.Helper_Colour_Droid.GetSystemTheme(); } return setting; }
-			var title = str_Settings_Droid.background(setting);
-			return title; }
+			return str_Settings_Droid.background(setting); }
 		/// <summary>
 		/// When value is true, this returns the opposite of the effective background, so "light"
 		/// gives "dark" and anything else gives "light", with "system" resolved first.
@@ -499,8 +479,7 @@ namespace ralvetor.Droid.Models
             var setting = Instance()._localStorage.GetString("widgetBackground", "dark");
             //An ugly hack, for ugly circumstances.
             if (value) { if (setting == "system") { setting = ralvetor.Droid.Classes.Helper_Colour_Droid.GetSystemTheme(); } if (setting == "light") { setting = "dark"; } else { setting = "light"; } return setting; }
-            var title = str_Settings_Droid.background(setting);
-			return title; }
+            return str_Settings_Droid.background(setting); }
         public static string widgetForegroundFlipValue()
         {
             var setting = Instance()._localStorage.GetString("widgetBackground", "dark");
@@ -512,31 +491,26 @@ namespace ralvetor.Droid.Models
             if (Instance()._localStorage.GetString("widgetBackground", "dark") == "system") { return ralvetor.Droid.Classes.Helper_Colour_Droid.GetSystemTheme(); }
             // Non-system values come from _prefs, which init filled, so they reflect the value at
             // load time or a later Update.
-            string setting = (string)_instance._prefs["widgetBackground"];
-            return setting;
+            return (string)_instance._prefs["widgetBackground"];
         }
         public static string widgetNowForeground()
         {
             if (Instance()._localStorage.GetString("widgetBackground", "dark") == "system") { return ralvetor.Droid.Classes.Helper_Colour_Droid.GetSystemThemeWidgetNow(); }
-            string setting = (string)_instance._prefs["widgetBackground"];
-            return setting;
+            return (string)_instance._prefs["widgetBackground"];
         }
 
         public static string WidgetLayout(bool value = true) {
 			var setting = Instance()._localStorage.GetString("widgetLayout", "comfy");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.wlayout(setting);
-			return title; }
+			return str_Settings_Droid.wlayout(setting); }
 		public static string WidgetSupplementaryData(bool value = true) {
 			var setting = Instance()._localStorage.GetString("widgetSupplementaryData", "off");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.supplementaryData(setting);
-			return title; }
+			return str_Settings_Droid.supplementaryData(setting); }
 		public static string WindSpeed(bool value = true) {
 			var setting = Instance()._localStorage.GetString("windSpeed", "mph");
 			if (value) { return setting; }
-			var title = str_Settings_Droid.windSpeed(setting);
-			return title; }
+			return str_Settings_Droid.windSpeed(setting); }
 
 		
 

@@ -162,8 +162,6 @@ namespace ralvetor.Droid.Services
                                 message.ViewModel().init();
                                 if (message.ViewModel().isNotificationPending())
                                 {
-                                    Bundle bundle = new Bundle();
-                                    bundle.PutBoolean("precip", true);
                                     message.ViewModel().Push();
                                 }
                             }

@@ -11,10 +11,10 @@ namespace ralvetor.Droid.Services {
         public override async Task<bool> Pull() {
             if (await HttpRequest(true)) {
                 if (this is Message_Summary_Am) {
-                    ((Message_Summary_Am)this).SetStrings();
+                    SetStrings();
                 }
                 else {
-                    ((Message_Summary_Pm)this).SetStrings();
+                    SetStrings();
                 }
                 // True reports that the fetch succeeded. The job still checks isStringsSetup
                 // before pushing.

@@ -334,9 +334,8 @@ namespace ralvetor.Droid.Services
                     var split = notif.SendAt1.Split(',');
                     int sendAtHour = Convert.ToInt16(split[0]);
                     int sendAtMinute = Convert.ToInt16(split[1]);
-                    var jobIdN = 19780 + notif.Id;
                     var timeTo = Helper_Time.timeTo(new int[] { sendAtHour, sendAtMinute });
-                    var jobCreatorCustom = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobIdN);
+                    var jobCreatorCustom = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobId);
 
                     Helper_Job.ScheduleJobAfter(this._context, jobCreatorCustom, timeTo[0], timeTo[1], 5);
                 }
