@@ -455,7 +455,7 @@ namespace ralvetor.Droid
 
             
             _linearLayout_Summary.Invalidate();
-            LinearLayout.LayoutParams layoutParams = new LinearLayout.LayoutParams(-1, -2);
+            LinearLayout.LayoutParams layoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
             _linearLayout_Summary.LayoutParameters = layoutParams;
             _linearLayout_Summary.RefreshDrawableState();
             
@@ -478,7 +478,7 @@ namespace ralvetor.Droid
 
             // The summary is stretched to fill the screen minus the bars, header and paddings. For
             // example, 2000 - (150 + 120 + 40 + 90 + 0) gives 1600.
-            layoutParams = new LinearLayout.LayoutParams(-1, height - (Activity_Main.Instance()._tabbar.Height + Activity_Main.Instance()._titlebar.Height + _linearLayout_CardContainer.PaddingTop + _linearLayout_Header.Height + _scrollView.PaddingTop));
+            layoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, height - (Activity_Main.Instance()._tabbar.Height + Activity_Main.Instance()._titlebar.Height + _linearLayout_CardContainer.PaddingTop + _linearLayout_Header.Height + _scrollView.PaddingTop));
             _linearLayout_Summary.LayoutParameters = layoutParams;
 
             _refreshLayout.SetPadding(_refreshLayout.PaddingLeft, _refreshLayout.PaddingTop, _refreshLayout.PaddingRight, 14);

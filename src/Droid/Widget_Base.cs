@@ -213,11 +213,11 @@ namespace ralvetor.Droid
                         PendingIntent pendingIntent_main = PendingIntent.GetActivity(context, _requestCodes[1], intent_main, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
                         if (_type == typeof(Widget_Now_Today))
                         {
-                            widgetView.SetOnClickPendingIntent(2131362742, pendingIntent_main);
+                            widgetView.SetOnClickPendingIntent(Resource.Id.table, pendingIntent_main);
                         }
                         else
                         {
-                            widgetView.SetOnClickPendingIntent(2131362847, pendingIntent_main);
+                            widgetView.SetOnClickPendingIntent(Resource.Id.titlebar, pendingIntent_main);
                         }
 
                         // Intent open clock
@@ -251,7 +251,7 @@ namespace ralvetor.Droid
                         Intent intent_main = new Intent(context, typeof(Activity_Main));
                         intent_main.AddFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
                         PendingIntent pendingIntent_main = PendingIntent.GetActivity(context, _requestCodes[1], intent_main, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
-                        widgetView.SetOnClickPendingIntent(2131362847, pendingIntent_main);
+                        widgetView.SetOnClickPendingIntent(Resource.Id.titlebar, pendingIntent_main);
                     }
                     catch (Exception ex)
                     {
@@ -266,7 +266,7 @@ namespace ralvetor.Droid
                     PendingIntent pendingIntent_main = PendingIntent.GetActivity(context, _requestCodes[1], intent_main, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable);
                     widgetView.SetOnClickPendingIntent(Resource.Id.title, pendingIntent_main);
 
-                    widgetView.SetOnClickPendingIntent(2131362238, pendingIntent_main);
+                    widgetView.SetOnClickPendingIntent(Resource.Id.expand, pendingIntent_main);
 
                     widgetView.SetOnClickPendingIntent(Resource.Id.summary, pendingIntent_main);
                     // Plus users of the hourly widgets get the container opening the app, which

@@ -411,11 +411,11 @@ namespace ralvetor.Droid.Services
                     //handle setting 'Secret' option LockScreen visibility so only the "On High Shows On Lock Screen" is the only option that works
                     if (Settings.notificationCurrentTemp() == "high" && Settings.isNotificationCurrentTempOnLockScreen())
                     {
-                        notification.SetVisibility(1); //VISIBILITY_PUBLIC
+                        notification.SetVisibility(NotificationCompat.VisibilityPublic);
                     }
                     else
                     {
-                        notification.SetVisibility(-1); //VISIBILITY_SECRET
+                        notification.SetVisibility(NotificationCompat.VisibilitySecret);
                     }
                 }
 
@@ -578,11 +578,11 @@ namespace ralvetor.Droid.Services
                 //handle setting 'Secret' option LockScreen visibility so only the "On High Shows On Lock Screen" is the only option that works
                 if (Settings.notificationCurrentTemp() == "high" && Settings.isNotificationCurrentTempOnLockScreen())
                 {
-                    notification.SetVisibility(1); //VISIBILITY_PUBLIC
+                    notification.SetVisibility(NotificationCompat.VisibilityPublic);
                 }
                 else
                 {
-                    notification.SetVisibility(-1); //VISIBILITY_SECRET
+                    notification.SetVisibility(NotificationCompat.VisibilitySecret);
                 }
 
                 // As in Push, data posting and the widget refresh come after Notify.

@@ -120,6 +120,8 @@ namespace AndroidX.Core.App
 
     public class NotificationCompat
     {
+        public const int VisibilityPublic = 1, VisibilitySecret = -1;
+
         public abstract class Style : Java.Lang.Object { }
 
         public class BigTextStyle : Style
