@@ -189,8 +189,7 @@ namespace ralvetor.Classes
         public static DateTime toDate(long milliSeconds)
         {
             var dateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            var nowMilli = dateTime.AddMilliseconds(milliSeconds).ToLocalTime();
-            return nowMilli;
+            return dateTime.AddMilliseconds(milliSeconds).ToLocalTime();
         }
 
         public static string toString(DateTime d)

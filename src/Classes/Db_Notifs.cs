@@ -168,8 +168,7 @@ namespace ralvetor.Classes {
 		public Notification select(int id) {
 			using (_db = _dbConnection) {
 				// Returns null when no row has this id.
-				var notifs = _db.Table<Notification>().Select(notification => notification).Where(p => p.Id == id).FirstOrDefault();
-				return notifs;
+				return _db.Table<Notification>().Select(notification => notification).Where(p => p.Id == id).FirstOrDefault();
 			}
 		}
 

@@ -89,8 +89,7 @@ namespace ralvetor.Classes
                     else if (icon.EndsWith("night"))
                         secIcon = secIcon + "-night";
 
-                    string secondSummary = str_Weather.get(breeze);
-                    secSummary = secondSummary;
+                    secSummary = str_Weather.get(breeze);
                 }
                 else
                     squall = breeze;

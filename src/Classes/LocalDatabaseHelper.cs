@@ -38,7 +38,6 @@ namespace ralvetor.Classes {
 						location.Name = location.City;
 						location.Default = true;
 						_db.InsertOrReplace(location);
-						List<Location> locations = _db.Table<Location>().Select(loco => loco).ToList();
 					}
 					_dbExists = true;
 				}

@@ -88,7 +88,7 @@ namespace ralvetor.Models
             {
                 // Restores the per-hour text from the raw value, since per-day post() is not rerun
                 // for cached data.
-                foreach (ResponseCityDailyData i in _data) { i.PrecipIntensityPerHour = i.PrecipIntensityRaw.ToString(); }
+                foreach (ResponseCityDailyData day in _data) { day.PrecipIntensityPerHour = day.PrecipIntensityRaw.ToString(); }
 
                 int index = 0;
                 foreach (ResponseCityDailyData Day in _data)
@@ -206,14 +206,12 @@ namespace ralvetor.Models
                 // An empty array is ignored, keeping the previous days.
                 if (value.Length != 0)
                 {
-                    ResponseCityDailyData[] values = value;
-
                     // At most seven days are kept; a shorter array is used as it is, without
                     // copying.
                     _data = new ResponseCityDailyData[7];
 
-                    if (values.Length > 7) { Array.Copy(values, 0, _data, 0, 7); }
-                    else { _data = values; }
+                    if (value.Length > 7) { Array.Copy(value, 0, _data, 0, 7); }
+                    else { _data = value; }
 
                     RaisePropertyChanged(nameof(Data));
                 }

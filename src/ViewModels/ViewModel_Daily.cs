@@ -39,19 +39,18 @@ namespace ralvetor.ViewModels
 
         #endregion constructors
         /// <summary>
-        /// item has to be a View_Root, otherwise the cast throws; an item already present is not
-        /// added again.
+        /// An item already present is not added again.
         /// </summary>
         public void add(View_Base item)
         {
             // check if it contains the item
-            if (Items.Contains((View_Root)item))
+            if (Items.Contains(item))
             {
                 return;
             }
 
             // if it doesn't,
-            Items.Add((View_Root)item);
+            Items.Add(item);
         }
 
 

@@ -394,9 +394,7 @@ namespace ralvetor.ViewModels
                 // empty string and deserialization or post_cached is left to fail into the catch.
                 IFile file = await FileSystem.Current.LocalStorage.CreateFileAsync(filename + ".json", CreationCollisionOption.OpenIfExists);
 
-                string json = await file.ReadAllTextAsync();
-
-                _json = json;
+                _json = await file.ReadAllTextAsync();
 
                 // The static cache flags and offsets are set before deserializing, so the model
                 // types can see that this data came from the cache while they are being built.
@@ -416,7 +414,7 @@ namespace ralvetor.ViewModels
                 Response = JsonConvert.DeserializeObject<ResponseCity>(_json);
                 Response.post_cached();
 
-                ViewModel_Daily_Droid v = new ViewModel_Daily_Droid();
+                new ViewModel_Daily_Droid();
 
                 // Stale data is cleared here so that Response is never left holding a cache this
                 // method rejected.
@@ -468,9 +466,7 @@ namespace ralvetor.ViewModels
             try
             {
                 IFile file = await FileSystem.Current.LocalStorage.CreateFileAsync("response.daily.json", CreationCollisionOption.OpenIfExists);
-                string json = await file.ReadAllTextAsync();
-
-                _json = json;
+                _json = await file.ReadAllTextAsync();
 
                 if (_json != null && _json != "" && _json != "null")
                 {
@@ -481,7 +477,7 @@ namespace ralvetor.ViewModels
 
                     Response.Daily = JsonConvert.DeserializeObject<ResponseCityDaily>(_json);
 
-                    ViewModel_Daily_Droid v = new ViewModel_Daily_Droid();
+                    new ViewModel_Daily_Droid();
 
                     ResponseCityDaily._cached = true;
                     _usedCachedDailyData = true;
@@ -506,9 +502,7 @@ namespace ralvetor.ViewModels
             try
             {
                 IFile file = await FileSystem.Current.LocalStorage.CreateFileAsync("response.alerts.json", CreationCollisionOption.OpenIfExists);
-                string json = await file.ReadAllTextAsync();
-
-                _json = json;
+                _json = await file.ReadAllTextAsync();
 
                 if (_json != null && _json != "" && _json != "null")
                 {
@@ -604,7 +598,7 @@ namespace ralvetor.ViewModels
                             // network pull follows.
                             if (lastHttpRequest != "")
                             {
-                                int minsSinceLastRequest = (int)(Convertor_Time.nowInvariantCulture() - Convert.ToDateTime(Convert.ToDateTime(lastHttpRequest, System.Globalization.CultureInfo.InvariantCulture))).TotalMinutes;
+                                int minsSinceLastRequest = (int)(Convertor_Time.nowInvariantCulture() - Convert.ToDateTime(lastHttpRequest, System.Globalization.CultureInfo.InvariantCulture)).TotalMinutes;
 
                                 string[] cached = LocalStorage.CachedWeatherToday();
 
@@ -725,7 +719,7 @@ namespace ralvetor.ViewModels
                                 // the non-forced branch.
                                 DateTime lastHttpRequestTime = Convert.ToDateTime(lastHttpRequest, System.Globalization.CultureInfo.InvariantCulture);
 
-                                int minsSinceLastRequest = (int)(Convertor_Time.nowInvariantCulture() - Convert.ToDateTime(Convert.ToDateTime(lastHttpRequestTime))).TotalMinutes;
+                                int minsSinceLastRequest = (int)(Convertor_Time.nowInvariantCulture() - lastHttpRequestTime).TotalMinutes;
 
                                 double multiplier = 1;
 
@@ -831,9 +825,7 @@ namespace ralvetor.ViewModels
                         _usedCachedData = false;
 
                         DateTime jsonDeserialize_started = DateTime.Now;
-                        string json = await response.Content.ReadAsStringAsync();
-
-                        _json = json;
+                        _json = await response.Content.ReadAsStringAsync();
 
                         // Deserialize the JSON string into the ResponseCity object.
                         Response = JsonConvert.DeserializeObject<ResponseCity>(_json);
@@ -849,9 +841,7 @@ namespace ralvetor.ViewModels
                     {
                         if (ViewModel.Locator().isSelectedLocationDefault())
                         {
-                            bool i = await Load(false);
-
-                            return i;
+                            return await Load(false);
                         }
 
                         return false;
@@ -862,9 +852,7 @@ namespace ralvetor.ViewModels
             {
                 if (ViewModel.Locator().isSelectedLocationDefault())
                 {
-                    bool ee = await Load(false);
-
-                    return ee;
+                    return await Load(false);
                 }
 
                 return false;

@@ -111,13 +111,12 @@ namespace ralvetor.Views
 				// When the span is 10 or more, the padding depends on the distance from the top to
 				// lowHigh, a high taken from the _index_tempLow day. Both the under-5 and under-10
 				// cases add 6. Only a gap of 10 or more adds 10.
-				var lowest = lowHigh;
-				if (maxTemp - lowest < 5)
+				if (maxTemp - lowHigh < 5)
 				{
 					maxTemp = maxTemp + 6;
 					minTemp = minTemp - 6;
 				}
-				else if (maxTemp - lowest < 10)
+				else if (maxTemp - lowHigh < 10)
 				{
 					maxTemp = maxTemp + 6;
 					minTemp = minTemp - 6;
@@ -190,13 +189,11 @@ namespace ralvetor.Views
 					double height;
 					// Places the icon halfway between the high and low values. For example, a high
 					// of 20 and a low of 10 put it at 15.
-					height = height = item.Value + item.Value_Low;
-					double margin = i;
+					height = item.Value + item.Value_Low;
 					height = height / 2.0f;
-					margin = i;
 					var icon = new ViewAnnotation()
 					{
-						X1 = margin,
+						X1 = i,
 						Y1 = height,
 						VerticalAlignment = ChartAnnotationAlignment.Far
 					};
@@ -325,7 +322,7 @@ namespace ralvetor.Views
 				// The sender's Id is the chart item index, and its X position sets the tooltip's
 				// horizontal placement.
 				_tooltipY = (int)view.GetY();
-				OpenTooltip(((ImageView)sender).Id, (int)view.GetX());
+				OpenTooltip(view.Id, (int)view.GetX());
 			}
 			catch (Exception) { }
 		}

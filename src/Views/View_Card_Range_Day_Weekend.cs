@@ -27,8 +27,7 @@ namespace ralvetor.Views
         /// </summary>
         protected void setEmoji()
         {
-            int a = Convertor_Icon.toInt(ViewModel.Http().Response.Daily.Data[_index].Icon) + Convertor_Icon.toInt(ViewModel.Http().Response.Daily.Data[_eindex].Icon);
-            Emoji = Convertor_Icon.toEmoji(a);
+            Emoji = Convertor_Icon.toEmoji(Convertor_Icon.toInt(ViewModel.Http().Response.Daily.Data[_index].Icon) + Convertor_Icon.toInt(ViewModel.Http().Response.Daily.Data[_eindex].Icon));
         }
 
         protected void setSummary()
