@@ -188,7 +188,7 @@ namespace ralvetor.Classes
         /// </summary>
         public static DateTime toDate(long milliSeconds)
         {
-            var dateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            var dateTime = DateTime.UnixEpoch;
             return dateTime.AddMilliseconds(milliSeconds).ToLocalTime();
         }
 

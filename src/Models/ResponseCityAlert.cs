@@ -21,7 +21,7 @@ namespace ralvetor.Models
         {
             // Re-assigning the stored value replays the setter, which recomputes StartedTimeActual
             // and Starts with the current offset.
-            StartedRaw = ViewModel_HttpRequestor.Instance().Source() == "ae" ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(_startedRaw).Ticks : _startedRaw;
+            StartedRaw = ViewModel_HttpRequestor.Instance().Source() == "ae" ? DateTime.UnixEpoch.AddSeconds(_startedRaw).Ticks : _startedRaw;
             // Zero passes the setter's guard even when Ends is already set, and since zero is
             // never stored, the kept _expiresRaw is reformatted.
             ExpiresRaw = 0; //0: Forced update
@@ -71,7 +71,7 @@ namespace ralvetor.Models
                 {
                     // For the "ae" source the value is treated as DateTime ticks and converted to
                     // a Unix timestamp; other sources already send Unix seconds.
-                    if (ViewModel_HttpRequestor.Instance().Source() == "ae" && value != 0) { _expiresRaw = ResponseCity.UnixTimestampFromDateTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(value - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks)); }
+                    if (ViewModel_HttpRequestor.Instance().Source() == "ae" && value != 0) { _expiresRaw = ResponseCity.UnixTimestampFromDateTime(DateTime.UnixEpoch.AddTicks(value - DateTime.UnixEpoch.Ticks)); }
                     else if (value != 0) { _expiresRaw = value; }
 
                     // Offset is in hours, so an offset of 2 adds 7200 seconds to the UTC timestamp
@@ -117,7 +117,7 @@ namespace ralvetor.Models
                 // Same ticks-to-Unix conversion as ExpiresRaw, but without a guard, so every
                 // assignment recomputes the start time.
                 if (ViewModel_HttpRequestor.Instance().Source() == "ae")
-                { _startedRaw = ResponseCity.UnixTimestampFromDateTime(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(value - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks)); }
+                { _startedRaw = ResponseCity.UnixTimestampFromDateTime(DateTime.UnixEpoch.AddTicks(value - DateTime.UnixEpoch.Ticks)); }
                 else { _startedRaw = value; }
 
                 _startedTimeActual = Helper_Time.RootUnixTime().AddSeconds(_startedRaw + ResponseCity.Offset * 3600);
