@@ -188,8 +188,7 @@ namespace ralvetor.Classes
         /// </summary>
         public static DateTime toDate(long milliSeconds)
         {
-            var dateTime = DateTime.UnixEpoch;
-            return dateTime.AddMilliseconds(milliSeconds).ToLocalTime();
+            return DateTime.UnixEpoch.AddMilliseconds(milliSeconds).ToLocalTime();
         }
 
         public static string toString(DateTime d)

@@ -10,12 +10,7 @@ namespace ralvetor.Droid.Services {
         /// </summary>
         public override async Task<bool> Pull() {
             if (await HttpRequest(true)) {
-                if (this is Message_Summary_Am) {
-                    SetStrings();
-                }
-                else {
-                    SetStrings();
-                }
+                SetStrings();
                 // True reports that the fetch succeeded. The job still checks isStringsSetup
                 // before pushing.
                 return true;
