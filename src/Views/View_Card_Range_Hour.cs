@@ -2176,51 +2176,51 @@ public class View_Card_Range_Hour : View_Card_Range
     {
         try
         {
-            var precipPrec = -9999;
+            var maxValue = -9999;
 
             switch (view)
             {
                 case "cloud_cover":
                     foreach (var h in Data)
-                        if (h.CloudCoverInt > precipPrec)
+                        if (h.CloudCoverInt > maxValue)
                         {
-                            precipPrec = h.CloudCoverInt;
+                            maxValue = h.CloudCoverInt;
                             VValue = h.CloudCover;
                         }
 
                     break;
                 case "dew_point":
                     foreach (var h in Data)
-                        if (h.DewPointInt > precipPrec)
+                        if (h.DewPointInt > maxValue)
                         {
-                            precipPrec = h.DewPointInt;
+                            maxValue = h.DewPointInt;
                             VValue = h.DewPoint;
                         }
 
                     break;
                 case "feels_like":
                     foreach (var h in Data)
-                        if (h.ApparentTemperatureInt > precipPrec)
+                        if (h.ApparentTemperatureInt > maxValue)
                         {
-                            precipPrec = h.ApparentTemperatureInt;
+                            maxValue = h.ApparentTemperatureInt;
                             VValue = h.ApparentTemperature;
                         }
 
                     break;
                 case "humidity":
                     foreach (var h in Data)
-                        if (h.HumidityInt > precipPrec)
+                        if (h.HumidityInt > maxValue)
                         {
-                            precipPrec = h.HumidityInt;
+                            maxValue = h.HumidityInt;
                             VValue = h.Humidity;
                         }
 
                     break;
                 case "precipitation":
                     foreach (var h in Data)
-                        if (h.PrecipProbabilityInt > precipPrec)
+                        if (h.PrecipProbabilityInt > maxValue)
                         {
-                            precipPrec = h.PrecipProbabilityInt;
+                            maxValue = h.PrecipProbabilityInt;
                             VValue = h.PrecipProbability;
                         }
 
@@ -2254,9 +2254,9 @@ public class View_Card_Range_Hour : View_Card_Range
                         }
                         else
                         {
-                            if (h.PressureInt > precipPrec)
+                            if (h.PressureInt > maxValue)
                             {
-                                precipPrec = h.PressureInt;
+                                maxValue = h.PressureInt;
                                 VValue = h.Pressure;
                             }
                         }
@@ -2264,18 +2264,18 @@ public class View_Card_Range_Hour : View_Card_Range
                     break;
                 case "uv":
                     foreach (var h in Data)
-                        if (h.UVIndexRaw > precipPrec)
+                        if (h.UVIndexRaw > maxValue)
                         {
-                            precipPrec = h.UVIndexRaw;
+                            maxValue = h.UVIndexRaw;
                             VValue = h.UVIndex;
                         }
 
                     break;
                 case "visibility":
                     foreach (var h in Data)
-                        if (h.VisibilityInt > precipPrec)
+                        if (h.VisibilityInt > maxValue)
                         {
-                            precipPrec = h.VisibilityInt;
+                            maxValue = h.VisibilityInt;
                             VValue = h.Visibility;
                         }
 
@@ -2285,7 +2285,7 @@ public class View_Card_Range_Hour : View_Card_Range
                     foreach (var h in Data)
                         if (h.WindSpeedRaw > wind)
                         {
-                            precipPrec = (int) h.WindSpeedRaw;
+                            maxValue = (int) h.WindSpeedRaw;
                             wind = h.WindSpeedRaw;
                             // Chinese puts the bearing on its own line under the speed. Other
                             // languages separate them with a space.
@@ -2302,7 +2302,7 @@ public class View_Card_Range_Hour : View_Card_Range
                     foreach (var h in Data)
                         if (h.WindGustRaw > gust)
                         {
-                            precipPrec = (int) h.WindGustRaw;
+                            maxValue = (int) h.WindGustRaw;
                             gust = h.WindGustRaw;
                             if (Settings.language() == "zh")
                                 VValue = h.WindGust + Environment.NewLine + h.WindBearing;
@@ -2314,12 +2314,12 @@ public class View_Card_Range_Hour : View_Card_Range
                 default:
                     // Temperature view: the headline is the Temperature chosen by analyseLists,
                     // but the integer match uses the high's TemperatureInt.
-                    precipPrec = Data[_index_tempHigh].TemperatureInt;
+                    maxValue = Data[_index_tempHigh].TemperatureInt;
                     VValue = Temperature;
                     break;
             }
 
-            _vvalueInt = precipPrec; //to be used in setChart
+            _vvalueInt = maxValue; //to be used in setChart
         }
         catch (Exception e)
         {
