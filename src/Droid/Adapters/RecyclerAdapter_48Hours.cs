@@ -136,7 +136,7 @@ namespace ralvetor.Droid.Adapters
                         h._view.Click += CardView_Click;
                         h._view.LongClick += CardView_Hold;
                     }
-                    h._data = ViewModel.Http().Response.Hourly.Data[HourIndex(position)];
+                    h._data = ((View_Card_Hour)_cards[position]).Data;
 
                     h._details.Text = h._data.Details;
                     h._icon.SetImageResource(Convertor_Icon_Droid.parseS(h._data.IconDuo));
@@ -239,16 +239,6 @@ namespace ralvetor.Droid.Adapters
             {
                 return _cards.Count;
             }
-        }
-
-        private int HourIndex(int position)
-        {
-            int nonItems = 0;
-            for (int i = 0; i < position; i++)
-            {
-                if (_cards[i] is View_Link || _cards[i] is View_Card_Moon || _cards[i] is View_Card_Text) nonItems++;
-            }
-            return position - nonItems;
         }
 
         /// <summary>
