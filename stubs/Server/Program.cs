@@ -108,7 +108,7 @@ class Weather(double lat, double lon, string lang)
         double temp = 27 - 0.006 * lat * lat + (lat > 0 ? 0.2 : 0.13) * Math.Abs(lat) * season + (1.5 + 2.5 * (1 - cloud)) * Math.Cos(2 * Math.PI * (localHour - 15) / 24)
             + (S(t, 5, 24) - 0.5) * 6 - 2 * prob;
         double hum = Math.Min(0.98, 0.5 + 0.35 * cloud + 0.15 * prob), wind = 3 + 60 * wv * wv * wv, gust = wind * 1.4 + 8 * S(t, 6);
-        double g = Math.Log(hum) + 17.62 * temp / (243.12 + temp), dew = Math.Max(0, 243.12 * g / (17.62 - g));
+        double g = Math.Log(hum) + 17.62 * temp / (243.12 + temp), dew = 243.12 * g / (17.62 - g);
         double feels = temp < 10 && wind > 4.8 ? 13.12 + 0.6215 * temp - 11.37 * Math.Pow(wind, 0.16) + 0.3965 * temp * Math.Pow(wind, 0.16)
             : temp > 26 ? temp + (hum - 0.4) * (temp - 26) : temp;
         double sinEl = SinElevation(t);
