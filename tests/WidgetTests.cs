@@ -98,11 +98,13 @@ namespace ralvetor.Tests
 		[InlineData("uv", false, "UV 7")]
 		[InlineData("wind", true, "5.5")]
 		[InlineData("pressure", true, "1013")]
+		[InlineData("dew_point", false, "-3° ")]
 		public void SupplementaryDataTextFollowsTheOption(string option, bool shortened, string text)
 		{
-			FreshInstall(e => e.PutString("widgetSupplementaryData", option));
+			FreshInstall(e => e.PutString("widgetSupplementaryData", option).PutString("temperature", "celsius"));
 			new Settings_Droid();
-			var hour = JsonConvert.DeserializeObject<ResponseCityHourlyData>("{\"time\":1765620000,\"humidity\":0.55,\"cloudCover\":0.4,\"uvIndex\":7,\"windSpeed\":5.5,\"windBearing\":90,\"pressure\":1013.2}");
+			// An hour as the cache holds it, read before any pull: the dew point is in Fahrenheit there (-3 °C).
+			var hour = JsonConvert.DeserializeObject<ResponseCityHourlyData>("{\"time\":1765620000,\"humidity\":0.55,\"cloudCover\":0.4,\"uvIndex\":7,\"windSpeed\":5.5,\"windBearing\":90,\"pressure\":1013.2,\"dewPoint\":26.6}");
 			Assert.Equal(text, Helper_Widget.GetSupplementaryData(hour, false, shortened));
 		}
 	}

@@ -15,13 +15,14 @@ namespace ralvetor.Models
     {
         /// <summary>
         /// -1 means "not supplied" throughout. Every raw setter ignores -1, and the isXNull checks
-        /// treat any negative value as missing.
+        /// treat any negative value as missing. The dew point, which can be below zero, uses
+        /// -9999 instead, as the temperatures do.
         /// </summary>
         protected double _cloudCoverRaw = -1;
         protected int    _cloudCoverInt = -1;
         protected string _cloudCover;
-        protected double _dewPointRaw = -1;
-        protected int    _dewPointInt = -1;
+        protected double _dewPointRaw = -9999;
+        protected int    _dewPointInt = -9999;
         protected string _dewPoint;
         private   string _details;
         protected double _humidityRaw = -1;
@@ -137,10 +138,10 @@ namespace ralvetor.Models
             get { return _dewPointRaw; }
             set
             {
-                if(value == -1) return;
+                if(value == -9999) return;
+                // A cached value was stored in Fahrenheit, so it is taken back to Celsius first.
+                if (ViewModel.Http().UsedCachedData()) value = (value - 32d) * 5d / 9d;
                 _dewPointRaw = Convertor_Format.toFahrenheit(value);
-                // A dew point below zero leaves a negative int, which isDewPointNull reports as
-                // missing.
                 _dewPointInt = Convert.ToInt16(value);
                 if (Settings.temperature().Equals("fahrenheit"))
                     _dewPointInt = Convertor_Format.toFahrenheit(_dewPointInt);
@@ -813,7 +814,7 @@ namespace ralvetor.Models
         }
         public bool isDewPointNull()
         {
-            if(_dewPointInt < 0) return true;
+            if(_dewPointInt <= -9999) return true;
             else return false;
         }
         public bool isHumidityNull()
