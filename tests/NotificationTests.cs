@@ -165,19 +165,22 @@ namespace ralvetor.Tests
 		}
 
 		[Theory]
-		[InlineData("8,0,-100", "3,0,23", false, "✅ Rule")]
-		[InlineData("8,1,-100", "3,0,23", false, "❎ Rule")]
-		[InlineData("8,0,-100", "2,0", false, "❎ Rule")]
-		[InlineData("8,1,-100", "3,0,23", true, null)]
-		public void CustomNotificationFollowsItsConditionsAndTimeframes(string condition, string timeframe, bool onlyWhenTrue, string title)
+		[InlineData("8,0,-100", "3,0,23", false, "✅ Rule", 1)]
+		[InlineData("8,1,-100", "3,0,23", false, "❎ Rule", 1)]
+		[InlineData("8,0,-100", "2,0", false, "❎ Rule", 1)]
+		[InlineData("8,1,-100", "3,0,23", true, null, 1)]
+		[InlineData("8,0,-100", "3,0,23", false, "✅ Rule", 11)]
+		public void CustomNotificationFollowsItsConditionsAndTimeframes(string condition, string timeframe, bool onlyWhenTrue, string title, int id)
 		{
 			FreshInstall(e => e.PutBoolean("notificationCustomSendWhenTrue", onlyWhenTrue));
-			new ralvetor.Classes.Db_Notifs().insert(new ralvetor.Models.Notification { Active = true, Title = "Rule", SendAt1 = "7,30", Condition1 = condition, Timeframe1 = timeframe });
+			var db = new ralvetor.Classes.Db_Notifs();
+			for (int i = 1; i < id; i++) db.insert();
+			db.insert(new ralvetor.Models.Notification { Active = true, Title = "Rule", SendAt1 = "7,30", Condition1 = condition, Timeframe1 = timeframe });
 			Start(48.85, 2.35, Pro);
-			Host.RunJob("19781");
+			Host.RunJob((19780000 + id).ToString());
 			if (title == null) Assert.Equal("", Host.Notifications());
-			else Assert.Matches("^#19781 \\[custom\\] \"" + title + "\" \"[^\"]+\" → activity", Host.Notifications());
-			Assert.Contains(19781, JobIds());
+			else Assert.Matches("^#" + (19780 + id) + " \\[custom\\] \"" + title + "\" \"[^\"]+\" → activity", Host.Notifications());
+			Assert.Contains(19780000 + id, JobIds());
 		}
 	}
 }

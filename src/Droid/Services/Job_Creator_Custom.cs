@@ -21,9 +21,8 @@ namespace ralvetor.Droid.Services
                 try
                 {
                     Message_Custom message = new Message_Custom();
-                    // Takes the fifth digit of the job id. For example, 19783 gives notification
-                    // 3.
-                    var notifId = Convert.ToInt16(jobParams.JobId.ToString().Substring(4, 1));
+                    // The job id less 19780000. For example, 19780003 gives notification 3.
+                    var notifId = jobParams.JobId - 19780000;
                     ralvetor.Models.Notification notif = Db_Notifs.Instance().select(notifId);
                     message.SetNotif(notif);
                     if (await message.Pull())

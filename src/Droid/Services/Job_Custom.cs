@@ -20,8 +20,8 @@ namespace ralvetor.Droid.Services
                 {
                     _message = new Message_Custom(this);
                     _notificationId = jobParams.JobId;
-                    // For example, job id 19793 gives notification 3.
-                    int notifId = Convert.ToInt16(_notificationId.ToString().Substring(4, 1));
+                    // For example, job id 19790003 gives notification 3.
+                    int notifId = _notificationId - 19790000;
                     ralvetor.Models.Notification notif = Db_Notifs.Instance().select(notifId);
                     ((Message_Custom)_message).SetNotif(notif);
                     if (await _message.Pull())

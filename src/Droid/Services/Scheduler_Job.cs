@@ -13,7 +13,7 @@ namespace ralvetor.Droid.Services
 {
     /// <summary>
     /// Keeps one JobScheduler job per notification kind, keyed by fixed job ids. Custom
-    /// notifications use 19780 + id for the creator job and 19790 + id for the repeating job.
+    /// notifications use 19780000 + id for the creator job and 19790000 + id for the repeating job.
     /// </summary>
     public class Scheduler_Job : Scheduler
     {
@@ -314,8 +314,8 @@ namespace ralvetor.Droid.Services
         /// </summary>
         public void setJobCreatorCustom(RecyclerAdapter_Notifications_Items.Card_Notification_Custom cnotif)
         {
-            // For example, id 3 gives job id 19783.
-            var jobId = 19780 + cnotif.DId();
+            // For example, id 3 gives job id 19780003.
+            var jobId = 19780000 + cnotif.DId();
             var timeTo = Helper_Time.timeTo(new int[] { cnotif._sendAt_hour, cnotif._sendAt_minute });
             var jobCreatorCustom = Helper_Job.CreateJobBuilderUsingJobId<Job_Creator_Custom>(this._context, jobId);
 
@@ -326,7 +326,7 @@ namespace ralvetor.Droid.Services
         {
             try
             {
-                var jobId = 19780 + notif.Id;
+                var jobId = 19780000 + notif.Id;
                 if (_scheduler.GetPendingJob(jobId) == null)
                 {
                     // SendAt1 is stored as "hour,minute". A malformed value throws and is
@@ -391,7 +391,7 @@ namespace ralvetor.Droid.Services
             try
             {
                 var notifId = cnotif.Id;
-                var jobId = 19790 + notifId;
+                var jobId = 19790000 + notifId;
                 if (_scheduler.GetPendingJob(jobId) != null)
                 {
                     _scheduler.Cancel(jobId);
@@ -479,20 +479,20 @@ namespace ralvetor.Droid.Services
         }
 
         /// <summary>
-        /// Cancels both ranges for the id: the creator (19780 + id) and the repeating job (19790 +
-        /// id).
+        /// Cancels both ranges for the id: the creator (19780000 + id) and the repeating job
+        /// (19790000 + id).
         /// </summary>
         public void unsetJobCustom(int id)
         {
             try
             {
-                if (_scheduler.GetPendingJob(19780 + id) != null)
+                if (_scheduler.GetPendingJob(19780000 + id) != null)
                 {
-                    Helper_Job.CancelJob(this._context, 19780 + id);
+                    Helper_Job.CancelJob(this._context, 19780000 + id);
                 }
-                if (_scheduler.GetPendingJob(19790 + id) != null)
+                if (_scheduler.GetPendingJob(19790000 + id) != null)
                 {
-                    Helper_Job.CancelJob(this._context, 19790 + id);
+                    Helper_Job.CancelJob(this._context, 19790000 + id);
                 }
             }
             catch (Exception e)
