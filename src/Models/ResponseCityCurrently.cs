@@ -22,16 +22,14 @@ namespace ralvetor.Models
             {
                 try
                 {
-                    // Base post runs first so _timeActual is set before minute and hour are copied
-                    // from it.
                     base.post();
 
+                    // The time is fixed for the offset before minute and hour are copied from it.
+                    if (ResponseCity._isDataSetBeforeOffset) { post_fixTime(); }
                     _minute = _timeActual.Minute;
                     _hour = _timeActual.Hour;
 
                     #region "Post 1"
-                    if (ResponseCity._isDataSetBeforeOffset) { post_fixTime(); }
-
                     if (!isPrecip()) //Precip. summary may have changed due to forecast data
                     {
                         if (_precipProbabilityInt >= 0 && _precipIntensityRaw >= 0) //Only attempt this when precip probability & intensity are valid
