@@ -64,14 +64,14 @@ namespace ralvetor.Droid.Services
         public void SetupAmAlarm()
         {
             //OnBoot, do the database check in case background service has not started yet
-            ralvetor.Models.Settings.notificationAmSendAt();
+            int[] sendAt = ralvetor.Models.Settings.notificationAmSendAt();
 
             Intent intent = new Intent(Android.App.Application.Context, typeof(Broadcast_Summary_Am));
             Calendar calendar = Calendar.GetInstance(Android.Icu.Util.TimeZone.Default);
-            // Fixed local time of 12:35:00 today; if that time has already passed the alarm time
-            // is in the past and the system fires it almost at once.
-            calendar.Set(CalendarField.HourOfDay, 12);
-            calendar.Set(CalendarField.Minute, 35);
+            // The chosen local time today; if that time has already passed the alarm time is in
+            // the past and the system fires it almost at once.
+            calendar.Set(CalendarField.HourOfDay, sendAt[0]);
+            calendar.Set(CalendarField.Minute, sendAt[1]);
             calendar.Set(CalendarField.Second, 0);
             // UpdateCurrent replaces an existing alarm with the same code rather than adding a
             // second one.
@@ -88,14 +88,14 @@ namespace ralvetor.Droid.Services
         public void SetupPmAlarm()
         {
             //OnBoot, do the database check in case background service has not started yet
-            ralvetor.Models.Settings.notificationPmSendAt();
+            int[] sendAt = ralvetor.Models.Settings.notificationPmSendAt();
 
             Intent intent = new Intent(Android.App.Application.Context, typeof(Broadcast_Summary_Pm));
             Calendar calendar = Calendar.GetInstance(Android.Icu.Util.TimeZone.Default);
-            // Fixed local time of 21:00:00 today; a past time fires almost at once, as for the
-            // morning alarm.
-            calendar.Set(CalendarField.HourOfDay, 21);
-            calendar.Set(CalendarField.Minute, 0);
+            // The chosen local time today; a past time fires almost at once, as for the morning
+            // alarm.
+            calendar.Set(CalendarField.HourOfDay, sendAt[0]);
+            calendar.Set(CalendarField.Minute, sendAt[1]);
             calendar.Set(CalendarField.Second, 0);
             PendingIntent pendingIntent = PendingIntent.GetBroadcast(Android.App.Application.Context, ALARM_ID_SUMMARY_PM, intent, PendingIntentFlags.UpdateCurrent);
             AlarmManager alarm = Android.App.Application.Context.GetSystemService(Context.AlarmService) as AlarmManager;
