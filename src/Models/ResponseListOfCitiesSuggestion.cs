@@ -8,7 +8,6 @@ namespace ralvetor.Models
     /// </summary>
     public class ResponseListOfCitiesSuggestion : ObservableObject
     {
-        [JsonProperty("adminName1")]
         string _adminName;
         [JsonProperty("countryName")]
         string _country;
@@ -23,6 +22,7 @@ namespace ralvetor.Models
         [JsonProperty("lng")]
         string _longitude;
 
+        [JsonProperty("adminName1")]
         public string AdminName
         {
             get { return _adminName; }
