@@ -26,15 +26,17 @@ namespace ralvetor.Droid.Adapters
 
         /// <summary>
         /// Hooks click and long-click on the list itself, so creating a second adapter for the same
-        /// ListView adds a second pair of handlers.
+        /// ListView adds a second pair of handlers. view is the reading key checked in
+        /// SetDataPoint; any value it doesn't know shows the temperature.
         /// </summary>
-        public ListAdapter_Hourly(Context context, ListView listView, List<Helper_RecyclerAdapter.LCard_Hour_SingleLine> views, Feed<View_Base> cards)
+        public ListAdapter_Hourly(Context context, ListView listView, List<Helper_RecyclerAdapter.LCard_Hour_SingleLine> views, Feed<View_Base> cards, string view)
         {
             _context = context;
             _layoutInflater = LayoutInflater.From(_context);
             _listView = listView;
             _cards = cards;
             _views = views;
+            _view = view;
 
             _listView.ItemClick += _listView_ItemClick;
             _listView.ItemLongClick += _listView_ItemLongClick;
@@ -90,8 +92,6 @@ namespace ralvetor.Droid.Adapters
             t.Text = h.Summary;
             t2.Text = "";
 
-            // _view is never assigned in this class, so the switch falls to the default
-            // temperature reading.
             switch (_view)
             {
                 case "cloud_cover":
