@@ -81,11 +81,11 @@ namespace ralvetor.Tests
 		{
 			AppHost.InstallWithParis();
 			if (!cached) File.Delete(Path.Combine(Host.DataDir, "response.json"));
-			int dewPoint = ViewModel.Http().Response.Currently.DewPointInt;
+			var readings = ViewModel.Http().Response.Daily.Data.Select(d => (d.DewPointInt, d.PrecipIntensityRaw)).ToList();
 			string screen = Restart(null, ("apiForecast", "http://127.0.0.1:1/forecast/"));
 			Assert.Contains(shown, screen);
 			Assert.Contains("#title \"PARIS \"", screen);
-			if (cached) { Assert.Equal(dewPoint, ViewModel.Http().Response.Currently.DewPointInt); return; }
+			if (cached) { Assert.Equal(readings, ViewModel.Http().Response.Daily.Data.Select(d => (d.DewPointInt, d.PrecipIntensityRaw))); return; }
 			Assert.Contains("#errorBtn_restart", screen);
 			ViewModel_Droid.Settings().Update("apiForecast", AppHost.ServerUrl + "/forecast/");
 			Assert.True(Host.Click(Host.Root, "errorBtn_refresh"));

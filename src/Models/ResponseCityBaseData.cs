@@ -318,13 +318,14 @@ namespace ralvetor.Models
                 _precipIntensityRaw = value;
                 if (Settings.volume().Equals("inches"))
                 {
-                    // Millimetres to inches, e.g. 5 * 0.03937 = 0.197.
-                    _precipIntensityRaw *= 0.03937;
+                    // Millimetres to inches, e.g. 5 * 0.03937 = 0.197. Cached values were
+                    // converted when first stored.
+                    if (!ViewModel.Http().UsedCachedData()) _precipIntensityRaw *= 0.03937;
                     _precipIntensityRaw = Math.Round(_precipIntensityRaw, 3);
                 }
                 else if (Settings.volume().Equals("cms"))
                 {
-                    _precipIntensityRaw *= 0.1;
+                    if (!ViewModel.Http().UsedCachedData()) _precipIntensityRaw *= 0.1;
                     _precipIntensityRaw = Math.Round(_precipIntensityRaw, 2);
                 }
                 else
