@@ -283,7 +283,7 @@ namespace ralvetor.Models
                     {
                         _precipAccumulationRaw = Math.Round(value / 10, 2);
                     }
-                    _precipAccumulationRaw = Math.Round(value,1);
+                    _precipAccumulationRaw = Math.Round(_precipAccumulationRaw,1);
                     PrecipAccumulation = _precipAccumulationRaw + " " + ralvetor.Strings.str_Unit.cm();
                 }
                 // Snow intensity is taken from the unconverted input, not the converted display
