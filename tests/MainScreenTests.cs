@@ -75,6 +75,18 @@ namespace ralvetor.Tests
 		}
 
 		[Theory]
+		[InlineData(0.63, false)]
+		[InlineData(0.3, true)]
+		public void TheNowSummaryCallsAFairHourDryOnlyByItsHumidity(double humidity, bool dry)
+		{
+			AppHost.FreshInstall();
+			new ViewModel_Droid(false);
+			var now = Newtonsoft.Json.JsonConvert.DeserializeObject<ralvetor.Models.ResponseCityCurrently>("{\"time\":1765620000,\"icon\":\"partly-cloudy-day\",\"summary\":\"Partly Cloudy\",\"cloudCover\":0.4,\"humidity\":" + humidity.ToString(CultureInfo.InvariantCulture) + "}");
+			now.post();
+			Assert.Equal(dry, now.Summary.Contains(" dry"));
+		}
+
+		[Theory]
 		[InlineData(false, "Something went wrong.")]
 		[InlineData(true, "#timeline_list")]
 		public void AFailedPullShowsTheCachedForecastElseTheErrorWithRefresh(bool cached, string shown)

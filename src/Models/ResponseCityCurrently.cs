@@ -101,7 +101,7 @@ namespace ralvetor.Models
                 #region "Post 4"
                 // icons holds the corrected icon, summary and secondary icon, at indices 0, 1 and
                 // 2.
-                string[] icons = Helper_Weather.IntegrityCheck(Icon, _summary, _precipIntensity, _cloudCoverInt, _dewPointRaw, _humidityRaw, _windSpeedRaw);
+                string[] icons = Helper_Weather.IntegrityCheck(Icon, _summary, _precipIntensity, _cloudCoverInt, _dewPointRaw, _humidityInt, _windSpeedRaw);
                 if (icons[0] != Icon) { Icon = icons[0]; }            
                 _iconSecondary = icons[2];
                 Summary = icons[1];

@@ -1287,7 +1287,7 @@ namespace ralvetor.Models
 
         // Uses this day's dew point, humidity and wind.
         string secondary = Helper_Weather.FindSecondaryWeather(epitome,
-          DewPointRaw, HumidityRaw,
+          DewPointRaw, HumidityInt,
           WindSpeedRaw);
 
         if (eventBased)
@@ -1384,7 +1384,7 @@ namespace ralvetor.Models
       // The result array holds [0] the corrected icon, [1] a short description and [2] the
       // secondary icon. The empty string is passed as the second argument.
       string[] formattedIcons = Helper_Weather.IntegrityCheck(Icon, "", _precipIntensity, _cloudCoverInt, _dewPointRaw,
-        _humidityRaw, _windSpeedRaw);
+        _humidityInt, _windSpeedRaw);
 
       if (formattedIcons[0] != Icon)
         Icon = formattedIcons[0];

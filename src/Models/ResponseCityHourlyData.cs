@@ -182,7 +182,7 @@ namespace ralvetor.Models
 
                 // The check returns icon, summary and secondary icon in slots 0, 1 and 2; its
                 // summary always replaces the current one.
-                string[] iconSummaryArr = Helper_Weather.IntegrityCheck(Icon, _summary, _precipIntensity, _cloudCoverInt, _dewPointRaw, _humidityRaw, _windSpeedRaw);
+                string[] iconSummaryArr = Helper_Weather.IntegrityCheck(Icon, _summary, _precipIntensity, _cloudCoverInt, _dewPointRaw, _humidityInt, _windSpeedRaw);
                 if (iconSummaryArr[0] != Icon)
                     Icon = iconSummaryArr[0];
 

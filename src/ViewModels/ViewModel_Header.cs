@@ -232,7 +232,7 @@ namespace ralvetor.ViewModels
                 (
                     primary,
                     ViewModel.Http().Response.Daily.Today.DewPointRaw,
-                    ViewModel.Http().Response.Daily.Today.HumidityRaw,
+                    ViewModel.Http().Response.Daily.Today.HumidityInt,
                     ViewModel.Http().Response.Daily.Today.WindSpeedRaw
                 );
 
